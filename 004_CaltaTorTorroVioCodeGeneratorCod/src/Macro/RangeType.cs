@@ -1,0 +1,16 @@
+using System;
+using System.Windows.Forms;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
+
+namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
+{
+    /// <summary>
+    /// Numeric type used when checking a range.
+    /// </summary>
+    public enum RangeType
+    {
+        Int,
+        Double
+    }
+
+}

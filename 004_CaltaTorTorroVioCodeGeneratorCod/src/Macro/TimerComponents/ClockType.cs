@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
+
+namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents
+{
+    /// <summary>
+    /// Auto lets the clock be chosen automatically.
+    /// </summary>
+    public enum ClockType
+    {
+        Inner,
+        Outside,
+        Auto
+    }
+
+}

@@ -1,0 +1,115 @@
+using System.ComponentModel;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.CoreComponent;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
+using System;
+
+namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
+{
+	/// <summary>
+	/// プロジェクトノードのプロパティです。
+	/// </summary>
+	class ModulesFilesNodeProperty : AppliletPropertyObjectBase
+	{
+		/// <summary>
+		/// 親プロジェクトを設定/取得します。
+		/// </summary>
+		private IProject project;
+
+		/// <summary>
+		/// 指定したに親プロジェクトで初期化します。
+		/// </summary>
+		/// <param name="project">親プロジェクト</param>
+		public ModulesFilesNodeProperty(IProject project)
+			: base()
+		{
+			this.project = project;
+		}
+
+		/// <summary>
+		/// バージョンを取得します。
+		/// </summary>
+		[
+		ReadOnly(true),
+		LocalizedProperty("Applilet_ProjectProperty_Version",
+							Description = "Applilet_ProjectProperty_Version_Description",
+							Category = "Applilet_ProjectProperty_Version_Category",
+							Order = 2)
+		]
+		public String Version
+		{
+			get
+			{
+				// The add-in version string is expected to hold the version number first and a
+				// bracketed build date after it; only the part before the first "[" is shown here.
+				PlatformDescriptor platformDescriptor = PlatformService.GetPlatformDescriptor(project);
+				String version = platformDescriptor.Addin.AddinOverview.Identity.Version;
+				int pos = version.IndexOf("[", StringComparison.Ordinal);
+				if (0 < pos)
+				{
+					return version.Substring(0, pos).Trim();
+				}
+				return "0.0.0.0";
+			}
+		}
+
+		/// <summary>
+		/// 作成日付を取得します。
+		/// </summary>
+		[
+		ReadOnly(true),
+		LocalizedProperty("Applilet_ProjectProperty_Date",
+							Description = "Applilet_ProjectProperty_Date_Description",
+							Category = "Applilet_ProjectProperty_Date_Category",
+							Order = 1)
+		]
+		public DateTime Date
+		{
+			get
+			{
+				// This reads the same add-in version string as Version. The date is taken from the
+				// first "[" to the end, brackets included, and trimmed before GetDate parses it.
+				PlatformDescriptor platformDescriptor = PlatformService.GetPlatformDescriptor(project);
+				String version = platformDescriptor.Addin.AddinOverview.Identity.Version;
+				int pos = version.IndexOf("[", StringComparison.Ordinal);
+				return GetDate(version.Substring(pos).Trim());
+			}
+		}
+
+		/// <summary>
+		/// 日付を文字列から<see cref="DateTime"/>構造体に変換して返します。
+		/// </summary>
+		/// <param name="strDate"><see cref="DateTime"/>構造体に変換する前の文字列</param>
+		/// <returns>変換された<see cref="DateTime"/>構造体</returns>
+		private DateTime GetDate(String strDate)
+		{
+			// GetDate expects a bracketed text of the form "[day month-abbreviation year]".
+			// Dropping the first and last characters strips the brackets, and splitting on single
+			// spaces gives day, month and year at indexes 0, 1 and 2.
+			String[] strs = strDate.Substring(1, strDate.Length-2).Split(' ');
+			//
+			// 英語版でビルドされたアドインモジュールなので月を示す文字列を解析するときはアメリカ圏を対象とする -> InvariantCuleture
+			//
+			switch (strs[1].ToLower(CultureService.Service.InvariantCulture))
+			{
+				// The year comes from index 2 and the day from index 0. Both are parsed with the
+				// invariant culture so the result does not depend on the user's locale.
+				case "jan": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 1, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+				case "feb": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 2, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+				case "mar": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 3, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+				case "apr": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 4, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+				case "may": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 5, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+				case "jun": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 6, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+				case "jul": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 7, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+				case "aug": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 8, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+				case "sep": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 9, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+				case "oct": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 10, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+				case "nov": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 11, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+				case "dec": return new DateTime(Int32.Parse(strs[2], CultureService.Service.InvariantCulture), 12, Int32.Parse(strs[0], CultureService.Service.InvariantCulture));
+			}
+			// A month abbreviation outside the twelve English ones gives the default DateTime
+			// rather than an exception.
+			return new DateTime();
+		}
+	}
+}
