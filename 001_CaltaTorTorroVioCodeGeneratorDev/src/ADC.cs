@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Generator;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.Devices;
 using System.Windows.Forms;

@@ -1,4 +1,5 @@
 using System;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 
 namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine
 {

@@ -4,11 +4,6 @@ using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Format;
-using CaltaTor.TorroVio.CodeGenerator.Resources;
-using CaltaTor.TorroVio.CodeGenerator.Devices.DeviceCommon;
-using CaltaTor.TorroVio.CodeGenerator.Properties;
-using CaltaTor.TorroVio.CodeGenerator.Devices.DeviceCommon.Macro;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {

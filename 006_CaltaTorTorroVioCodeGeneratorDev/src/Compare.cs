@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.ErrorHandle;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {

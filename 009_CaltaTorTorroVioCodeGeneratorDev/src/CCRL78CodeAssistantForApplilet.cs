@@ -37,7 +37,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 // Only the path is remembered here; the project file is rewritten in PostGenerate,
                 // after all files exist.
-                projectFile = fileItem.OutputPath + "\\" + fileItem.Display;
+                projectFile = Path.Combine(fileItem.OutputPath, fileItem.Display);
             }
             else if (fileItem.LibName == "sample.opf")
             {
@@ -55,12 +55,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 // Source files are tagged with file type "1". Dictionary.Add throws if the same
                 // relative path is reported twice in one pass.
-                files.Add(FileUtility.GetRelativePath(fileItem.Project.Path, fileItem.OutputPath + "\\" + fileItem.Display), "1");
+                files.Add(FileUtility.GetRelativePath(fileItem.Project.Path, Path.Combine(fileItem.OutputPath, fileItem.Display)), "1");
             }
             else if (fileItem.FileType == FileType.Inclusion)
             {
                 // Header files are tagged with file type "5".
-                files.Add(FileUtility.GetRelativePath(fileItem.Project.Path, fileItem.OutputPath + "\\" + fileItem.Display), "5");
+                files.Add(FileUtility.GetRelativePath(fileItem.Project.Path, Path.Combine(fileItem.OutputPath, fileItem.Display)), "5");
             }
         }
 

@@ -116,7 +116,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             }
 
             // Read but not used below.
-            int pinCount = PlatformService.GetPlatformDescriptor(project).PinCount;
+            var pinCount = PlatformService.GetPlatformDescriptor(project).PinCount;
 
             // Each PIORnm value is weighted by 2^m and summed into one byte. For example, PIOR00=1
             // and PIOR03=1 give 1 + 8 = 9, emitted as "09". Bits without a key count as 0.

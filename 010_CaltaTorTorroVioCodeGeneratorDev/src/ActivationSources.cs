@@ -6,7 +6,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
     using System.Globalization;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-    using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Export;
 
     /// <summary>
     /// Provides the DTC channel activation source settings.

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using System.Globalization;
-using CaltaTor.TorroVio.CGResource;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility;
 
 

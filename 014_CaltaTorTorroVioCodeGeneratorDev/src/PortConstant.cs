@@ -2,8 +2,6 @@ using System;
 
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.Core;
-using CaltaTor.TorroVio.CodeGenerator.Device;
 using System.Windows.Forms;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.DfsFrame;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.RingBuffer;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
 using CheckRequestHandler = System.Func<string, bool>;

@@ -1,5 +1,4 @@
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Configs;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using System;

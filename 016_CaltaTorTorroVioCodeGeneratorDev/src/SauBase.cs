@@ -7,7 +7,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
     using System.Windows.Forms;
     using System.Windows.Forms.Design;
     using System.Xml.Serialization;
-    using CaltaTor.TorroVio.ClockConfiulationBase;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
     public class SauBase : MacroAdvance

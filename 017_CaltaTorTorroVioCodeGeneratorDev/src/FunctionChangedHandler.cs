@@ -6,13 +6,6 @@ using System;
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {
     /// <summary>
-    /// 表示 FunItem/LstFunItem 等发生改变时处理的代理委托。
-    /// </summary>
-    /// <param name="sender">发生事件的对象。</param>
-    /// <param name="e">FunctionChangedEventArgs。</param>
-    public delegate void FunctionChanged(object sender, FunctionChangedEventArgs e);
-
-    /// <summary>
     /// 表示 FunItem 系列组件功能改变后的事件参数。
     /// </summary>
     public class FunctionChangedEventArgs : EventArgs

@@ -5,24 +5,7 @@ using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPicture;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using CaltaTor.TorroVio.CodeGenerator.Common;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.UIComponents;
-using CaltaTor.TorroVio.CodeGenerator.ToolBox;
-using CaltaTor.FoundationGenerator.Class;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Class.Code.Module.UriTarget;
-using CaltaTor.TorroVioLibInterface.Interface.CodeGenerator;
-using CaltaTor.TorroVioLibInterface;
 using CaltaTor.TorroVio.CodeGenerator.Devices;
-using CaltaTor.TorroVio.CodeGenerator.Modules;
-using CaltaTor.TorroVio.CodeGenerator.Class.ElementOption;
-using CaltaTor.FoundationGenerator.Class.FunctionalSetting;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Class.FunctionalSetting;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Class.Code.Module;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Class.Assist;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Class.Defines;
-using CaltaTor.FoundationGenerator.Class.ModuleFile;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Class.Macro;
-using CaltaTor.FoundationGenerator.Class.Assist;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Irval = CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Register.IRValue;
 using Nv = CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility.NumberErrorType;
 using System.Resources;
-using CaltaTor.TorroVio.CodeGenerator.Service;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 

@@ -13,10 +13,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-    using CaltaTor.TorroVio.CodeGenerator.Common;
-    using CaltaTor.TorroVio.CodeGenerator.ConstString;
-    using CaltaTor.TorroVio.CodeGenerator.Devices.Shared;
-    using CaltaTor.TorroVio.CodeGenerator.Forms;
     using System.Linq;
 
     public class TauIntervalMeasure : TauFun, IClockLineNeeder, IClockProvider

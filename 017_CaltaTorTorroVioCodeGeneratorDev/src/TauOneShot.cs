@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.FlashMemory.Partition;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F

@@ -10,7 +10,6 @@ using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.TreeView;
 
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F

@@ -7,7 +7,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-    using CaltaTor.TorroVio.CodeGenerator.Utility;
     using Infragistics.Win.UltraWinTabControl;
 
     public class TauPwm : MacroAdvance, IClockProvider, IClockLineNeeder, ITabChangeNeeder, IPWMRefreshPicture

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using CaltaTor.TorroVio.CodeGenerator.CgCommon;
-using CaltaTor.TorroVio.CodeGenerator.CgDevice;
-using CaltaTor.TorroVio.CodeGenerator.CgException;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {

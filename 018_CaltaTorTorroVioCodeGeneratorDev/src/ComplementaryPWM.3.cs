@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.Resource;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.UICommon;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {

@@ -4,8 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using CaltaTor.TorroVio.Common.Dialogs;
-using CaltaTor.TorroVio.ExceptionHandling;
 
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 

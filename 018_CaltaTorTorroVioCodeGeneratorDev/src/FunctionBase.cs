@@ -106,7 +106,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             }
         }
 
-        public void GenerateReport(ReportInfoCollection report, string lbltext1, string addinfo1, Control cmbortxt, string lbltext2, string addinfo2)
+        public void GenerateReport(ReportInfoCollection report, string lbltext1, string addinfo1, Control cmbortxt, string lbltext2 = "", string addinfo2 = "")
         {
             ComboBox cmb = cmbortxt as ComboBox;
             if (cmb != null)

@@ -2,6 +2,7 @@ using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using System;
 using System.Collections.Specialized;
+using System.Linq;
 using System.Reflection;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
@@ -39,20 +40,20 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 // Each block's sub-dictionary is keyed by its MacroName.
                 tagDictionary.AddSubDictionary(allMacroControl.MacroName, tagDictionary2);
             }
-            IProjectItem[] itemByType = base.RelatedProjectItem.Project.GetItemByType(ItemType.ModulesFiles, false).GetItemsByType(ItemType.ModuleFiles, false);
+            IProjectItem[] itemByType = base.RelatedProjectItem.Project.GetItemByType(ItemType.ModulesFiles, false).GetItemsByType(ItemType.ModuleFiles, false).ToArray();
             IProjectItem[] array = itemByType;
             foreach (IProjectItem moduleFilesItem in array)
             {
                 // Function tags come only from the "TMRD" module's "cg_tmm_c" file.
                 if (moduleFilesItem.ItemId.Equals("TMRD"))
                 {
-                    IProjectItem[] items = moduleFilesItem.GetItems("inuse", "Locked", true);
+                    IProjectItem[] items = moduleFilesItem.GetItems("inuse", "Locked", true).ToArray();
                     IProjectItem[] array2 = items;
                     foreach (IProjectItem fileItem in array2)
                     {
                         if (fileItem.ItemId.Equals("cg_tmm_c"))
                         {
-                            IProjectItem[] functionItems = fileItem.GetItemsByType(ItemType.ModuleFileFunction, false);
+                            IProjectItem[] functionItems = fileItem.GetItemsByType(ItemType.ModuleFileFunction, false).ToArray();
                             IProjectItem[] array3 = functionItems;
                             foreach (IProjectItem functionItem in array3)
                             {

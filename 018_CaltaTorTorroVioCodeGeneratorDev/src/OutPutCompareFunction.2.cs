@@ -6,7 +6,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 	using Infragistics.Win.UltraWinTabControl;
 
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
-    using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Common;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 

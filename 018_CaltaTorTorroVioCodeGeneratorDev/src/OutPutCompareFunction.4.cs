@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Component;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.BaseDataClass;
-using CaltaTor.TorroVio.CodeGenerator.Common.Message; 
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {

@@ -4,13 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Infragistics.Win.Misc;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorCore;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.CodeDom;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Core;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.TargetType;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {

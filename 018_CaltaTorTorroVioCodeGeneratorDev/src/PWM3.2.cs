@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using CodeGeneratorCore;
 using CG = CaltaTor.TorroVio.CodeGenerator;
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {

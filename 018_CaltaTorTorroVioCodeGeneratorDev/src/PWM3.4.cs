@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
-using CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G12;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorCore.Common;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Device;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Common;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F

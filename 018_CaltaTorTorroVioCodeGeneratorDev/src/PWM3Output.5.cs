@@ -5,16 +5,13 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.Misc;
 using System.Windows;
-using CaltaTor.TorroVio.CodeGenerator.CommonForms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
 using System.ComponentModel;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.CodeUnit;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DevicePortRegister;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents;
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {
-    public partial class PWM3Output : CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.FunctionBase
+    public partial class PWM3Output : FunctionBase
     {
         #region Component Designer generated code
         /// <summary>

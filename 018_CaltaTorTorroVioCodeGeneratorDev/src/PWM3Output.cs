@@ -5,7 +5,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
     using System.Windows.Forms;
     using Infragistics.Win.Misc;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
-    using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Base.IO;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;

@@ -1,15 +1,8 @@
 using System;
 using System.Windows.Forms;
-using CommonControlsLibrary;
-using ElmerexCommonControlsLibrary;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Compare;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Convert;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.IO;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.XML;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Format;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utilities;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Base;
 using Infragistics.Win.Misc;
 
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;

@@ -430,9 +430,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                             // the rest of the loop and the project update.
                             if (func.DefaultName.Equals("TMM_PWMOP_Set_PowerOff"))
                             {
-                                if (func.Inuse == FunctionItemInuseStatus.False)
+                                if (func.Inuse == FunctionItemInuseStatus.Unused)
                                 {
-                                    func.Inuse = FunctionItemInuseStatus.True;
+                                    func.Inuse = FunctionItemInuseStatus.Checked;
                                 }
                                 else
                                 {
@@ -441,9 +441,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                             }
                             else if (func.DefaultName.Equals("TMM_Set_PowerOff"))
                             {
-                                if (func.Inuse == FunctionItemInuseStatus.False)
+                                if (func.Inuse == FunctionItemInuseStatus.Unused)
                                 {
-                                    func.Inuse = FunctionItemInuseStatus.True;
+                                    func.Inuse = FunctionItemInuseStatus.Checked;
                                 }
                                 else
                                 {

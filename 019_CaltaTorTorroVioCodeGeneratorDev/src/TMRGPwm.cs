@@ -1,6 +1,5 @@
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGeneratorForm;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,9 +1,9 @@
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F {
-    using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Item;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
     using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
     using System.Collections.Generic;
     using System.Windows.Forms;
+    using TimerComponents = CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents;
 
     public class TmrgFun : MacroControl, TimerComponents.IFormatInfoProvider, TimerComponents.ICurrentGlobalValueInfoProvider {
         protected double fclk = 0.0;
@@ -52,7 +52,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F {
                 }
             }
         }
-        public void GenerateReport(ReportInfoCollection report, string lbltext1, string addinfo1, Control cmbortxt, string lbltext2, string addinfo2) {
+        public void GenerateReport(ReportInfoCollection report, string lbltext1, string addinfo1, Control cmbortxt, string lbltext2 = "", string addinfo2 = "") {
             ComboBox cmbReport = cmbortxt as ComboBox;
             if (cmbReport != null) {
                 // SelectedItem must be set before this runs, since a null selection throws on

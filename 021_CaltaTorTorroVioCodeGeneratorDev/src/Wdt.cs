@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Log;
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {
     public  partial class Wdt : MacroControl

@@ -10,7 +10,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore
         None,
         Exclude,
         Invisible,
-        Disable
+        Disable,
+        // names the menu and toolbar items read for the values the action attribute gives
+        Hide = Invisible,
+        Collapse = Invisible,
+        NoItem = Invisible,
+        Exception = Invisible,
+        WorkBenchIsNull = Disable
     }
 
     public interface IConditionExtension

@@ -410,7 +410,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
             RegisterSetCollection inUseRegSetCollection = new RegisterSetCollection();
             // Unlike the other getters this does not need Checked: a cleared box reports its
             // unchecked register bits.
-            if (this.CanPrivderResource(ctrl, macro) && (ctrl is CheckBox))
+            if (CanPrivderResource(ctrl, macro) && (ctrl is CheckBox))
             {
                 if (((CheckBox)ctrl).Checked)
                 {

@@ -40,7 +40,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                 if (host != null)
                 {
                     this.host = host;
-                    this.ContainerMacro = host.RootComponent as Control;
+                    this.ContainerMacro = host.RootComponent as MacroControl;
                 }
             }
 
@@ -146,7 +146,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         /// Gets or sets the container macro.
         /// </summary>
         [Browsable(false)]
-        public Control ContainerMacro
+        public MacroControl ContainerMacro
         {
             get
             {
@@ -1209,7 +1209,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         /// <summary>
         /// 主容器，一般是Macro，String由主容器提供转换
         /// </summary>
-        private Control containermacro;
+        private MacroControl containermacro;
         private Comparer<ContentItem> contentitemcomparer;
         private ContentItem newlastitem;
         private Control errordiaplayctrl;

@@ -445,9 +445,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
             if (combox != null)
             {
                 bool InIntConflict = false;
-                // Starts false and is only ever set to false, so the all-in-mutex branch below is
-                // never taken and the interrupt error is always cleared.
-                bool InContentAllMutex = false;
+                // Starts true and drops to false as soon as one item has no mutex, as for pins.
+                bool InContentAllMutex = true;
 
                 string allMutexInts = string.Empty;
                 foreach (ContentItem item in combox.AllContentItems)
@@ -481,6 +480,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                     macro.ErrorProviderManager.SetError(combox, string.Empty, ErrorProviderType.Interrupt);
                 }
             }
+        }
+
+        /// <summary>
+        /// Reads the interrupt error already on the combo, as set by SetIntConflictError.
+        /// </summary>
+        public bool InIntConflict(Control ctrl, MacroControl macro)
+        {
+            return !string.IsNullOrEmpty(macro.ErrorProviderManager.GetError(ctrl, ErrorProviderType.Interrupt));
         }
 
         #endregion

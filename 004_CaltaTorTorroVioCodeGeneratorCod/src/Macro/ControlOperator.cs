@@ -42,7 +42,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
             foreach (string pinindex in pins)
             {
                 tempPin = pinindex.Trim();
-                string[] redirectPins = DeviceService.GetDeviceInformation(macro.RelatedProject).GetRedirectPinInformations(tempPin, macro.RelatedProject);
+                ICollection<string> redirectPins = DeviceService.GetDeviceInformation(macro.RelatedProject).GetRedirectPinInformations(tempPin, macro.RelatedProject);
                 foreach (string redirectPin in redirectPins)
                 {
                     if (!string.IsNullOrEmpty(macro.GetPiorPinConflictString(redirectPin, tempPin, true)))

@@ -60,6 +60,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
 
         #region publish mothods
 
+        public void SetError(Control ctrl, string text)
+        {
+            this.SetError(ctrl, text, ErrorProviderType.Normal, false);
+        }
+
         public void SetError(Control ctrl, string text, ErrorProviderType errorpvdtype)
         {
             this.SetError(ctrl, text, errorpvdtype, false);

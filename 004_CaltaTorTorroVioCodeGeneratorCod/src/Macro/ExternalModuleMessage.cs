@@ -1,4 +1,3 @@
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Util;
 
 namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
 {

@@ -20,6 +20,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         ErrorProviderMessage,
         TextChangeMessage,
         DoubleClickMessage,
-        Others
+        Others,
+        ErrorMessage = ErrorProviderMessage,
+        InvalidMsg = ErrorProviderMessage
     };
 }

@@ -21,6 +21,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         /// Implicitly 1.
         /// </summary>
         GetMacroInstance,
+        NotifyMacroMessageMonitor = Normal,
     };
 
 }

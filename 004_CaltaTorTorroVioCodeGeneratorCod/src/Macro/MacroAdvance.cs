@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Message;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Resources;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.DeviceData;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 
 namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro

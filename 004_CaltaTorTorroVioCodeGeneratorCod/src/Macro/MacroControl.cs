@@ -727,7 +727,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                 checkok = (bool)result;
             }
 
-            SendMessage(new UpdateNodeErrorMessage(this, checkok == true ? MacroErrorStatus.Normal : MacroErrorStatus.Error));
+            SendMessage(new UpdateNodeErrorMessage(this, checkok == true ? MacroErrorStatus.NoError : MacroErrorStatus.InputError));
             return checkok;
         }
 
@@ -855,7 +855,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                 inpinconflict = (bool)result;
             }
 
-            SendMessage(new PinViewConflictMessage(this, inpinconflict ? MacroErrorStatus.PinConflict : MacroErrorStatus.Normal));
+            SendMessage(new PinViewConflictMessage(this, inpinconflict ? MacroErrorStatus.PinViewConflictError : MacroErrorStatus.NoError));
             return inpinconflict;
         }
 
@@ -961,7 +961,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                 return inused;
             }
 
-            ICollection<string> pins = PinService.GetMutexPin(pinInfo, true, this.relatedprojecct);
+            ICollection<string> pins = PinService.GetMutexPin(pinInfo, true, this.relatedprojecct).Split(',');
             if (pins.Contains(pinInfo))
             {
                 inused = true;

@@ -37,5 +37,16 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         {
             this.macroname = macroname;
         }
+
+        /// <summary>
+        /// The macro found, as SendMessage stores it.
+        /// </summary>
+        public new MacroControl MsgResult
+        {
+            get
+            {
+                return base.MsgResult as MacroControl;
+            }
+        }
     }
 }

@@ -57,6 +57,18 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         EndEnter,
 
         StartLeave,
-        EndLeave
+        EndLeave,
+
+        Initializing = StartCreating,
+        Serializing = StartSaveSeting,
+        Loading = StartLoadSetting,
+        Validating = StartCheckInput,
+        SettingView,
+        INVISIBLY,
+        DisableState,
+        UIINITPROC,
+        Build,
+        InitialInvalid,
+        NotInUse
     }
 }

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinTabControl;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AbstractGui;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service.Internal;
 using System.Text;
 using System.Linq;
 
@@ -1504,7 +1503,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                         keydisplay = key;
                     }
                     msg = msg.Substring(0, msg.Length - 1);
-                    ErrorMessageService.OutputErrorMessage("NeedUpdateModule", keydisplay, msg);
+                    ErrorMessageService.OutputErrorMessage("NeedUpdateModule", new string[] { keydisplay, msg });
                 }
             }
         }

@@ -10,7 +10,16 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
     public enum RangeType
     {
         Int,
-        Double
+        Double,
+        INTEGER = Int,
+        PositiveInteger = Int,
+        ZERO_POSITIVE = Int,
+        Hex = Int,
+        AutoCreate = Double,
+        CloseInterval = Double,
+        IncludeMax = Double,
+        Normal = Double,
+        Range = Double
     }
 
 }

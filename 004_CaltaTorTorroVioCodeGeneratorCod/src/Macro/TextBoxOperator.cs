@@ -104,9 +104,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                     if (type == TextBoxType.Range)
                     {
                         TextBoxRangeInfo info = macro.TextBoxManager.GetTextBoxInfo(textbox);
-                        // Only a Maximum-type range box writes its value into registers; other
-                        // range types keep just the register bits added above.
-                        if (info.RangeType == TextBoxRangeInfo.TextBoxRangeControlType.Maximum )
+                        // Only an Int range box writes its value into registers; a Double range
+                        // keeps just the register bits added above.
+                        if (info.RangeType == RangeType.Int)
                         {
                             foreach (string regstr in inuseregsets.Keys)
                             {

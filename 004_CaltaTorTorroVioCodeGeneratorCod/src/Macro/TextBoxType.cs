@@ -27,6 +27,32 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         /// <remarks>
         /// Regex Format.
         /// </remarks>
-        Regex
+        Regex,
+        RANGE = Range,
+        AllImplication = Normal,
+        CommonType = Normal,
+        DIGIT = Normal,
+        DOUBLE_POSITIVE = Normal,
+        Decimal = Normal,
+        DecimalNull = Normal,
+        DecimalNumber = Normal,
+        Double = Normal,
+        Empty = Normal,
+        FloatValue = Normal,
+        FullNumeric = Normal,
+        General = Normal,
+        Half = Normal,
+        Hex = Normal,
+        HexBox = Normal,
+        INTEGER = Normal,
+        Integer = Normal,
+        None = Normal,
+        NumValue = Normal,
+        Number = Normal,
+        Numeric = Normal,
+        Textbox0 = Normal,
+        Textbox10 = Normal,
+        UNLIMIT = Normal,
+        decimalInput = Normal
     }
 }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore;
 using System.IO;
-using CaltaTor.TorroVio.CodeGenerator.ControlUnit;
-using CaltaTor.TorroVio.CodeGenerator.DeviceLibrary.IO;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility;
 using System.Reflection;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
@@ -240,7 +238,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             {
                 MessageService.Service.SendMessagePiece(new CoreMessagePieceSysmbolProcess(ResourceService.GetString("CodeGenerator_ProductionName"),
                                                                                            GeneralMessageService.GetGeneralMessage("GenerateStart",
-                                                                                               DateTime.Now.ToString("yyyy/M/dd H:mm:ss", CultureService.Service.InvariantCulture)),
+                                                                                               new[] { DateTime.Now.ToString("yyyy/M/dd H:mm:ss", CultureService.Service.InvariantCulture) }),
                                                                                                CoreMessageLevel.Information,
                                                                                                false));
 
@@ -285,8 +283,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
             CoreMessagePieceSysmbolProcess pieceEnd = new CoreMessagePieceSysmbolProcess(ResourceService.GetString("CodeGenerator_ProductionName"),
                                                           GeneralMessageService.GetGeneralMessage("GenerateEnd",
-                                                              DateTime.Now.ToString("yyyy/M/dd H:mm:ss",
-                                                                  CultureService.Service.InvariantCulture)),
+                                                              new[] { DateTime.Now.ToString("yyyy/M/dd H:mm:ss",
+                                                                  CultureService.Service.InvariantCulture) }),
                                                                   CoreMessageLevel.Information,
                                                                   false);
             MessageService.Service.SendMessagePiece(pieceEnd);
@@ -308,7 +306,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
                 CoreMessagePieceSysmbolProcess tipMsgPiece2
                     = new CoreMessagePieceSysmbolProcess(ResourceService.GetString("CodeGenerator_ProductionName"), 
-                                                         GeneralMessageService.GetGeneralMessage("SplitLine", splitLine),
+                                                         GeneralMessageService.GetGeneralMessage("SplitLine", new[] { splitLine }),
                                                          CoreMessageLevel.Information, 
                                                          false);
                 MessageService.Service.SendMessagePiece(tipMsgPiece2);

@@ -103,9 +103,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
             foreach (FileFunctionItem initItem in initItems)
             {
-                // Items marked Inuse.N are skipped after sorting. Each remaining item becomes an
+                // Items marked Unused are skipped after sorting. Each remaining item becomes an
                 // indented call, e.g. "    Foo_Init();" plus CRLF.
-                if (initItem.Inuse != Inuse.N)
+                if (initItem.Inuse != FunctionItemInuseStatus.Unused)
                 {
                     resultBuffer.Append("    ");
                     resultBuffer.Append(initItem.Display);

@@ -40,7 +40,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     bool existslocked = false;
                     foreach (IProjectItem item in this.ProjectItems)
                     {
-                        if (item.GetMetadata<FunctionItemInuseStatus>(SelectedField, FunctionItemInuseStatus.Unused) == FunctionItemInuseStatus.Locked)
+                        if (item.GetMetadata<FunctionItemInuseStatus>("inuse", FunctionItemInuseStatus.Unused) == FunctionItemInuseStatus.Locked)
                         {
                             existslocked = true;
                             break;
@@ -61,7 +61,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     bool existschecked = false;
                     foreach (IProjectItem item in this.ProjectItems)
                     {
-                        FunctionItemInuseStatus status = item.GetMetadata<FunctionItemInuseStatus>(SelectedField, FunctionItemInuseStatus.Unused);
+                        FunctionItemInuseStatus status = item.GetMetadata<FunctionItemInuseStatus>("inuse", FunctionItemInuseStatus.Unused);
                         if (status == FunctionItemInuseStatus.Locked)
                         {
                             existslocked = true;
@@ -87,7 +87,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                 }
 
 
-                SetMetadata<FunctionItemInuseStatus>(SelectedField, v);
+                SetMetadata<FunctionItemInuseStatus>("inuse", v);
 
                 // The resolved value, not the one passed in, goes to a FileUnitItem parent.
                 if (this.ParentItem is FileUnitItem)

@@ -30,7 +30,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     this.Project.IsDirty = true;
                 }
 
-                SetMetadata<FunctionItemInuseStatus>(SelectedField, value);
+                SetMetadata<FunctionItemInuseStatus>("inuse", value);
 
                 if (ParentItem is FileUnitItem)
                 {

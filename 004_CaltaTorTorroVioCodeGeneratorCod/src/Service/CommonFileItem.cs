@@ -23,7 +23,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
         {
             get
             {
-                if (OptionsService.GetOptions(Project).GetData<FitCompatibilityMode>(OptionsService.KeyWord_FitCompatibilityMode, FitCompatibilityMode.Disabled) == FitCompatibilityMode.Enabled && HasFithideAttribute)
+                if (OptionsService.GetOptions(Project).GetData<FitCompatibilityMode>(OptionsService.KeyWord_FitCompatibilityMode, FitCompatibilityMode.Disable) == FitCompatibilityMode.Enable && HasFithideAttribute)
                     return false;
 
                 return this.GetMetadata<bool>("visible", true);
@@ -45,7 +45,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                 bool existschecked = false;
                 foreach (IProjectItem item in this.ProjectItems)
                 {
-                    FunctionItemInuseStatus status = item.GetMetadata<FunctionItemInuseStatus>(SelectedField, FunctionItemInuseStatus.Unused);
+                    FunctionItemInuseStatus status = item.GetMetadata<FunctionItemInuseStatus>("inuse", FunctionItemInuseStatus.Unused);
                     if (status == FunctionItemInuseStatus.Locked)
                     {
                         existslocked = true;
@@ -65,12 +65,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     return FunctionItemInuseStatus.Checked;
                 }
 
-                return this.GetMetadata<FunctionItemInuseStatus>(SelectedField, FunctionItemInuseStatus.Unused);
+                return this.GetMetadata<FunctionItemInuseStatus>("inuse", FunctionItemInuseStatus.Unused);
             }
 
             set
             {                
-                SetMetadata<FunctionItemInuseStatus>(SelectedField, value);
+                SetMetadata<FunctionItemInuseStatus>("inuse", value);
 
             }
         }

@@ -40,7 +40,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     bool existslocked = false;
                     foreach (IProjectItem item in this.ProjectItems)
                     {
-                        if (item.GetMetadata<FunctionItemInuseStatus>(SelectedField, FunctionItemInuseStatus.Unused) == FunctionItemInuseStatus.Locked)
+                        if (item.GetMetadata<FunctionItemInuseStatus>("inuse", FunctionItemInuseStatus.Unused) == FunctionItemInuseStatus.Locked)
                         {
                             existslocked = true;
                             break;
@@ -62,7 +62,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
                     foreach (IProjectItem item in this.ProjectItems)
                     {
-                        FunctionItemInuseStatus status = item.GetMetadata<FunctionItemInuseStatus>(SelectedField, FunctionItemInuseStatus.Unused);
+                        FunctionItemInuseStatus status = item.GetMetadata<FunctionItemInuseStatus>("inuse", FunctionItemInuseStatus.Unused);
                         if (status == FunctionItemInuseStatus.Locked)
                         {
                             existslocked = true;
@@ -89,7 +89,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                 }
 
 
-                SetMetadata<FunctionItemInuseStatus>(SelectedField, v);
+                SetMetadata<FunctionItemInuseStatus>("inuse", v);
             }
         }
     }

@@ -28,7 +28,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                 bool existschecked = false;
                 foreach (IProjectItem item in this.ProjectItems)
                 {
-                    FunctionItemInuseStatus status = item.GetMetadata<FunctionItemInuseStatus>(SelectedField, FunctionItemInuseStatus.Unused);
+                    FunctionItemInuseStatus status = item.GetMetadata<FunctionItemInuseStatus>("inuse", FunctionItemInuseStatus.Unused);
                     if (status == FunctionItemInuseStatus.Locked)
                     {
                         existslocked = true;
@@ -48,12 +48,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     return FunctionItemInuseStatus.Checked;
                 }
 
-                return this.GetMetadata<FunctionItemInuseStatus>(SelectedField, FunctionItemInuseStatus.Unused);
+                return this.GetMetadata<FunctionItemInuseStatus>("inuse", FunctionItemInuseStatus.Unused);
             }
 
             set
             {
-                SetMetadata<FunctionItemInuseStatus>(SelectedField, value);
+                SetMetadata<FunctionItemInuseStatus>("inuse", value);
             }
         }
     }

@@ -50,7 +50,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                         goto default;
                     break;
                 default:
-                    if (fileItem.ItemType == CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.ItemType.ModuleFile)
+                    if (fileItem.ItemType == ItemType.ModuleFile)
                     {
                         TagService.GetMacroFileTag(fileItem.ParentItem, template.TagStrategy.InuseTag);
                         template.TagStrategy.InuseTag.AddTag("moduleid", fileItem.GetMetadata("moduleid", fileItem.ParentItem.ItemId));

@@ -28,11 +28,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
         /// <summary>
         /// Before DeviceRootPath is set, devicerootpath is null, so the path is the bare
-        /// "\DeviceInformations" folder.
+        /// "/DeviceInformations" folder.
         /// </summary>
         public DefaultDeviceInformationLoader()
         {
-            devicerootpath += "\\DeviceInformations";
+            devicerootpath += Path.DirectorySeparatorChar + "DeviceInformations";
         }
 
         public virtual string DeviceRootPath
@@ -41,7 +41,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             // The setter appends the folder name to the value it is given, so callers pass the
             // parent directory. Reading the property back returns the path with the suffix already
             // added.
-            set { devicerootpath = value + "\\DeviceInformations"; }
+            set { devicerootpath = Path.Combine(value, "DeviceInformations"); }
         }
 
         protected virtual string GetDevicePinInformationFileName(string mcuname, string chipid)
@@ -92,8 +92,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
             List<PinInformation> dependentList = null;
 
-            // For example, filename "PinInfo_R5F" gives "<root>\PinInformation\PinInfo_R5F.xml".
-            string absolutefilename = Path.Combine(devicerootpath, PinInformationkey + "\\" + flilename) + extendstring;
+            // For example, filename "PinInfo_R5F" gives "<root>/PinInformation/PinInfo_R5F.xml".
+            string absolutefilename = Path.Combine(devicerootpath, PinInformationkey, flilename) + extendstring;
             if (File.Exists(absolutefilename))
             {
                 using (XmlTextReader reader = new XmlTextReader(absolutefilename))
@@ -198,7 +198,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
             List<InterruptInformation> dependentList = null;
 
-            string absolutefilename = Path.Combine(devicerootpath, InttruptInformationkey + "\\" + filename) + extendstring;
+            string absolutefilename = Path.Combine(devicerootpath, InttruptInformationkey, filename) + extendstring;
             if (File.Exists(absolutefilename))
             {
                 using (XmlTextReader reader = new XmlTextReader(absolutefilename))
@@ -316,7 +316,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             // common-file load stay on that nested collection and are not merged into the result.
             List<RegisterFilter> filterList = new List<RegisterFilter>();
 
-            string absolutefilename = Path.Combine(devicerootpath, RegisterInformationkey + "\\" + filename) + extendstring;
+            string absolutefilename = Path.Combine(devicerootpath, RegisterInformationkey, filename) + extendstring;
             if (File.Exists(absolutefilename))
             {
                 using (XmlTextReader reader = new XmlTextReader(absolutefilename))
@@ -429,7 +429,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             PropertyDictionary propertyDictionary = null;
             ICollection<PiorCondition> conditions = null;
 
-            string absolutefilename = Path.Combine(devicerootpath, PiorInformationkey + "\\" + flilename) + extendstring;
+            string absolutefilename = Path.Combine(devicerootpath, PiorInformationkey, flilename) + extendstring;
             if (File.Exists(absolutefilename))
             {
                 using (XmlTextReader reader = new XmlTextReader(absolutefilename))
@@ -587,7 +587,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
             // The path is built from the global DeviceService loader's root instead of this
             // instance's devicerootpath, so the two can point to different folders.
-            string absolutefilename = Path.Combine(DeviceService.DeviceLoader.DeviceRootPath, PinSetInformationkey + "\\" + flilename) + extendstring;
+            string absolutefilename = Path.Combine(DeviceService.DeviceLoader.DeviceRootPath, PinSetInformationkey, flilename) + extendstring;
             if (File.Exists(absolutefilename))
             {
                 using (XmlTextReader reader = new XmlTextReader(absolutefilename))

@@ -45,7 +45,7 @@ namespace  CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                             FunctionReportInfoItem fileinfoitem = new FunctionReportInfoItem();
                             fileinfoitem.FileName = refileitem.Display;
                             fileinfoitem.DefaultFunctionName = refileitem.DefaultName;
-                            fileinfoitem.FunctionState = refileitem.Inuse == NodeInuse.No ? notused : used;
+                            fileinfoitem.FunctionState = refileitem.Inuse == FunctionItemInuseStatus.Unused ? notused : used;
                             collection.Add(fileinfoitem);
 
                             IEnumerable<IProjectItem> fileitems = fileitem.GetItemsByType(ItemType.ModuleFileFunction, true);
@@ -83,7 +83,7 @@ namespace  CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                                     // its library name.
                                     functioninfoitem.FunctionName = functionobj.Prototype.Replace(functionobj.LibName, functionobj.Display);
                                     functioninfoitem.DefaultFunctionName = functionobj.DefaultName;
-                                    functioninfoitem.FunctionState = functionobj.Inuse == NodeInuse.No ? notused : used;
+                                    functioninfoitem.FunctionState = functionobj.Inuse == FunctionItemInuseStatus.Unused ? notused : used;
                                     collection.Add(functioninfoitem);
                                 }
 
@@ -129,7 +129,7 @@ namespace  CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     FunctionReportInfoItem funinfoitem = new FunctionReportInfoItem();
                     funinfoitem.FileName = comfileitem.Display;
                     funinfoitem.DefaultFunctionName = comfileitem.DefaultName;
-                    funinfoitem.FunctionState = comfileitem.Inuse == NodeInuse.No ? notused : used;
+                    funinfoitem.FunctionState = comfileitem.Inuse == FunctionItemInuseStatus.Unused ? notused : used;
                     collection.Add(funinfoitem);
 
                     foreach (IProjectItem function in fileitem.GetItemsByType(ItemType.CommonFileFunction, true))
@@ -141,7 +141,7 @@ namespace  CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                             FunctionReportInfoItem functioninfoitem = new FunctionReportInfoItem();
                             functioninfoitem.FunctionName = comfunctionitem.Prototype.Replace(comfunctionitem.LibName, comfunctionitem.Display);
                             functioninfoitem.DefaultFunctionName = comfunctionitem.DefaultName;
-                            functioninfoitem.FunctionState = comfunctionitem.Inuse == NodeInuse.No ? notused : used;
+                            functioninfoitem.FunctionState = comfunctionitem.Inuse == FunctionItemInuseStatus.Unused ? notused : used;
                             collection.Add(functioninfoitem);
                         }
                     }

@@ -1,5 +1,4 @@
 using System;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Entity;
 
 namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 {

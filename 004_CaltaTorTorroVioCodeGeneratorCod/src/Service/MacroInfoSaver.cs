@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Support;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility;
 

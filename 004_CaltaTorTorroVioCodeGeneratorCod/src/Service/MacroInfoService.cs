@@ -306,7 +306,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                                 //代码生成时，引用resource文件中的中断函数时
                                 //必须给这个中断函数生成代码，然后给函数赋一个默认的名称
                                 ModuleFileFunctionItem modulefitem = project.GetItem("defaultname", functionname, true) as ModuleFileFunctionItem;
-                                if (modulefitem != null && modulefitem.IntHandler && modulefitem.Inuse != FuncInUse.Unuse)
+                                if (modulefitem != null && modulefitem.IntHandler && modulefitem.Inuse != FunctionItemInuseStatus.Unused)
                                 {
                                     //interrupt inuse 
                                     InterruptService.SetInterruptInuse(info.IntName, true, project);

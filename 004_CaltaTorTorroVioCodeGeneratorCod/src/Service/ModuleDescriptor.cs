@@ -25,7 +25,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 		/// <summary>
 		/// Module associated control.
 		/// </summary>
-		private System.Windows.Forms.Control moduleControl;
+		private Macro.ModuleControl moduleControl;
 
 		/// <summary>
 		/// Module associated project item.
@@ -111,7 +111,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 		/// <summary>
 		/// Module associated control.
 		/// </summary>
-		public System.Windows.Forms.Control ModuleControl
+		public Macro.ModuleControl ModuleControl
 		{
 			get
 			{

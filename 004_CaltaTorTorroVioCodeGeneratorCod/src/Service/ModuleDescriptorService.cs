@@ -85,7 +85,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             List<ModuleDescriptor> list = new List<ModuleDescriptor>();
             // Only Module items directly under the Modules item are taken, because the lookups
             // pass false.
-            IProjectItemCollection items = project.GetItemByType(ItemType.Modules, false).GetItemsByType(ItemType.Module, false);
+            IEnumerable<IProjectItem> items = project.GetItemByType(ItemType.Modules, false).GetItemsByType(ItemType.Module, false);
             foreach (IProjectItem item in items)
             {
                 list.Add(new ModuleDescriptor(item));

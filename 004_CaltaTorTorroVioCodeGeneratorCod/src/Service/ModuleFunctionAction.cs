@@ -76,7 +76,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                         // are in use, and in preview mode every function is listed.
                         if (!function.IntHandler)
                         {
-                            if (CodeService.IsPreview || function.Inuse != InuseSatus.No)
+                            if (CodeService.IsPreview || function.Inuse != FunctionItemInuseStatus.Unused)
                             {
                                 // Swaps the library name inside the prototype for the display
                                 // name, then adds ';' so each entry becomes a declaration.

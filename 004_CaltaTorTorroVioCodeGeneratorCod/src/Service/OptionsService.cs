@@ -16,6 +16,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
         private static Guid guid;
 
+        public const string KeyWord_FitCompatibilityMode = "FitCompatibilityMode";
+
         #region structure method
         static OptionsService()
         {

@@ -92,7 +92,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 			}
 
 			cloneInfo.allproperty = new PropertyDictionary();
-			foreach (var key in this.allproperty.Keys)
+			foreach (string key in this.allproperty.Keys)
 			{
 				cloneInfo.allproperty.Add(key, this.allproperty[key]);
 			}

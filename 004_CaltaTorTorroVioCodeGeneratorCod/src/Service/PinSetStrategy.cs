@@ -1328,9 +1328,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             string result = "/* Set ";
             // A NumbersComment text replaces the pin list, except in the per-pin mode, where each
             // header names its own pin.
-            if (codeproperty.ContainsKey(NumbersComment) && codeproperty.SequentMode != SequentMode.ChannelWithNoCombine)
+            if (codeproperty.ContainsKey(Propertys.NumbersComment) && codeproperty.SequentMode != SequentMode.ChannelWithNoCombine)
             {
-                result += codeproperty.GetProperty(NumbersComment);
+                result += codeproperty.GetProperty(Propertys.NumbersComment);
             }
             else if (pinsetnames.Length != 0)
             {

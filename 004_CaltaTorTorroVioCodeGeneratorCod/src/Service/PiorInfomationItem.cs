@@ -45,7 +45,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
         {
             PiorInfomationItem pioritem = new PiorInfomationItem(pinname, redirectionpinname);
             pioritem.allproperty = new PropertyDictionary();
-            foreach (var item in allproperty.Keys)
+            foreach (string item in allproperty.Keys)
             {
                 pioritem.allproperty.Add(item, allproperty[item]);
             }

@@ -300,9 +300,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             {
                 string bitlengthstr= this.AllProperty.GetProperty("bitlength", "bit8");
 
-                RegisterBitLength bitlength = RegisterBitLength.Bit8;
+                RegisterBitLength bitlength;
 
-                Enum.TryParse<RegisterBitLength>(bitlengthstr, out bitlength);
+                if (!Enum.TryParse<RegisterBitLength>(bitlengthstr, true, out bitlength))
+                {
+                    bitlength = RegisterBitLength.Bit8;
+                }
 
                 return bitlength;
             }

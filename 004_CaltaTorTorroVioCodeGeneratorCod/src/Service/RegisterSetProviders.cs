@@ -340,7 +340,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     string valuestr = name.Substring(valueindex + 1);
                     // For example, "PM0=1F" is read as 0x1F.
                     valuestr = "0x" + valuestr;
-                    if (NumberStringChecker.CheckIntValid(valuestr, out value) == CheckStringResult.Successed)
+                    if (NumberStringChecker.CheckIntValid(valuestr, out value) == NumberErrorType.NoError)
                     {
                         var regInfo = RegisterService.GetRegisterInformation(name.Substring(0, valueindex), codepropertys.Project);
                         if (regInfo != null)
@@ -376,7 +376,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                 {
                     string valuestr = name.Substring(valueindex + 1);
                     valuestr = "0x" + valuestr;
-                    if (NumberStringChecker.CheckIntValid(valuestr, out value) == CheckStringResult.Successed)
+                    if (NumberStringChecker.CheckIntValid(valuestr, out value) == NumberErrorType.NoError)
                     {
                         string bitName = name.Substring(0, valueindex);
                         if (RegisterService.IsDoubleDefinedBitName(bitName, codepropertys.Project))
@@ -473,7 +473,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             {
                 // The regex is built from template text, so invalid pattern syntax throws here.
                 Regex regex = new Regex(regextext);
-                string[] allRegNames = RegisterService.GetRegisterNames(project);
+                ICollection<string> allRegNames = RegisterService.GetRegisterNames(project);
                 foreach (var reg in allRegNames)
                 {
                     if (regex.IsMatch(reg))

@@ -1266,7 +1266,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             // treated as a culture name instead.
             if (addinResource.Language == "Neutral")
             {
-                if (addinResource.ResourceType == ResourceType.Text)
+                if (addinResource.ResourceType == ResourceType.String)
                 {
                     resources = neutralStringResources;
                 }
@@ -1283,7 +1283,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             }
             else if (addinResource.Language == currentLanguage)
             {//如果是本地语言，则覆盖缺省语言
-                if (addinResource.ResourceType == ResourceType.Text)
+                if (addinResource.ResourceType == ResourceType.String)
                 {
                     resources = localStringResources;
                 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Complier;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using CaltaTor.TorroVio.CodeGenerator.Utility;
 
 namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 {

@@ -168,16 +168,17 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility
 		/// <returns></returns>   
 		public static string GetRelativePath(string strPath1, string strPath2)
 		{
-			// Works on backslash paths only and compares them case-insensitively. Example:
-			// ("C:\a\b", "C:\a\c\x.txt") gives "..\c\x.txt".
+			// Works on paths with the platform directory separator and compares them
+			// case-insensitively. Example: ("C:\a\b", "C:\a\c\x.txt") gives "..\c\x.txt" on Windows.
+			string separator = System.IO.Path.DirectorySeparatorChar.ToString();
 			try
 			{
 				// Compared with exact case here, though the loop below ignores case.
-				if (strPath1 == strPath2) return @".\";
-				if (!strPath1.EndsWith(@"\"))
-					strPath1 += @"\";
+				if (strPath1 == strPath2) return "." + separator;
+				if (!strPath1.EndsWith(separator))
+					strPath1 += separator;
 				int lastPos = -1;
-				int pos = strPath1.IndexOf(@"\");
+				int pos = strPath1.IndexOf(separator);
 				// Finds the longest common prefix that ends on a backslash. lastPos is the index
 				// just past that backslash.
 				while (pos >= 0)
@@ -186,12 +187,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility
 					if (string.Compare(strPath1, 0, strPath2, 0, pos, true) != 0)
 						break;
 					lastPos = pos;
-					pos = strPath1.IndexOf(@"\", pos);
+					pos = strPath1.IndexOf(separator, pos);
 				}
 				if (lastPos >= 0)
 				{
 					strPath2 = strPath2.Substring(lastPos);
-					pos = strPath1.IndexOf(@"\", lastPos);
+					pos = strPath1.IndexOf(separator, lastPos);
 					// No separator left after the common prefix means strPath2 lies inside
 					// strPath1, so leading backslashes are stripped.
 					if (pos == -1)
@@ -200,7 +201,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility
 						int endlength = 0;
 						foreach (char c in strPath2)
 						{
-							if (!c.Equals('\\'))
+							if (!c.Equals(System.IO.Path.DirectorySeparatorChar))
 							{
 								break;
 							}
@@ -212,8 +213,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility
 					// One "..\" is added for each folder of strPath1 below the common prefix.
 					while (pos >= 0)
 					{
-						strPath2 = @"..\" + strPath2;
-						pos = strPath1.IndexOf(@"\", pos + 1);
+						strPath2 = ".." + separator + strPath2;
+						pos = strPath1.IndexOf(separator, pos + 1);
 					}
 				}
 				return strPath2;

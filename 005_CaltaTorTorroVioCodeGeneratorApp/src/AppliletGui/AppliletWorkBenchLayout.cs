@@ -5,7 +5,6 @@ using System.Drawing;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDock;
-using Infragistics.Win.Layout;
 using Infragistics.Win.UltraWinTabbedMdi;
 using System.IO;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AbstractGui;

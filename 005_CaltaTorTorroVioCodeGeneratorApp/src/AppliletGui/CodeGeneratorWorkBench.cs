@@ -401,18 +401,18 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             ProjectDescriptor proj = ProjectDescriptorService.GetProjectDescriptor(ProjectServiceAdapter.CurrentProject);
 
             // For a device shown as DEV1, with file name demo and extension .abc, the title
-            // becomes the resource prefix followed by "DEV1 - demo.abc". The extension is appended
-            // directly after the file name with no separator.
-            this.Text = ResourceService.GetString("Applilet_AppliletWorkBench_Text_ForProject") + dev.DeviceNameDisplay + " - " +
-                        e.Project.FileName + proj.FileExtension;
+            // becomes the resource text with "DEV1 - demo.abc" in its place holder. The extension
+            // is appended directly after the file name with no separator.
+            string titleProject = dev.DeviceNameDisplay + " - " + e.Project.FileName + proj.FileExtension;
+            this.Text = string.Format(ResourceService.GetString("Applilet_AppliletWorkBench_Text_ForProject"), titleProject);
 
             //Check the project file is readonly or not
-            System.IO.FileInfo fileInfo = new System.IO.FileInfo(e.Project.Path + @"\" + e.Project.FileName + proj.FileExtension);
-            // The read-only suffix is added only when the file exists and is read-only. A missing
-            // file gives no suffix and no error.
+            System.IO.FileInfo fileInfo = new System.IO.FileInfo(System.IO.Path.Combine(e.Project.Path, e.Project.FileName + proj.FileExtension));
+            // The read-only title is used only when the file exists and is read-only. A missing
+            // file gives no read-only title and no error.
             if (fileInfo.Exists == true && fileInfo.IsReadOnly == true)
             {
-                this.Text = this.Text + ResourceService.GetString("Applilet_AppliletWorkBench_Text_ReadOnly");
+                this.Text = string.Format(ResourceService.GetString("Applilet_AppliletWorkBench_Text_ReadOnly"), titleProject);
             }
 
             // ステータスバーメッセージを更新する
@@ -439,8 +439,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 
             // A file change updates only the title. The read-only suffix and the status bar
             // message are not recomputed here.
-            this.Text = ResourceService.GetString("Applilet_AppliletWorkBench_Text_ForProject") + dev.DeviceNameDisplay + " - " +
-                        e.Project.FileName + proj.FileExtension;
+            this.Text = string.Format(ResourceService.GetString("Applilet_AppliletWorkBench_Text_ForProject"),
+                        dev.DeviceNameDisplay + " - " + e.Project.FileName + proj.FileExtension);
         }
 
         #endregion
@@ -1032,9 +1032,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         /// <returns></returns>
         public SerializableData GetMemo()
         {
-            // Only WindowState is stored. Size and position are not, because SetMemo always resets
-            // them.
             SerializableData memo = new SerializableData();
+
+            //Bound
+            memo.SetData<Rectangle>("Bounds", userBound);
 
             //Windows state
             memo.SetData<FormWindowState>("WindowState", WindowState);
@@ -1049,11 +1050,16 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         public void SetMemo(SerializableData memo)
         {
             //Bound
-            this.Bounds = new Rectangle(0,0,800,600);
-            // Bounds and start position are set before WindowState so that restoring from a
-            // maximized state returns to a centered 800x600 window. If the memo has no WindowState
-            // entry, the current state is kept; the constructor sets it to Normal.
-            this.StartPosition = FormStartPosition.CenterScreen;
+            // Bounds are set before WindowState so that restoring from a maximized state returns
+            // to the last normal bounds. Without a stored entry the window is a centered 800x600
+            // one; if the memo has no WindowState entry, the current state is kept.
+            Rectangle bounds = memo.GetData<Rectangle>("Bounds", Rectangle.Empty);
+            if (bounds.IsEmpty)
+            {
+                bounds = new Rectangle(0,0,800,600);
+                this.StartPosition = FormStartPosition.CenterScreen;
+            }
+            this.Bounds = bounds;
 
             //Windows state
             //Comes after tha bound statement

@@ -4,7 +4,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
     using System.Windows.Forms;
     using System.Text.RegularExpressions;
     using CodeGeneratorEngine.Service;
-    using CodeGeneratorEngine.Gui;
     using CodeGeneratorEngine.AbstractGui;
     using Applilet.AppliletGui;
     using Applilet.Service;

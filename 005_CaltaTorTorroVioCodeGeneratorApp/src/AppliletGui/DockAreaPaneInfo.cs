@@ -8,7 +8,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
     using Infragistics.Win.UltraWinDock;
     using Infragistics.Win;
 
-    using CodeGeneratorEngine.Gui;
     using CodeGeneratorEngine.Service;
 
     /// <summary>

@@ -4,7 +4,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
     using System.Drawing;
     using System.Windows.Forms;
 
-    using CodeGeneratorEngine.Gui;
     using CodeGeneratorEngine.Service;
     
     /// <summary>

@@ -39,7 +39,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 					case FunctionItemInuseStatus.Unused:
 						SetImage("Icons_ProjectBrowserPad_Function");
 						break;
-					case FunctionItemInuseStatus.Used:
+					case FunctionItemInuseStatus.Locked:
 						SetImage("Icons_ProjectBrowserPad_LockedFunction");
 						break;
 					case FunctionItemInuseStatus.Checked:

@@ -41,7 +41,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         [LocalizedProperty("Applilet_ItemProperty_Function_Inuse"
             , Description = "Applilet_ItemProperty_Function_Inuse_Description"
             , Category = "Applilet_ItemProperty_Function_Inuse_Category", Order = 1)]
-        [DefaultValue(FunctionItemInuseStatus.UnGenerate)]
+        [DefaultValue(FunctionItemInuseStatus.Unused)]
         public FunctionItemInuseStatus Inuse
         {
             get { return fileFunctionItem.Inuse; }

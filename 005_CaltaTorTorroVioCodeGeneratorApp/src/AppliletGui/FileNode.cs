@@ -20,7 +20,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         {
             Document document = fileItem.GetDocument();
             document.SetContent(CodeService.PreivewFile(fileItem));
-            CodeView codeView = WorkBenchSingleton.Singleton.GetView(typeof(CodeView)).View as CodeView;
+            CodeView codeView = WorkBenchSingleton.Singleton.GetView(typeof(CodeView), 0).View as CodeView;
             codeView.ShowDocument(document);
         }
 
@@ -31,7 +31,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             if (ProjectItem != null)
             {
                 Text = (ProjectItem as FileItem).Display;
-                if ((ProjectItem as FileItem).Inuse != FunctionItemInuseStatus.UnGenerate)
+                if ((ProjectItem as FileItem).Inuse != FunctionItemInuseStatus.Unused)
                 {
                     SetImage("Icons_ProjectBrowserPad_Files_UsedFile");
                 }
@@ -87,7 +87,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             base.AcitiveNode();
             this.PreviewFile();
             //显示代码预览
-            ViewDescriptor viewDescriptorToShow = WorkBenchSingleton.Singleton.GetView(typeof(CodeView));
+            ViewDescriptor viewDescriptorToShow = WorkBenchSingleton.Singleton.GetView(typeof(CodeView), 0);
             WorkBenchSingleton.Singleton.ShowView(viewDescriptorToShow);
 
         }

@@ -53,7 +53,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         [LocalizedProperty("Applilet_ItemProperty_File_Inuse"
             , Description = "Applilet_ItemProperty_File_Inuse_Description"
             , Category = "Applilet_ItemProperty_File_Inuse_Category", Order = 2)]
-        [DefaultValue(FunctionItemInuseStatus.UnGenerate)]
+        [DefaultValue(FunctionItemInuseStatus.Unused)]
         public FunctionItemInuseStatus Inuse
         {
             get { return fileItem.Inuse; }

@@ -17,7 +17,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
                 // A used or unused macro icon is picked by the same rule as for files: anything
                 // but UnGenerate counts as used.
                 Text = (ProjectItem as FileUnitItem).Display;
-                if ((ProjectItem as FileUnitItem).Inuse != FunctionItemInuseStatus.UnGenerate)
+                if ((ProjectItem as FileUnitItem).Inuse != FunctionItemInuseStatus.Unused)
                 {
                     SetImage("Icons_ProjectBrowserPad_Files_UsedMacro");
                 }
@@ -47,7 +47,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
                 // function, if one exists.
                 JumpToFunction(GetFirstFunctionNode(this));
                 //显示代码预览
-                ViewDescriptor viewDescriptorToShow = WorkBenchSingleton.Singleton.GetView(typeof(CodeView));
+                ViewDescriptor viewDescriptorToShow = WorkBenchSingleton.Singleton.GetView(typeof(CodeView), 0);
                 WorkBenchSingleton.Singleton.ShowView(viewDescriptorToShow);
             }
         }
@@ -81,7 +81,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             {
                 return;
             }
-            ViewDescriptor viewDescriptor = WorkBenchSingleton.Singleton.GetView(typeof(CodeView));
+            ViewDescriptor viewDescriptor = WorkBenchSingleton.Singleton.GetView(typeof(CodeView), 0);
             CodeView codeView = viewDescriptor.View as CodeView;
             // If the view is not a CodeView the jump is skipped, but the view is still shown.
             if (codeView != null)

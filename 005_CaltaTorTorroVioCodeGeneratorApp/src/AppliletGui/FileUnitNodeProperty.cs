@@ -32,7 +32,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         [LocalizedProperty("Applilet_ItemProperty_FileUnit_Inuse"
             , Description = "Applilet_ItemProperty_FileUnit_Inuse_Description"
             , Category = "Applilet_ItemProperty_FileUnit_Inuse_Category", Order = 1)]
-        [DefaultValue(FunctionItemInuseStatus.UnGenerate)]
+        [DefaultValue(FunctionItemInuseStatus.Unused)]
         public FunctionItemInuseStatus Inuse
         {
             get { return fileUnitItem.Inuse; }

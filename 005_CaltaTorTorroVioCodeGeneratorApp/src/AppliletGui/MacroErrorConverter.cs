@@ -57,17 +57,17 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             // language.
             if (strValue == ResourceService.GetString("Applilet_ItemProperty_Macro_Error_Value_NoError"))
             {
-                return MacroErrorStatus.No_Error;
+                return MacroErrorStatus.NoError;
             }
             else if (strValue == ResourceService.GetString("Applilet_ItemProperty_Macro_Error_Value_InputError"))
             {
-                return MacroErrorStatus.Input_Error;
+                return MacroErrorStatus.InputError;
             }
             else
             {
                 // Unmatched text, null or a non-string value falls back to Need_Update, and the
                 // PinView_Conflict_Error text also lands here because it has no branch of its own.
-                return MacroErrorStatus.Need_Update;
+                return MacroErrorStatus.NeedUpdate;
             }
         }
 
@@ -86,13 +86,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             MacroErrorStatus macroError = (MacroErrorStatus)value;
             switch (macroError)
             {
-                case MacroErrorStatus.No_Error:
+                case MacroErrorStatus.NoError:
                     return ResourceService.GetString("Applilet_ItemProperty_Macro_Error_Value_NoError");
-                case MacroErrorStatus.Input_Error:
+                case MacroErrorStatus.InputError:
                     return ResourceService.GetString("Applilet_ItemProperty_Macro_Error_Value_InputError");
-                case MacroErrorStatus.Need_Update:
+                case MacroErrorStatus.NeedUpdate:
                     return ResourceService.GetString("Applilet_ItemProperty_Macro_Error_Value_NeedUpdate");
-                case MacroErrorStatus.PinView_Conflict_Error:
+                case MacroErrorStatus.PinViewConflictError:
                     return ResourceService.GetString("Applilet_ItemProperty_Macro_Error_Value_PinViewConflictError");
                 // Values outside the four known states display as an empty string.
                 default:

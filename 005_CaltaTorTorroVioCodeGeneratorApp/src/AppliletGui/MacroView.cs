@@ -133,7 +133,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             ModuleDescriptor Current_md = ModuleDescriptorService.GetModules(ProjectServiceAdapter.CurrentProject).ActiveModule;
             foreach (ModuleDescriptor md in ModuleDescriptorService.GetModules(ProjectServiceAdapter.CurrentProject).Values)
             {
-                if ((md != null) && (md != Current_md) && (md.ModuleControl.RelatedProjectItem.Error == MacroErrorStatus.PinViewConflictError))
+                if ((md != null) && (md != Current_md) && (((MacroItem)md.ModuleControl.RelatedProjectItem).Error == MacroErrorStatus.PinViewConflictError))
                 {
                     ModuleControl mc = md.ModuleControl;
                     mc.CheckPinViewConflict();

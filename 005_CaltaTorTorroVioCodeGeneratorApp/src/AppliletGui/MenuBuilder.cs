@@ -26,15 +26,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 			if (ProjectServiceAdapter.CurrentProject != null)
 			{
 				SerializableData memo = OptionsService.GetOptions(ProjectServiceAdapter.CurrentProject);
-				// Projects without a stored value are treated as CompactCode. That default must
+				// Projects without a stored value are treated as Default. That default must
 				// match the one in OnClick.
-				ApiOutputType outputType = memo.GetData("APIOutputType", ApiOutputType.CompactCode);
-				APIOutputTypeMenuItem compactCodeMenu = new APIOutputTypeMenuItem(ApiOutputType.CompactCode);
+				ApiOutputType outputType = memo.GetData("APIOutputType", ApiOutputType.Default);
+				APIOutputTypeMenuItem compactCodeMenu = new APIOutputTypeMenuItem(ApiOutputType.Default);
 				menuItemList.Add(compactCodeMenu);
 				APIOutputTypeMenuItem initModeMenu = new APIOutputTypeMenuItem(ApiOutputType.InitMode);
 				menuItemList.Add(initModeMenu);
 				// Any other stored value leaves both items unchecked.
-				if (outputType == ApiOutputType.CompactCode)
+				if (outputType == ApiOutputType.Default)
 				{
 					compactCodeMenu.Checked = true;
 				}
@@ -82,7 +82,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 
 		        switch (apiOutputType)
 		        {
-		            case ApiOutputType.CompactCode: this.Text = ResourceService.GetString("Applilet_ProjectProperty_APIOutputType_Value_Default"); break;
+		            case ApiOutputType.Default: this.Text = ResourceService.GetString("Applilet_ProjectProperty_APIOutputType_Value_Default"); break;
 		            case ApiOutputType.InitMode: this.Text = ResourceService.GetString("Applilet_ProjectProperty_APIOutputType_Value_InitMode"); break;
 		        }
 		  	}
@@ -106,7 +106,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 		      	if (ProjectServiceAdapter.CurrentProject != null)
 		      	{
 		        	SerializableData memo = OptionsService.GetOptions(ProjectServiceAdapter.CurrentProject);
-		        	ApiOutputType outputType = memo.GetData("APIOutputType", ApiOutputType.CompactCode);
+		        	ApiOutputType outputType = memo.GetData("APIOutputType", ApiOutputType.Default);
 		        	// Clicking the option already selected does nothing, so the project is not
 		        	// marked dirty.
 		        	if (this.apiOutputType != outputType)

@@ -170,20 +170,20 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             List<ToolStripItem> menuItems = new List<ToolStripItem>();
             if (ProjectServiceAdapter.CurrentProject != null)
             {
-                // If the project has no stored value, it is treated as OutoutDate. The same key
+                // If the project has no stored value, it is treated as OutputDate. The same key
                 // and default must be used in OnClick, or the menu and the stored choice would
                 // disagree.
-                CreationDateType currentCreationDateType = OptionsService.GetOptions(ProjectServiceAdapter.CurrentProject).GetData<CreationDateType>("CreationDateType", CreationDateType.OutoutDate);
+                CreationDateType currentCreationDateType = OptionsService.GetOptions(ProjectServiceAdapter.CurrentProject).GetData<CreationDateType>("CreationDateType", CreationDateType.OutputDate);
 
-                CreationDateTypeMenuItem menuItemOutputDate = new CreationDateTypeMenuItem(CreationDateType.OutoutDate);
+                CreationDateTypeMenuItem menuItemOutputDate = new CreationDateTypeMenuItem(CreationDateType.OutputDate);
                 menuItems.Add(menuItemOutputDate);
 
                 CreationDateTypeMenuItem menuItemNoDate = new CreationDateTypeMenuItem(CreationDateType.NoDate);
                 menuItems.Add(menuItemNoDate);
 
-                // Any value other than OutoutDate checks NoDate, so exactly one of the two items
+                // Any value other than OutputDate checks NoDate, so exactly one of the two items
                 // is always checked.
-                if (currentCreationDateType == CreationDateType.OutoutDate)
+                if (currentCreationDateType == CreationDateType.OutputDate)
                 {
                     menuItemOutputDate.Checked = true;
                 }
@@ -244,7 +244,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
                 this.creationDateType = creationDateType;
                 switch (creationDateType)
                 {
-                    case CreationDateType.OutoutDate:
+                    case CreationDateType.OutputDate:
                         this.Text = ResourceService.GetString("Applilet_ProjectProperty_CreationDate_Value_Output");
                         break;
                     case CreationDateType.NoDate:
@@ -270,7 +270,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
                     SerializableData data = OptionsService.GetOptions(ProjectServiceAdapter.CurrentProject);
                     // The key and default here must match the builder. Otherwise a project with no
                     // stored value could be rewritten, and marked dirty, on the first click.
-                    CreationDateType currentCreationDateType = data.GetData<CreationDateType>("CreationDateType", CreationDateType.OutoutDate);
+                    CreationDateType currentCreationDateType = data.GetData<CreationDateType>("CreationDateType", CreationDateType.OutputDate);
 
                     // Nothing is stored when the clicked value is already current, so re-selecting
                     // the checked item does not dirty the project.

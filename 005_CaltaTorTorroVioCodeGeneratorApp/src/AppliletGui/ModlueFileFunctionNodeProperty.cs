@@ -1,5 +1,4 @@
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.CoreComponent;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Manager;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;

@@ -44,20 +44,20 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 
                 // The icon depends on two things: the used or unused state picks the icon family,
                 // and the error state picks the icon within it.
-                if ((this.ProjectItem as ModuleChannelItem).Inuse == MacroInuseStatus.Used)
+                if ((this.ProjectItem as ModuleChannelItem).Inuse == MacroInuseStatus.InUse)
                 {
                     switch ((this.ProjectItem as ModuleChannelItem).Error)
                     {
-                        case MacroErrorStatus.None:
+                        case MacroErrorStatus.NoError:
                             this.SetImage("Icons_ProjectBrowserPad_UsedMacro");
                             break;
-                        case MacroErrorStatus.Update:
+                        case MacroErrorStatus.NeedUpdate:
                             this.SetImage("Icons_ProjectBrowserPad_UsedUpdateMacro");
                             break;
-                        case MacroErrorStatus.Error:
+                        case MacroErrorStatus.InputError:
                             this.SetImage("Icons_ProjectBrowserPad_UsedErrorMacro");
                             break;
-                        case MacroErrorStatus.PinViewConflict:
+                        case MacroErrorStatus.PinViewConflictError:
                             this.SetImage("Icons_ProjectBrowserPad_UsedPinViewConflictMacro");
                             break;
                         // An error state not listed here leaves the previous icon in place.
@@ -71,18 +71,18 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
                     // the unused icons.
                     switch ((this.ProjectItem as ModuleChannelItem).Error)
                     {
-                        case MacroErrorStatus.None:
+                        case MacroErrorStatus.NoError:
                             this.SetImage("Icons_ProjectBrowserPad_UnusedMacro");
                             break;
-                        case MacroErrorStatus.Update:
+                        case MacroErrorStatus.NeedUpdate:
                             this.SetImage("Icons_ProjectBrowserPad_UnusedUpdateMacro");
                             break;
-                        case MacroErrorStatus.Error:
+                        case MacroErrorStatus.InputError:
                             // The key is spelled "Unsed" and must match the icon resource name
                             // exactly, or the lookup fails.
                             this.SetImage("Icons_ProjectBrowserPad_UnsedErrorMacro");
                             break;
-                        case MacroErrorStatus.PinViewConflict:
+                        case MacroErrorStatus.PinViewConflictError:
                             this.SetImage("Icons_ProjectBrowserPad_UnusedPinViewConflictMacro");
                             break;
                         default:
@@ -113,7 +113,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 
             // The macro view is fetched before any checks because it is shown at the end even when
             // nothing is activated.
-            ViewDescriptor macroViewDescriptor = WorkBenchSingleton.Singleton.GetView(typeof(MacroView));
+            ViewDescriptor macroViewDescriptor = WorkBenchSingleton.Singleton.GetView(typeof(MacroView), 0);
             MacroView macroView = macroViewDescriptor.View as MacroView;
             // A channel has no module GUID of its own, so the owning module is found by walking up
             // the parents.

@@ -39,20 +39,20 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
                 // error state picks the icon in it.
                 this.Text = (this.ProjectItem as ModuleItem).Display;
 
-                if ((this.ProjectItem as ModuleItem).Inuse == MacroInuseStatus.Used)
+                if ((this.ProjectItem as ModuleItem).Inuse == MacroInuseStatus.InUse)
                 {
                     switch ((this.ProjectItem as ModuleItem).Error)
                     {
-                        case MacroErrorStatus.None:
+                        case MacroErrorStatus.NoError:
                             this.SetImage("Icons_ProjectBrowserPad_UsedMacro");
                             break;
-                        case MacroErrorStatus.Update:
+                        case MacroErrorStatus.NeedUpdate:
                             this.SetImage("Icons_ProjectBrowserPad_UsedUpdateMacro");
                             break;
-                        case MacroErrorStatus.Error:
+                        case MacroErrorStatus.InputError:
                             this.SetImage("Icons_ProjectBrowserPad_UsedErrorMacro");
                             break;
-                        case MacroErrorStatus.PinViewConflict:
+                        case MacroErrorStatus.PinViewConflictError:
                             this.SetImage("Icons_ProjectBrowserPad_UsedPinViewConflictMacro");
                             break;
                         default:
@@ -63,17 +63,17 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
                 {
                     switch ((this.ProjectItem as ModuleItem).Error)
                     {
-                        case MacroErrorStatus.None:
+                        case MacroErrorStatus.NoError:
                             this.SetImage("Icons_ProjectBrowserPad_UnusedMacro");
                             break;
-                        case MacroErrorStatus.Update:
+                        case MacroErrorStatus.NeedUpdate:
                             this.SetImage("Icons_ProjectBrowserPad_UnusedUpdateMacro");
                             break;
-                        case MacroErrorStatus.Error:
+                        case MacroErrorStatus.InputError:
                             // The key spelled "Unsed" must match the resource name as it stands.
                             this.SetImage("Icons_ProjectBrowserPad_UnsedErrorMacro");
                             break;
-                        case MacroErrorStatus.PinViewConflict:
+                        case MacroErrorStatus.PinViewConflictError:
                             this.SetImage("Icons_ProjectBrowserPad_UnusedPinViewConflictMacro");
                             break;
                         default:
@@ -110,7 +110,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         {
             base.AcitiveNode();
 
-            ViewDescriptor macroViewDescriptor = WorkBenchSingleton.Singleton.GetView(typeof(MacroView));
+            ViewDescriptor macroViewDescriptor = WorkBenchSingleton.Singleton.GetView(typeof(MacroView), 0);
             // The module is resolved from the item's "moduleguid" metadata; if it is missing, the
             // empty-string GUID is looked up.
             ModuleDescriptor moduleDescriptor = this.GetDescriptor(this.ProjectItem);

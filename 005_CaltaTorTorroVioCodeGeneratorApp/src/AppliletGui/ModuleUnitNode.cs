@@ -36,20 +36,20 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 
 				// The icon depends on both the usage state and the error state. Any usage value
 				// other than USED uses the unused icon set.
-				if (((ModuleUnitItem)ProjectItem).Inuse == MacroInuseStatus.USED)
+				if (((ModuleUnitItem)ProjectItem).Inuse == MacroInuseStatus.InUse)
 				{
 					switch (((ModuleUnitItem)ProjectItem).Error)
 					{
-						case MacroErrorStatus.NONE:
+						case MacroErrorStatus.NoError:
 							SetImage("Icons_ProjectBrowserPad_UsedMacro");
 							break;
-						case MacroErrorStatus.UPDATE:
+						case MacroErrorStatus.NeedUpdate:
 							SetImage("Icons_ProjectBrowserPad_UsedUpdateMacro");
 							break;
-						case MacroErrorStatus.ERROR:
+						case MacroErrorStatus.InputError:
 							SetImage("Icons_ProjectBrowserPad_UsedErrorMacro");
 							break;
-						case MacroErrorStatus.PINVIEWCONFLICT:
+						case MacroErrorStatus.PinViewConflictError:
 							SetImage("Icons_ProjectBrowserPad_UsedPinViewConflictMacro");
 							break;
 						// An error status not listed here keeps the current image.
@@ -61,16 +61,16 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 				{
 					switch (((ModuleUnitItem)ProjectItem).Error)
 					{
-						case MacroErrorStatus.NONE:
+						case MacroErrorStatus.NoError:
 							SetImage("Icons_ProjectBrowserPad_UnusedMacro");
 							break;
-						case MacroErrorStatus.UPDATE:
+						case MacroErrorStatus.NeedUpdate:
 							SetImage("Icons_ProjectBrowserPad_UnusedUpdateMacro");
 							break;
-						case MacroErrorStatus.ERROR:
+						case MacroErrorStatus.InputError:
 							SetImage("Icons_ProjectBrowserPad_UnsedErrorMacro");
 							break;
-						case MacroErrorStatus.PINVIEWCONFLICT:
+						case MacroErrorStatus.PinViewConflictError:
 							SetImage("Icons_ProjectBrowserPad_UnusedPinViewConflictMacro");
 							break;
 					}

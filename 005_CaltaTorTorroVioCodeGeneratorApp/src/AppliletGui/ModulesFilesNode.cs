@@ -88,7 +88,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             base.AcitiveNode();
 
             // Selecting this node switches to the code view and never touches the active module.
-            ViewDescriptor codeViewDescriptor = WorkBenchSingleton.Singleton.GetView(typeof(CodeView));
+            ViewDescriptor codeViewDescriptor = WorkBenchSingleton.Singleton.GetView(typeof(CodeView), 0);
 
             WorkBenchSingleton.Singleton.ShowView(codeViewDescriptor);
         }

@@ -362,10 +362,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         [LocalizedProperty("Applilet_ProjectProperty_CreationDate", Description = "Applilet_ProjectProperty_CreationDate_Description",
             Category = "Applilet_ProjectProperty_CreationDate_Category", Order = 7)]
         [TypeConverter(typeof(CreationDateTypeConverter))]
-        [DefaultValue(CreationDateType.CreateWithoutDate)]
+        [DefaultValue(CreationDateType.NoDate)]
         public CreationDateType CreationDateType
         {
-            get { return OptionsService.GetOptions(project).GetData("CreationDateType", CreationDateType.CreateWithoutDate); }
+            get { return OptionsService.GetOptions(project).GetData("CreationDateType", CreationDateType.NoDate); }
 
             set
             {

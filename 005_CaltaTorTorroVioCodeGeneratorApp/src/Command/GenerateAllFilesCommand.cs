@@ -140,7 +140,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Command
             }
 
             //check if it is inusing
-            if (false == PinServiceEx.GetPinInuse(PinUseCategory.Inuse, pinName, project))
+            if (false == PinServiceEx.GetPinInuse(PinUseCategory.CodeGenerator, pinName, project))
             {
                 return (isConflict);
             }
@@ -170,7 +170,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Command
 
                 // A conflict exists only when a second CG-unsupported name for the same physical
                 // pin is also in use.
-                if (PinServiceEx.GetPinInuse(PinUseCategory.Inuse, eachPortName, project))
+                if (PinServiceEx.GetPinInuse(PinUseCategory.CodeGenerator, eachPortName, project))
                 {
                     isConflict = true;  // multi-pin-name with conflict
                     break;
@@ -215,7 +215,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Command
                     IProjectItem item = ((ModuleControl)module.ModuleControl).RelatedProjectItem;
                     // The cast assumes every module's control is a ModuleControl and every related
                     // item is a ModuleItem; anything else throws InvalidCastException.
-                    if (((ModuleItem)item).Error == MacroErrorStatus.CheckError) // only modules with a check error are refreshed
+                    if (((ModuleItem)item).Error == MacroErrorStatus.InputError) // only modules with a check error are refreshed
                     {
                         ModuleControl control = (ModuleControl)module.ModuleControl;
 
@@ -256,7 +256,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Command
             {
                 //Check if there is error in moudle
                 MacroErrorStatus status = module.Error;
-                if (status == MacroErrorStatus.CheckError || status == MacroErrorStatus.Modified)
+                if (status == MacroErrorStatus.InputError || status == MacroErrorStatus.NeedUpdate)
                 {
                     //Jump to error node
                     ProjectItemNodeBase projectNode = ProjectBrowserPad.Instance.GetNode(module);
@@ -279,7 +279,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Command
                                 // Activating the node can change the status, so it is read again.
                                 // Only a still-modified module is rechecked.
                                 status = module.Error; // re-retrieve
-                                if (status == MacroErrorStatus.Modified)
+                                if (status == MacroErrorStatus.NeedUpdate)
                                 {
                                     ((ModuleControl)activeModule.ModuleControl).CheckInput(false);
                                 }

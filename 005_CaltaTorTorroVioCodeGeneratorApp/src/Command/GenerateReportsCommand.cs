@@ -38,7 +38,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Command
                         ((ModuleControl)descriptor.ModuleControl).SaveModule();
 
                         SerializableData options = OptionsService.GetOptions(ProjectServiceAdapter.CurrentProject);
-                        ReportType reportType = options.GetData<ReportType>("ReportType", ReportType.CSV);
+                        ReportType reportType = options.GetData<ReportType>("ReportType", ReportType.Csv);
                         // When "GenerateFolder" is not set, the default is the project path
                         // relative to itself, which resolves back to the project folder.
                         string folderPath = FileUtility.GetFullPath(ProjectServiceAdapter.CurrentProject.Path,

@@ -21,7 +21,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
             // The content is replaced with the preview before the document is shown, so the code
             // view never displays stale text.
             document.SetContent(CodeService.PreivewFile(item));
-            IView view = WorkBenchSingleton.Singleton.GetView(typeof(CodeView));
+            ViewDescriptor view = WorkBenchSingleton.Singleton.GetView(typeof(CodeView), 0);
             (view.View as CodeView).ShowDocument(document);
         }
     }

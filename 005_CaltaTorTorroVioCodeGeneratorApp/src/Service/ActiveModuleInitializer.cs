@@ -17,7 +17,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
             // The module is resolved by the item's guid, so a guid absent from the descriptor list
             // leaves module unresolved.
             ModuleDescriptor module = ModuleDescriptorService.GetModules(project).GetModule(item.ModuleGuid);
-            (WorkBenchSingleton.Singleton.GetView(typeof(MacroView)).View as MacroView).ShowMacro(module);
+            (WorkBenchSingleton.Singleton.GetView(typeof(MacroView), 0).View as MacroView).ShowMacro(module);
             // The macro view is filled before the module becomes active for the project.
             ModuleDescriptorService.SetActiveModule(project, module);
         }

@@ -1,5 +1,4 @@
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorService;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Adapters.CCRL
 {

@@ -15,6 +15,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
         OutputLowLevel = 1,
         OutputHighLevel = 2,
         OutputInvertLevel = 3,
+        OutputNoCompare = OutputNoChange,
+        KeepOutput = OutputNoChange,
+        LowValid = OutputLowLevel,
+        NormalLowLevel = OutputLowLevel,
+        HighValid = OutputHighLevel,
+        NormalHighLevel = OutputHighLevel,
+        InvertByActiveHigh = OutputInvertLevel,
+        InvertByActiveLow = OutputInvertLevel,
 
     }
 }

@@ -8,7 +8,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
     public enum CounterClearType
     {
         Disable = 0,
-        ByRegister = 1
+        ByRegister = 1,
+        None = Disable,
+        Manual = ByRegister,
+        ClearAndConvert = ByRegister
     }
 
     /// <summary>

@@ -500,8 +500,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
             // horlength to the right of it and verlegth upward from it. rec1 is the strip left of
             // the origin over the full height, and rec4 is the strip below the horizontal axis.
             PointF origin = this.CoordinateSystemInstance.GetStartPoint();
-            float horlength = this.CoordinateSystemInstance.GetHorizontalLength();
-            float verlegth = this.CoordinateSystemInstance.GetVerticalLegth();
+            float horlength = (float)this.CoordinateSystemInstance.GetHorizontalLength();
+            float verlegth = (float)this.CoordinateSystemInstance.GetVerticalLegth();
 
             RectangleF rec1 = new RectangleF(0, 0, origin.X, this.Size.Height);
             RectangleF rec2 = new RectangleF(origin.X, 0, horlength - origin.X, origin.Y - verlegth);

@@ -11,6 +11,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
         /// HighLevel is 0, so default(OutputLevel) is high.
         /// </summary>
         HighLevel = 0,
-        LowLevel = 1        
+        LowLevel = 1,
+        High = HighLevel,
+        Low = LowLevel
     }
 }

@@ -11,6 +11,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
         /// Normal is 0, the default.
         /// </summary>
         Normal = 0,
-        Absolute = 1        
+        Absolute = 1,
+        Relative = Normal
     }
 }

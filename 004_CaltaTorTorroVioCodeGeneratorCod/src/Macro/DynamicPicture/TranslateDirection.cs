@@ -10,7 +10,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
         /// Direction of a translation relative to the default.
         /// </summary>
         FromDefault = 0,
-        ToDefault = 1
+        ToDefault = 1,
+        ToUser = FromDefault
     }
 
 }

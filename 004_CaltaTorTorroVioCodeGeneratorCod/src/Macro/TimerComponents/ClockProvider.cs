@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.GlobalKey;
 
 namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents
 {

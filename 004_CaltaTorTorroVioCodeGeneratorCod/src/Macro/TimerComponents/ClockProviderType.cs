@@ -12,7 +12,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
         /// </summary>
         GlobalKey,
         RadioGlobalKey,
-        Fix
+        Fix,
+        None = GlobalKey
     }
 
 }

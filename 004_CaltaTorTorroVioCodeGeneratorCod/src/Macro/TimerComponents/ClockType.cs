@@ -10,7 +10,19 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
     {
         Inner,
         Outside,
-        Auto
+        Auto,
+        Radio,
+        InternalClockDivide = Inner,
+        MainOscillaton = Inner,
+        OscillationNoClock = Inner,
+        External = Outside,
+        EXTERNAL = Outside,
+        ExternalClock = Outside,
+        ExtClock = Outside,
+        OutOfDevice = Outside,
+        AUTO = Auto,
+        AutoCount = Auto,
+        AutoMode = Auto
     }
 
 }

@@ -1,5 +1,3 @@
-using Infragistics.Win.UltraWinEditors;
-using Elmerex.MPT.UI.Lib;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.CoreComponent;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.GlobalKey;
 
 namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents
 {

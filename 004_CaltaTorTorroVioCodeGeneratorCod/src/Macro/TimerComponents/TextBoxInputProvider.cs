@@ -1,8 +1,5 @@
-using Infragistics.Win.UltraWinEditors;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Elmerex.MPT.UI.Lib;
-using Elmerex.MPT.UI.Utility;
 
 namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents
 {
@@ -66,7 +63,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
             get
             {
                 this.CheckTextValid();
-                return info.ErrorType != TextBoxRangeErrorType.None;
+                return info.ErrorType != Utility.NumberErrorType.NoError;
             }
         }
         /// <summary>

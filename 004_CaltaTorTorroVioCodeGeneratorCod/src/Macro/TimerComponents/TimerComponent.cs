@@ -5,14 +5,7 @@ using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Linq;
 using System.Windows.Forms;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Animation;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.CGControls.CGHelp;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Configure;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Helper;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Helper.ResourceNames;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents.Converter;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.UserControls;
 
 namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents
 {

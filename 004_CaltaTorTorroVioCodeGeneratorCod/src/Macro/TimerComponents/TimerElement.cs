@@ -1,9 +1,6 @@
 using System.Globalization;
 using System.Windows.Forms;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Configure;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Core;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.UserControls;
 
 namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents
 {

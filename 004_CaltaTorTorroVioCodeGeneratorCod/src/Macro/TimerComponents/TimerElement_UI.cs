@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility;
-using CaltaTor.TorroVio.WidgetExtension;
 
 namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents
 {

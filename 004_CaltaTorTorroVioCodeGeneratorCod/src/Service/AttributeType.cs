@@ -1,0 +1,9 @@
+
+namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
+{
+    public enum AttributeType
+    {
+        Variable,
+        Splitor
+    }
+}

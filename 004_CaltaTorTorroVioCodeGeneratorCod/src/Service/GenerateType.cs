@@ -1,0 +1,12 @@
+
+namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
+{
+    public enum GenerateType
+    {
+        Merge,
+        Keep,
+        Overwrite,
+        KeepAndCreateNew,
+        Ccrl
+    }
+}

@@ -1,0 +1,7 @@
+
+namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
+{
+    public interface ICompiler
+    {
+    }
+}

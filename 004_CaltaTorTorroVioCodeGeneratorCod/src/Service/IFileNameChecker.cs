@@ -1,0 +1,8 @@
+
+namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
+{
+    public interface IFileNameChecker
+    {
+        bool IsValidFileName(FileItem fileItem, string newName);
+    }
+}

@@ -1,0 +1,10 @@
+
+namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
+{
+    public interface IGeneralTemplateBuilder
+    {
+        bool CanBuilder(IProject project, string tplName);
+
+        Template GetTemplate(IProject project, string tplName);
+    }
+}

@@ -1,0 +1,9 @@
+namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
+{
+    /// <summary>
+    /// Marks a pin-set strategy.
+    /// </summary>
+    public interface IPinSetStrategy
+    {
+    }
+}

@@ -1,0 +1,10 @@
+
+namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
+{
+    public enum ReportType
+    {
+        Html,
+        Csv,
+        DoNotGenerateAReport
+    }
+}

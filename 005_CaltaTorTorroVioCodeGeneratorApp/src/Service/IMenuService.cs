@@ -1,0 +1,9 @@
+namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
+{
+    public interface IMenuService
+    {
+        void UpdateMenuSatus();
+
+        void UpdateMenuText();
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
+using Xunit;
+
+namespace CodeGenerator.Tests
+{
+    /// <summary>
+    /// Device data, macro settings and pin conflicts, on the test chip T5TEST of MacroFrameworkData/.
+    /// The device tests run in a domain of their own, as the add-in tree and the services are static.
+    /// </summary>
+    public class MacroFrameworkTests
+    {
+        public class Probe : MarshalByRefObject
+        {
+            /// <summary>
+            /// A project on T5TEST whose device data went through DeviceInitializer.
+            /// </summary>
+            private static IProject NewProject(string data)
+            {
+                AddinTree.LoadAddins(new List<string> { Path.Combine(data, "MacroFrameworkTest.addin") }, new List<string>());
+                IProject project = new UnknownProject();
+                project.AddProjectItem(new ModulesItem(project));
+                PlatformService.SetProjectPlatformMap(project, PlatformService.PlatformCategorys.Single(c => c.Name == "T5CAT").Platforms[0]);
+                new DeviceInitializer().Initialize(project);
+                return project;
+            }
+
+            public string LoadAndSetRegisters(string data)
+            {
+                IProject project = NewProject(data);
+                DeviceInformation device = DeviceService.GetDeviceInformation(project);
+                string loaded = device.GetAllPinInformation().Count + "," + device.GetAllInttruptInformation().Count + ","
+                    + (int)RegisterService.GetRegisterBitValue("ADUL", 7, project);
+
+                RegisterSetCollection regsets = new RegisterSetCollection();
+                regsets.Add("ADM0", 7, RegisterBitValue.Value1);
+                regsets.Add("FR1", RegisterBitValue.Value1, project);
+                foreach (string regname in regsets.Keys)
+                {
+                    RegisterService.SetRegisterBitValues(regname, regsets[regname], project);
+                }
+                RegisterBitValueCollection adm0 = RegisterService.GetRegisterBitValues("ADM0", project);
+                return loaded + "|" + (int)adm0[7] + (int)adm0[4] + (int)adm0[0] + "," + RegisterService.IsRegisterDefaultValue("ADM0", project);
+            }
+
+            public string PinConflict(string data)
+            {
+                IProject project = NewProject(data);
+                // P20 and ANI0 are two functions of pin 1.
+                PinMacro first = new PinMacro(project, "FIRST", "P20");
+                PinMacro second = new PinMacro(project, "SECOND", "ANI0");
+                first.MacroLeave();
+                second.MacroEnter();
+                return "[" + first.ErrorProviderManager.GetError(first.Check, ErrorProviderType.Pin) + "]"
+                    + (second.ErrorProviderManager.GetError(second.Check, ErrorProviderType.Pin) != string.Empty);
+            }
+        }
+
+        private static string RunProbe(Func<Probe, string, string> scenario, [CallerFilePath] string file = "")
+        {
+            AppDomain domain = AppDomain.CreateDomain("macroframework", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                Probe probe = (Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName);
+                return scenario(probe, Path.Combine(Path.GetDirectoryName(file), "MacroFrameworkData"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        public class PinMacro : MacroControl
+        {
+            public readonly CheckBox Check = new CheckBox { Name = "chkUse", Checked = true };
+
+            public PinMacro(IProject project, string name, string pin)
+            {
+                this.Controls.Add(this.Check);
+                this.CGResource.SetPin(this.Check, pin);
+                this.MacroType = name;
+                this.RelatedProject = project;
+                this.InUse = true;
+            }
+        }
+
+        public class ComboMacro : MacroControl
+        {
+            public readonly CheckBox Check = new CheckBox { Name = "chkEnable" };
+            public readonly ContentCombox Combo;
+
+            public ComboMacro()
+            {
+                this.Combo = new ContentCombox() { Name = "cmbMode", ContainerMacro = this };
+                this.Combo.Items.AddRange(new object[] { new ContentItem("Fast", (object)"F"), new ContentItem("Slow", (object)"S") });
+                this.Controls.Add(this.Check);
+                this.Controls.Add(this.Combo);
+                this.CGResource.SetSettingName(this.Check, "ENABLE");
+                this.CGResource.SetSettingName(this.Combo, "MODE");
+                this.RelatedProject = new UnknownProject();
+            }
+        }
+
+        [Fact]
+        public void DeviceDataLoadsAndRegisterBitsTakeTheSetValues()
+        {
+            Assert.Equal("2,2,1|110,False", RunProbe((probe, data) => probe.LoadAndSetRegisters(data)));
+        }
+
+        [Fact]
+        public void MacroSettingsAreRestoredIntoANewInstance()
+        {
+            ComboMacro saved = new ComboMacro();
+            saved.Check.Checked = true;
+            saved.Combo.SelectedIndex = 1;
+            SerializableData data = GuiSerializeService.GetSettingData(saved);
+
+            ComboMacro restored = new ComboMacro();
+            GuiSerializeService.SetSettingData(restored, data);
+
+            Assert.True(restored.Check.Checked);
+            Assert.Equal("Slow", restored.Combo.SelectedContentItem.Text);
+        }
+
+        [Fact]
+        public void PinUsedByTwoMacrosIsAConflict()
+        {
+            Assert.Equal("[]True", RunProbe((probe, data) => probe.PinConflict(data)));
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CaltaTor.TorroVio.CodeGenerator.Applilet;
+using CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui;
+using CaltaTor.TorroVio.CodeGenerator.Applilet.Command;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AbstractGui;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
+using Xunit;
+
+namespace CodeGenerator.Tests
+{
+    /// <summary>
+    /// Starts the program's core with the real add-in files beside the exe and checks what the
+    /// workbench builds from them.
+    /// </summary>
+    public class WorkBenchTests
+    {
+        [Fact]
+        public void StartBuildsMenusPadsViewsAndStartAmbience()
+        {
+            Isolated.Run(() =>
+            {
+                string outDir = AppDomain.CurrentDomain.BaseDirectory;
+                IWorkBench workBench = Program.StartWorkBench(Path.Combine(outDir, "AddIns"),
+                    Path.Combine(Path.GetTempPath(), "cg-workbench-" + Guid.NewGuid().ToString("N")));
+                CodeGeneratorWorkBench form = (CodeGeneratorWorkBench)workBench;
+
+                Assert.Equal(new[] { "File", "View", "Options", "Peripherals", "Help" },
+                             form.WorkBenchMainMenu.Items.Cast<ToolStripItem>().Select(item => item.Text));
+                Assert.NotEmpty(form.WorkBenchToolBars[0].Items);
+                Assert.Equal(new[] { "ProjectBrowser", "OutputPad" }, workBench.PadCollection.Select(pad => pad.Id));
+                Assert.Equal(new[] { "StartPage", "MacroView", "CodeView", "PropertyView" }, workBench.ViewCollection.Select(view => view.Id));
+
+                form.Show();
+                new ShowStartAmbienceCommand().Execute();
+                Assert.NotNull(ProjectBrowserPad.Instance);
+                Assert.Equal(typeof(StartPageView).FullName, workBench.WorkBenchLayout.ActiveView.TypeClass);
+
+                form.Bounds = new System.Drawing.Rectangle(10, 20, 700, 500);
+                StringWriter saved = new StringWriter();
+                form.GetMemo().Save(saved);
+                form.Bounds = new System.Drawing.Rectangle(0, 0, 300, 300);
+                form.SetMemo(SerializableData.Load(new StringReader(saved.ToString())));
+                Assert.Equal(new System.Drawing.Rectangle(10, 20, 700, 500), form.Bounds);
+                form.Close();
+            });
+        }
+    }
+}
