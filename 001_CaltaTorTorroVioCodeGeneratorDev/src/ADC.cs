@@ -355,17 +355,5 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         private ContentItem contentItem216;
         #endregion
 
-        #region "Constructor"
-        /// <summary>
-        /// Default Constructor
-        /// </summary>
-        public ADC()
-        {
-           // InitializeComponent creates the controls declared in the designer region. Until it
-           // runs, every one of those fields is null, so any statement added to this constructor
-           // that touches a control has to come after this call.
-           InitializeComponent();
-        }
-        #endregion
 	}
 }

@@ -304,7 +304,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                  // The cast result is used without a null check, so a module item with this guid
                  // must exist whenever an error is raised.
                  ModuleItem module_item = this.RelatedProject.GetItemByType(ItemType.Module, "moduleguid", "RL78G1F_COMPPGA", true) as ModuleItem;
-                 module_item.Error = MacroErrorStatus.Error;
+                 module_item.Error = MacroErrorStatus.InputError;
                  // Only the sub-unit whose Channel equals this control's Channel is flagged; every
                  // child is cast to ModuleUnitItem and dereferenced, so all children must be of
                  // that type.
@@ -313,7 +313,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                      ModuleUnitItem subfunction_item = moduleunit_item as ModuleUnitItem;
                      if (subfunction_item.Channel.Equals(this.Channel))
                      {
-                         subfunction_item.Error = MacroErrorStatus.Error;
+                         subfunction_item.Error = MacroErrorStatus.InputError;
                      }
                  }
 
@@ -447,7 +447,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                         FileFunctionItem filefunctionitem = (FileFunctionItem)fileFunctionItem;
                         // In preview every function gets tags; otherwise only functions that are
                         // in use get them.
-                        if (CodeService.IsPreview || filefunctionitem.Inuse != FunctionItemInuseStatus.NoInuse)
+                        if (CodeService.IsPreview || filefunctionitem.Inuse != FunctionItemInuseStatus.Unused)
                         {
                             // The first function with a given library name wins; later duplicates
                             // add no tags.
@@ -534,14 +534,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         /// <returns>error status</returns>
         public MacroErrorStatus Comp0Error()
         {
-            MacroErrorStatus error = MacroErrorStatus.None;
+            MacroErrorStatus error = MacroErrorStatus.NoError;
             // Comparator 0 is in error when its IVCMP0 input shows an error, when the PGA input is
             // chosen and shows an error while the macro is used, or when its internal reference
             // shows an error. The PGA-input case does not check the Comparator 0 box.
             if ((this.chkComparator0.Checked && this.rdoUsed.Checked && this.rdoIVCMP0.Checked && !string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.rdoIVCMP0))) || (this.rdoPGAI.Checked && !string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.rdoPGAI)) && this.rdoUsed.Checked)
                 || (this.chkComparator0.Checked && this.rdoUsed.Checked && !string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.lblVoltagePercent0))))
             {
-                error = MacroErrorStatus.Error;
+                error = MacroErrorStatus.InputError;
             }
 
             return error;
@@ -553,7 +553,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         /// <returns>error status</returns>
         public MacroErrorStatus Comp1Error()
         {
-            MacroErrorStatus error = MacroErrorStatus.None;
+            MacroErrorStatus error = MacroErrorStatus.NoError;
             // Comparator 1 may not take VCIN12 on either pin when AVREFP is the positive
             // reference, nor VCIN13 when AVREFM is the negative reference. These pin checks do not
             // depend on the macro being used.
@@ -561,7 +561,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 if (this.cmbCpm1Positive.SelectedAttach.Equals("VCIN12") || this.cmbCpm1Negitive.SelectedAttach.Equals("VCIN12"))
                 {
-                    error = MacroErrorStatus.Error;
+                    error = MacroErrorStatus.InputError;
                 }
             }
 
@@ -569,13 +569,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 if (this.cmbCpm1Positive.SelectedAttach.Equals("VCIN13") || this.cmbCpm1Negitive.SelectedAttach.Equals("VCIN13"))
                 {
-                    error = MacroErrorStatus.Error;
+                    error = MacroErrorStatus.InputError;
                 }
             }
 
             if (this.rdoUsed.Checked && this.chkComparator1.Checked && !string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.lblVoltagePercent1)))
             {
-                error = MacroErrorStatus.Error;
+                error = MacroErrorStatus.InputError;
             }
 
             return error;

@@ -24,7 +24,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // left unchanged.
             foreach (ContentItem item in cmbCpm1Positive.Items)
             {
-                if (item.MutexType == MutexType.MutuallyExclusive)
+                if (item.MutexType == MutexType.PinMutex)
                 {
                     if (item.Text == "VCIN10")
                     {

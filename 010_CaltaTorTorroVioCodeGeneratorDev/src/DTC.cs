@@ -461,7 +461,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 {
                     foreach (String key in ctrl.GetInuseTagCollection().Keys)
                     {
-                        if (key.Equals("dma_baseaddress") ||key.Equals("dma_vecaddress"))
+                        if (key.Equals("dtc_baseaddress") ||key.Equals("dtc_vecaddress"))
                         {
                             if (!tag.ContainsKey(key))
                             {
@@ -471,7 +471,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                             {
                                 tag[key] = ctrl.GetInuseTagCollection()[key];
                             }
-                            break;
                         }
                     }
                     break;

@@ -288,7 +288,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         }
         private void MacroStateChanngedHandler(object obj, MacroStateChangedArgs e)
         {
-            if (e.CurrentState == MacroState.Validating &&
+            if (e.CurrentState == MacroState.Validating ||
                 e.CurrentState == MacroState.SettingView)
             {
                 this.BeginClockCalculate();

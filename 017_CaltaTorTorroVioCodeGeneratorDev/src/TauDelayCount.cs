@@ -876,15 +876,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             }
 
             cmbInputSel.SetItemVisible(visibleitems, ErrorMessageService.GetErrorMessage("ADCSomeChanged").Replace("xxx", lbOperationMode.Text));
-            // If the selection was hidden, the first visible pin-type item is picked, falling back
+            // If the selection was hidden, the first visible item free of conflicts is picked, falling back
             // to the second.
             if (cmbInputSel.SelectedAttach == null && cmbInputSel.AllVisibleContentItems.Count > 0)
             {
-                if (cmbInputSel.AllVisibleContentItems[0].MutexType == MutexType.Pin)
+                if (cmbInputSel.AllVisibleContentItems[0].MutexType == MutexType.NoMutex)
                 {
                     cmbInputSel.SelectedAttach=cmbInputSel.AllVisibleContentItems[0].Attach; 
                 }
-                else if (cmbInputSel.AllVisibleContentItems.Count > 1 && cmbInputSel.AllVisibleContentItems[1].MutexType == MutexType.Pin)
+                else if (cmbInputSel.AllVisibleContentItems.Count > 1 && cmbInputSel.AllVisibleContentItems[1].MutexType == MutexType.NoMutex)
                 {
                     cmbInputSel.SelectedAttach=cmbInputSel.AllVisibleContentItems[1].Attach; 
                 }

@@ -854,11 +854,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // second; if neither is available the selection stays empty.
             if (this.cmbInputSel.SelectedAttach == null && this.cmbInputSel.AllVisibleContentItems.Count > 0)
             {
-                if (this.cmbInputSel.AllVisibleContentItems[0].MutexType == MutexType.AVAILABLE)
+                if (this.cmbInputSel.AllVisibleContentItems[0].MutexType == MutexType.NoMutex)
                 {
                     this.cmbInputSel.SelectedAttach = this.cmbInputSel.AllVisibleContentItems[0].Attach;
                 }
-                else if (this.cmbInputSel.AllVisibleContentItems.Count > 1 && this.cmbInputSel.AllVisibleContentItems[1].MutexType == MutexType.AVAILABLE)
+                else if (this.cmbInputSel.AllVisibleContentItems.Count > 1 && this.cmbInputSel.AllVisibleContentItems[1].MutexType == MutexType.NoMutex)
                 {
                     this.cmbInputSel.SelectedAttach = this.cmbInputSel.AllVisibleContentItems[1].Attach;
                 }

@@ -94,7 +94,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         /// </summary>
         protected string DisplayCurrentValue(TextBox txt, double value, double scale)
         {
-            TextBoxInfo textBoxInfo = TextBoxManager.GetTextBoxInfo(txt);
+            TextBoxRangeInfo textBoxInfo = TextBoxManager.GetTextBoxInfo(txt);
             double min = textBoxInfo.ValidValue;
             if (min == TextBoxManager.GetTextBoxInfo(txt).Min)
             {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Irval = CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Register.IRValue;
+using Irval = CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service.RegisterBitValue;
 using Nv = CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility.NumberErrorType;
 using System.Resources;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
@@ -40,9 +40,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         /// <summary>
         /// record current user value's scale. use different caculate ways
         /// </summary>
-        double scale16bits=CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TextBoxManager.AthousandThousand;
-        double scalehigh8bits = CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TextBoxManager.AthousandThousand;
-        double scalelow8bits = CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TextBoxManager.AthousandThousand;
+        double scale16bits=1000000d;
+        double scalehigh8bits = 1000000d;
+        double scalelow8bits = 1000000d;
 
         /// <summary>
         /// new a line with name 2, because Interval timer can icluded to CKM2
@@ -582,17 +582,17 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // 65536 ticks, the largest divider times the full 16-bit count. Fclk * 1000 / scale
             // gives ticks per displayed unit, so Fclk appears to be in kHz.
             MinScale = TauFun.SetValueWithScale(2 / (Fclk  * 1000 /this.scale16bits), this.scale16bits, true);
-            MaxScale = TauFun.SetValueWithScale(Math.Pow(2, 15) * 65536 / (Fclk  * 1000 / this.scale16bits), this.scale16bits);
+            MaxScale = TauFun.SetValueWithScale(Math.Pow(2, 15) * 65536 / (Fclk  * 1000 / this.scale16bits), this.scale16bits, false);
 	        TextBoxManager.SetTextBoxInfo(txtlValue16bits, MinScale, MaxScale);
 
             // The 8-bit halves allow at least 4 ticks and at most 2^14 * 256 ticks, a smaller
             // divider limit times the full 8-bit count.
             MinScale = TauFun.SetValueWithScale(4 / (Fclk  * 1000 / this.scalelow8bits), this.scalelow8bits, true);
-            MaxScale = TauFun.SetValueWithScale(Math.Pow(2, 14) * 256 / (Fclk  * 1000 / this.scalelow8bits), this.scalelow8bits);
+            MaxScale = TauFun.SetValueWithScale(Math.Pow(2, 14) * 256 / (Fclk  * 1000 / this.scalelow8bits), this.scalelow8bits, false);
             TextBoxManager.SetTextBoxInfo(txtlValueLow8bits, MinScale, MaxScale);
 
             MinScale = TauFun.SetValueWithScale(4 / (Fclk  * 1000 / this.scalehigh8bits), this.scalehigh8bits, true);
-            MaxScale = TauFun.SetValueWithScale(Math.Pow(2, 14) * 256 / (Fclk  * 1000 / this.scalehigh8bits), this.scalehigh8bits);
+            MaxScale = TauFun.SetValueWithScale(Math.Pow(2, 14) * 256 / (Fclk  * 1000 / this.scalehigh8bits), this.scalehigh8bits, false);
             TextBoxManager.SetTextBoxInfo(txtValueHigh8bits, MinScale, MaxScale);
 
             #endregion
@@ -858,13 +858,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
            switch (num)
            {
                case "ms":
-                   scale = TextBoxManager.AThousand;
+                   scale = 1000;
                    break;
                case "us":
-                   scale = TextBoxManager.AthousandThousand;
+                   scale = 1000000;
                    break;
                case "ns":
-                   scale = TextBoxManager.AThousandMillion;
+                   scale = 1000000000;
                    break;
                default:
                    break;

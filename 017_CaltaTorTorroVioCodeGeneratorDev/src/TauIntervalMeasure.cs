@@ -621,13 +621,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             ContentItem item = this.cmbInputSel.AllContentItems[index];
             if (!isenable)
             {
-                // The OTHERCONDITION bit marks the item as blocked by a pin conflict. Clearing the
+                // The CustomerMutex bit marks the item as blocked by a pin conflict. Clearing the
                 // bit re-enables it without touching other mutex flags.
-                item.MutexType |= MutexType.OTHERCONDITION;
+                item.MutexType |= MutexType.CustomerMutex;
             }
             else
             {
-                item.MutexType &= ~MutexType.OTHERCONDITION;
+                item.MutexType &= ~MutexType.CustomerMutex;
             }
             
             this.SetControlState(this.cmbInputSel);

@@ -438,7 +438,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.PicOneShot.CounterClearInfo.ClearCount = -1;
             this.PicOneShot.CounterClearInfo.ClearType = CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPicture.CounterClearType.ClearAndConvert;
             this.PicOneShot.CounterClearInfo.OutpuIinvertWhenClear = false;
-            this.PicOneShot.EventEdge = CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPicture.WaveEdge.Both;
+            this.PicOneShot.EventEdge = WaveEdge.Both;
             this.PicOneShot.InitialOutputLevel = CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPicture.OutputLevel.Low;
             this.PicOneShot.Name = "PicOneShot";
             this.PicOneShot.OutPutPinName = "a";

@@ -587,8 +587,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             resources.ApplyResources(this.cmbMstPriority, "cmbMstPriority");
             this.cmbMstPriority.Name = "cmbMstPriority";
             this.cmbMstPriority.SelectedAttach = null;
-            this.cmbMstPriority.SetSettingName("Master interrupt priority");
-            this.cmbMstPriority.SetUnCheckedRegisterBitsString(resources.GetString("cmbMstPriority.UnCheckedRegisterBitsString"));
+            this.CGResource.SetSettingName(this.cmbMstPriority, "Master interrupt priority");
+            this.CGResource.SetUnCheckedRegisterBitsString(this.cmbMstPriority, resources.GetString("cmbMstPriority.UnCheckedRegisterBitsString"));
             // 
             // contentItem5
             // 
@@ -622,13 +622,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             resources.ApplyResources(this.chkMstINTEn, "chkMstINTEn");
             this.chkMstINTEn.Checked = true;
             this.chkMstINTEn.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkMstINTEn.SetFun("tm40_channel#n_interrupt");
-            this.chkMstINTEn.SetInt("INTTM0#n");
+            this.CGResource.SetFun(this.chkMstINTEn, "tm40_channel#n_interrupt");
+            this.CGResource.SetInt(this.chkMstINTEn, "INTTM0#n");
             this.chkMstINTEn.Name = "chkMstINTEn";
-            this.chkMstINTEn.SetRegisterBitsString("");
-            this.chkMstINTEn.SetSettingName("Master interrupt");
-            this.chkMstINTEn.SetTag("TAU_Mst_INT");
-            this.chkMstINTEn.SetUnCheckedRegisterBitsString("");
+            this.CGResource.SetRegisterBitsString(this.chkMstINTEn, "");
+            this.CGResource.SetSettingName(this.chkMstINTEn, "Master interrupt");
+            this.CGResource.SetTag(this.chkMstINTEn, "TAU_Mst_INT");
+            this.CGResource.SetUnCheckedRegisterBitsString(this.chkMstINTEn, "");
             this.chkMstINTEn.UseVisualStyleBackColor = true;
             this.chkMstINTEn.CheckedChanged += new System.EventHandler(this.chkMstINTEn_CheckedChanged);
             // 
@@ -636,40 +636,40 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // 
             resources.ApplyResources(this.lblMstPriority, "lblMstPriority");
             this.lblMstPriority.Name = "lblMstPriority";
-            this.lblMstPriority.SetRegisterBitsString("");
-            this.lblMstPriority.SetSettingName("");
-            this.lblMstPriority.SetUnCheckedRegisterBitsString("");
+            this.CGResource.SetRegisterBitsString(this.lblMstPriority, "");
+            this.CGResource.SetSettingName(this.lblMstPriority, "");
+            this.CGResource.SetUnCheckedRegisterBitsString(this.lblMstPriority, "");
             // 
             // lblCurValue
             // 
             resources.ApplyResources(this.lblCurValue, "lblCurValue");
             this.lblCurValue.ForeColor = System.Drawing.SystemColors.HotTrack;
             this.lblCurValue.Name = "lblCurValue";
-            this.lblCurValue.SetRegisterBitsString("");
-            this.lblCurValue.SetSettingName("Value scale");
-            this.lblCurValue.SetUnCheckedRegisterBitsString("");
+            this.CGResource.SetRegisterBitsString(this.lblCurValue, "");
+            this.CGResource.SetSettingName(this.lblCurValue, "Value scale");
+            this.CGResource.SetUnCheckedRegisterBitsString(this.lblCurValue, "");
             // 
             // txtCycle
             // 
             this.TextBoxManager.SetErrorDisplayControl(this.txtCycle, null);
             resources.ApplyResources(this.txtCycle, "txtCycle");
             this.txtCycle.Name = "txtCycle";
-            this.txtCycle.SetRegisterBitsString("");
-            this.txtCycle.SetSettingName("PWM cycle");
+            this.CGResource.SetRegisterBitsString(this.txtCycle, "");
+            this.CGResource.SetSettingName(this.txtCycle, "PWM cycle");
             textBoxRangeInfo2.Max = 100;
             textBoxRangeInfo2.Min = 0;
             this.TextBoxManager.SetTextBoxInfo(this.txtCycle, textBoxRangeInfo2);
             this.TextBoxManager.SetTextBoxType(this.txtCycle, CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TextBoxType.DOUBLE_POSITIVE);
-            this.txtCycle.SetUnCheckedRegisterBitsString("");
+            this.CGResource.SetUnCheckedRegisterBitsString(this.txtCycle, "");
             this.txtCycle.TextChanged += new System.EventHandler(this.txtCycle_TextChanged);
             // 
             // lblCycle
             // 
             resources.ApplyResources(this.lblCycle, "lblCycle");
             this.lblCycle.Name = "lblCycle";
-            this.lblCycle.SetRegisterBitsString("");
-            this.lblCycle.SetSettingName("");
-            this.lblCycle.SetUnCheckedRegisterBitsString("");
+            this.CGResource.SetRegisterBitsString(this.lblCycle, "");
+            this.CGResource.SetSettingName(this.lblCycle, "");
+            this.CGResource.SetUnCheckedRegisterBitsString(this.lblCycle, "");
             // 
             // tlpPWMMaster
             // 
@@ -677,9 +677,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.tlpPWMMaster.Controls.Add(this.grpClycle, 0, 0);
             this.tlpPWMMaster.Controls.Add(this.grpMstINT, 0, 1);
             this.tlpPWMMaster.Name = "tlpPWMMaster";
-            this.tlpPWMMaster.SetRegisterBitsString("");
-            this.tlpPWMMaster.SetSettingName("");
-            this.tlpPWMMaster.SetUnCheckedRegisterBitsString("");
+            this.CGResource.SetRegisterBitsString(this.tlpPWMMaster, "");
+            this.CGResource.SetSettingName(this.tlpPWMMaster, "");
+            this.CGResource.SetUnCheckedRegisterBitsString(this.tlpPWMMaster, "");
             // 
             // grpClycle
             // 
@@ -690,9 +690,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.grpClycle.Controls.Add(this.lblCycle);
             resources.ApplyResources(this.grpClycle, "grpClycle");
             this.grpClycle.Name = "grpClycle";
-            this.grpClycle.SetRegisterBitsString("");
-            this.grpClycle.SetSettingName("");
-            this.grpClycle.SetUnCheckedRegisterBitsString("");
+            this.CGResource.SetRegisterBitsString(this.grpClycle, "");
+            this.CGResource.SetSettingName(this.grpClycle, "");
+            this.CGResource.SetUnCheckedRegisterBitsString(this.grpClycle, "");
             // 
             // cmbCycleScale
             // 
@@ -708,8 +708,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             resources.ApplyResources(this.cmbCycleScale, "cmbCycleScale");
             this.cmbCycleScale.Name = "cmbCycleScale";
             this.cmbCycleScale.SelectedAttach = null;
-            this.cmbCycleScale.SetSettingName("ValueScale");
-            this.cmbCycleScale.SetUnCheckedRegisterBitsString("Empty | Empty | Empty");
+            this.CGResource.SetSettingName(this.cmbCycleScale, "ValueScale");
+            this.CGResource.SetUnCheckedRegisterBitsString(this.cmbCycleScale, "Empty | Empty | Empty");
             this.cmbCycleScale.SelectedIndexChanged += new System.EventHandler(this.cmbCycleScale_SelectedIndexChanged);
             // 
             // grpMstINT
@@ -720,9 +720,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.grpMstINT.Controls.Add(this.lblMstPriority);
             resources.ApplyResources(this.grpMstINT, "grpMstINT");
             this.grpMstINT.Name = "grpMstINT";
-            this.grpMstINT.SetRegisterBitsString("");
-            this.grpMstINT.SetSettingName("");
-            this.grpMstINT.SetUnCheckedRegisterBitsString("");
+            this.CGResource.SetRegisterBitsString(this.grpMstINT, "");
+            this.CGResource.SetSettingName(this.grpMstINT, "");
+            this.CGResource.SetUnCheckedRegisterBitsString(this.grpMstINT, "");
             // 
             // TauPwmMaster
             // 

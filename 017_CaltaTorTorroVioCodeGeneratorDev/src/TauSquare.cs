@@ -361,7 +361,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 		private bool CheckValid(ClockSelector cs, double dividedclock)
 		{
 			bool result = false;
-			TextBoxInfo textBoxInfo = TextBoxManager.GetTextBoxInfo(txtSquareWidth);
+			TextBoxRangeInfo textBoxInfo = TextBoxManager.GetTextBoxInfo(txtSquareWidth);
 			// The entered width is converted to seconds using the current unit. For example, 100
 			// us gives 100 / 1000000 = 0.0001 s.
 			double num = textBoxInfo.ValidValue / scale;

@@ -3015,7 +3015,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // 
             this.contentItem74.Attach = "software";
             this.contentItem74.AttachData = null;
-            this.contentItem74.Fun = "TMRD_PWMOP_ForcedOutput_Stop";
+            this.contentItem74.Fun = "TMM_PWMOP_ForcedOutput_Stop";
             this.contentItem74.OnwerContentCombox = this.cmbReleaseMode;
             this.contentItem74.RegisterBitsString = "Name=OPCTL0,bit0=1";
             resources.ApplyResources(this.contentItem74, "contentItem74");

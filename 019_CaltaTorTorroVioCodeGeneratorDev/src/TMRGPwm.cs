@@ -178,8 +178,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // When both TBCLK0 and TBCLK1 are taken by other functions, the external clock cannot
             // be used. The combo falls back to its first item and the conflict is flagged on the
             // external clock radio button rather than on the combo.
-            if ((this.cmbClockPin.GetItem("TBCLK0").MutexType & PinMutexType.MutexPin) == PinMutexType.MutexPin &&
-                (this.cmbClockPin.GetItem("TBCLK1").MutexType & PinMutexType.MutexPin) == PinMutexType.MutexPin)
+            if ((this.cmbClockPin.GetItem("TBCLK0").MutexType & MutexType.PinMutex) == MutexType.PinMutex &&
+                (this.cmbClockPin.GetItem("TBCLK1").MutexType & MutexType.PinMutex) == MutexType.PinMutex)
             {
                 this.ErrorProviderManager.SetError(this.cmbClockPin, string.Empty);
                 this.cmbClockPin.SelectedIndex = 0;

@@ -313,7 +313,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // If both TBCLK0 and TBCLK1 are taken as inputs elsewhere, no external clock pin is
             // usable. The combo is flagged, reset to the first item, and the external-clock radio
             // is marked as conflicting. Otherwise that conflict mark is cleared.
-            if((pinitem1.MutexType & ConflictStatus.In) == ConflictStatus.In  && (pinitem2.MutexType & ConflictStatus.In) == ConflictStatus.In )
+            if((pinitem1.MutexType & MutexType.PinMutex) == MutexType.PinMutex  && (pinitem2.MutexType & MutexType.PinMutex) == MutexType.PinMutex )
             {
                 this.ErrorProviderManager.SetError(cmbClockPin, string.Empty, ErrorProviderType.Conflict);
                 this.cmbClockPin.SelectedIndex = 0;

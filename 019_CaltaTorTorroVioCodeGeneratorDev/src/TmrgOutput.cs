@@ -216,8 +216,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // Both external clock pins are already taken, so the external clock option is flagged
             // as conflicting with both pins. If only one is used, no conflict is set and the other
             // pin stays selectable.
-            if ((zeroClockPin.MutexType & PublicMethod.PinMutexType.Used) == PublicMethod.PinMutexType.Used &&
-                (oneClockPin.MutexType & PublicMethod.PinMutexType.Used) == PublicMethod.PinMutexType.Used)
+            if ((zeroClockPin.MutexType & MutexType.PinMutex) == MutexType.PinMutex &&
+                (oneClockPin.MutexType & MutexType.PinMutex) == MutexType.PinMutex)
             {
                 this.ErrorProviderManager.SetError(this.cmbClockPin, string.Empty, ErrorProviderType.None);
                 // Index 0 is TBCLK0, the first item in cmbClockPin.

@@ -23,9 +23,10 @@ namespace CodeGenerator.Tests
             }
         }
 
-        public class Probe : MarshalByRefObject
+        [Fact]
+        public void NewProjectForTheChipHasTheDeviceDataAndEveryPeripheralModule()
         {
-            public string Run()
+            Isolated.Run(() =>
             {
                 string dir = Path.Combine(Path.GetTempPath(), "cg-dev8-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
@@ -49,26 +50,12 @@ namespace CodeGenerator.Tests
                 IProject project = setting.ProjectDescriptor.CreateProject(setting);
                 ProjectService.LoadProject(project);
 
-                string modules = string.Join(",", ModuleDescriptorService.GetModules(project).Values.Select(m => m.ModuleGuid).OrderBy(g => g));
-                return string.Join("|", modules, chip.McuType + "/" + chip.McuNameDisplay + "/" + chip.PinCount,
+                string modules = string.Join(",", ModuleDescriptorService.GetModules(project).Values.Select(m => m.Guid).OrderBy(g => g));
+                Assert.Equal("ADC,CGC,COMP,DAC,DTC,ELC,PORT,RL78G1F_SAU,RL78G1F_TMRD,TAU,TMRG,TMRJ,WDT|RL78/RL78/G1F (64-pin)/64|True|True|True|FFFFFFFF",
+                    string.Join("|", modules, chip.McuType + "/" + chip.McuNameDisplay + "/" + chip.PinCount,
                     RegisterService.GetRegisterInformation("ADM0", project) != null, PinService.GetPinInformation("ANI0", project) != null,
-                    InterruptService.ContainInterrupt("INTAD", project), OptionsService.GetOptions(project).GetData<string>("GBValue"));
-            }
-        }
-
-        [Fact]
-        public void NewProjectForTheChipHasTheDeviceDataAndEveryPeripheralModule()
-        {
-            AppDomain domain = AppDomain.CreateDomain("dev8", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                Probe probe = (Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName);
-                Assert.Equal("ADC,CGC,COMP,DAC,DTC,ELC,PORT,RL78G1F_TMRD,SAU,TAU,TMRG,TMRJ,WDT|RL78/RL78/G1F (64-pin)/64|True|True|True|FFFFFFFF", probe.Run());
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+                    InterruptService.ContainInterrupt("INTAD", project), OptionsService.GetOptions(project).GetData<string>("GBValue")));
+            });
         }
     }
 }

@@ -62,7 +62,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
 
         public void SetError(Control ctrl, string text)
         {
-            this.SetError(ctrl, text, ErrorProviderType.Normal, false);
+            // The slot the text box range check writes, so a screen's own check of a box replaces
+            // (or clears) the range message.
+            this.SetError(ctrl, text, ErrorProviderType.TextRange, false);
         }
 
         public void SetError(Control ctrl, string text, ErrorProviderType errorpvdtype)

@@ -15,8 +15,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility
         ValidData = NoError,
         ConversionSuccessed = NoError,
         ConversionFailed = NotInt,
-        Format = NotInt,
-        Invalid = NotInt,
+        Format = NoError,
+        Invalid = NotInRange,
         Rang = NotInRange
     }
 }

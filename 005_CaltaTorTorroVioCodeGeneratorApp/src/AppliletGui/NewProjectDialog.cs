@@ -268,7 +268,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             if (cmbProjectPlace.Items.Count == 0)
             {
                 //如果配置文件中尚未保存工程存放的地址则存放当前用户文档中
-                String path = System.Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) + @"\Documents";
+                String path = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Documents");
                 cmbProjectPlace.Items.Add(path);
             }
             //选中第一个

@@ -42,7 +42,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Compilers.CompilerCCRL
         public void PreGenerateFile(FileItem fileItem, Template tempate)
         {
             // Any in-use status other than None marks the file for output.
-            if (fileItem.Inuse != FunctionItemInuseStatus.None)
+            if (fileItem.Inuse != FunctionItemInuseStatus.Unused)
             {
                 fileItem.SetMetadata<bool>("output", true);
             }

@@ -1,3 +1,4 @@
+using System.IO;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Adapters.CCRL
@@ -48,14 +49,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Adapters.CCRL
                     fItem.SetMetadata<string>("defaultname", "system_" + devicename + ".c");
                     // The file name uses DeviceNameDisplay while the folder uses Display, so the
                     // two names can differ.
-                    AppendPath(fItem, $"RTE\\Device\\{mcuName}");
+                    AppendPath(fItem, Path.Combine("RTE", "Device", mcuName));
                 }
                 else if (fItem.LibName == "start.s")
                 {
                     string mcuName = PlatformService.GetPlatformDescriptor(fItem.Project).Display;
                     string devicename = PlatformService.GetPlatformDescriptor(fItem.Project).DeviceNameDisplay;
                     fItem.SetMetadata<string>("defaultname", "startup_" + devicename + ".s");
-                    AppendPath(fItem, $"RTE\\Device\\{mcuName}");
+                    AppendPath(fItem, Path.Combine("RTE", "Device", mcuName));
                 }
                 else if (fItem.LibName == "main.c")
                 {

@@ -10,12 +10,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
         Delay,
         DelayDuty,
         DeadTime,
-        Duty2,
-        DutyAtKHz,
-        DutyCircleType,
-        comboboxCountOnly,
-        dutyAndTimeAndUnit,
-        CounterNum,
-        DUTY = Duty
+        DUTY = Duty,
+        DutyCircleType = Duty,
+        Duty2 = Duty,
+        DutyAtKHz = Duty,
+        dutyAndTimeAndUnit = Duty,
+        CounterNum = Duty,
+        comboboxCountOnly = DeadTime
     }
 }

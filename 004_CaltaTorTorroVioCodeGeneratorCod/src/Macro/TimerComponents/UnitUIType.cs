@@ -8,9 +8,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
         Combox,
         Label,
         Empty,
-        Count,
-        msec,
-        INVERSE,
-        Percentage = Label
+        Percentage = Label,
+        Count = Label,
+        msec = Label,
+        INVERSE = Label
     }
 }

@@ -1,0 +1,5 @@
+[!module PublicModule alwaysaction guard = MACRODRIVER_H]
+[!endm]
+[!module Code]
+[!chipfile cg_macrodriver.h]
+[!endm]

@@ -1,0 +1,2 @@
+[!module PublicModule alwaysaction guard = USERDEFINE_H]
+[!endm]

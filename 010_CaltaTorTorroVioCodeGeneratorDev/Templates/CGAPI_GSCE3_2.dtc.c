@@ -1,0 +1,68 @@
+[!module PublicModule alwaysaction]
+[!endm]
+[!module subcode]
+[!module BaseAddress]
+[!endm]
+[!module DTCDSource]
+[!module Functions]
+[!if not MacroNotUse]
+
+/***********************************************************************************************************************
+* Function Name: R_DMAD[!Channel]_Start
+* Description  : This function enables the activation of DTC channel [!Channel].
+***********************************************************************************************************************/
+void R_DMAD[!Channel]_Start(void)
+{
+    [!DTCEN_REGISTERBIT_NO] = 1U;    /* DTCEN[!DTCEN_REGISTER_NO] */
+}
+
+/***********************************************************************************************************************
+* Function Name: R_DMAD[!Channel]_Stop
+* Description  : This function disables the activation of DTC channel [!Channel].
+***********************************************************************************************************************/
+void R_DMAD[!Channel]_Stop(void)
+{
+    [!DTCEN_REGISTERBIT_NO] = 0U;    /* DTCEN[!DTCEN_REGISTER_NO] */
+}
+[!endif]
+[!endm]
+[!endm]
+[!module DTCItem]
+[!module Init]
+[!if not MacroNotUse]
+    /* Control data [!Channel] at 0x[!DTC_SECTION_ADDRESS] */
+    [!regset DMACR[#n1]]
+
+    [!regset DMBLS[#n1]]
+
+    [!regset DMACT[#n1]]
+
+    [!regset DMSAR[#n1]]
+
+    [!regset DMDAR[#n1]]
+
+[!endif]
+[!endm]
+[!endm]
+[!endm]
+[!module Code]
+#include "r_cg_macrodriver.h"
+#include "r_cg_dtc.h"
+#include "r_cg_userdefine.h"
+
+/***********************************************************************************************************************
+* Function Name: R_DMA_Init
+* Description  : This function initializes the DTC module.
+***********************************************************************************************************************/
+void R_DMA_Init(void)
+{
+    DTCEN0 = 0x00U;
+    DTCEN1 = 0x00U;
+    DTCEN2 = 0x00U;
+    DTCEN3 = 0x00U;
+    DTCEN4 = 0x00U;
+    DTCBAR = (uint8_t)(_DTC_BASE_ADDRESS >> 8U);
+[!subcode Init]
+}
+[!subcode Functions]
+[!endm]

@@ -1,0 +1,56 @@
+[!module PublicModule alwaysaction]
+[!endm]
+[!module subcode]
+[!module ELSELR]
+[!module Init]
+[!if not MacroNotUse]
+    [!ELSELR_NAME] = 0x[!ELSELR_VALUE]U;    /* [!ELSELR_SOURCE] -> [!ELSELR_DESTINATION] */
+[!endif]
+[!endm]
+[!endm]
+[!endm]
+[!module Code]
+#include "r_cg_macrodriver.h"
+#include "r_cg_elc.h"
+#include "r_cg_userdefine.h"
+
+/***********************************************************************************************************************
+* Function Name: R_ELC_Init
+* Description  : This function links the event sources to their destinations.
+***********************************************************************************************************************/
+void R_ELC_Init(void)
+{
+[!subcode Init]
+}
+
+/***********************************************************************************************************************
+* Function Name: R_ELC_Stop
+* Description  : This function releases every event link.
+***********************************************************************************************************************/
+void R_ELC_Stop(void)
+{
+    ELSELR00 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR01 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR02 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR03 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR04 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR05 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR06 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR07 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR08 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR09 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR10 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR11 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR12 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR13 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR14 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR15 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR16 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR17 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR18 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR19 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR20 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR21 = _00_ELC_EVENT_LINK_OFF;
+    ELSELR22 = _00_ELC_EVENT_LINK_OFF;
+}
+[!endm]

@@ -1,0 +1,146 @@
+[!module PublicModule alwaysaction]
+[!endm]
+[!module subcode]
+[!module TAUChannel]
+[!module ChannelInit]
+[!if not MacroNotUse]
+    /* Channel [!channel] */
+    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!if TAU_INTTM0_USE]
+    /* Set INTTM0[!channel] priority */
+    [!regbitset TMPR10[!channel]]
+    [!regbitset TMPR00[!channel]]
+[!endif]
+[!if TAU_INTTM0H_USE]
+    TMMK0[!channel]H = 1U;    /* disable INTTM0[!channel]H interrupt */
+    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
+    /* Set INTTM0[!channel]H priority */
+    [!regbitset TMPR10[!channel]H]
+    [!regbitset TMPR00[!channel]H]
+[!endif]
+    [!regset TMR0[!channel]]
+[!if TAU_TDR_VALUE]
+    TDR0[!channel] = 0x[!TAU_TDR_VALUE]U;
+[!endif]
+[!if TAU_TDR_VALUE_LOW8BITS]
+    TDR0[!channel]L = 0x[!TAU_TDR_VALUE_LOW8BITS]U;
+[!endif]
+[!if TAU_TDR_VALUE_HIGH8BITS]
+    TDR0[!channel]H = 0x[!TAU_TDR_VALUE_HIGH8BITS]U;
+[!endif]
+[!endif]
+[!endm]
+[!module ChannelFunctions]
+[!if not MacroNotUse]
+[!if TAU_TDR_VALUE_LOW8BITS or TAU_TDR_VALUE_HIGH8BITS]
+[!if TAU_TDR_VALUE_LOW8BITS]
+/***********************************************************************************************************************
+* Function Name: R_TAU0_Channel[!channel]_Lower8bits_Start
+* Description  : This function starts the lower 8-bit timer of TAU0 channel [!channel].
+***********************************************************************************************************************/
+void R_TAU0_Channel[!channel]_Lower8bits_Start(void)
+{
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!if TAU_INTTM0_USE]
+    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
+[!endif]
+    TS0 |= (uint16_t)(1U << [!channel]U);    /* start the lower 8 bits of channel [!channel] */
+}
+/***********************************************************************************************************************
+* Function Name: R_TAU0_Channel[!channel]_Lower8bits_Stop
+* Description  : This function stops the lower 8-bit timer of TAU0 channel [!channel].
+***********************************************************************************************************************/
+void R_TAU0_Channel[!channel]_Lower8bits_Stop(void)
+{
+    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop the lower 8 bits of channel [!channel] */
+    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+}
+[!endif]
+[!if TAU_TDR_VALUE_HIGH8BITS]
+/***********************************************************************************************************************
+* Function Name: R_TAU0_Channel[!channel]_Higher8bits_Start
+* Description  : This function starts the higher 8-bit timer of TAU0 channel [!channel].
+***********************************************************************************************************************/
+void R_TAU0_Channel[!channel]_Higher8bits_Start(void)
+{
+    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
+[!if TAU_INTTM0H_USE]
+    TMMK0[!channel]H = 0U;    /* enable INTTM0[!channel]H interrupt */
+[!endif]
+    TS0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* start the higher 8 bits of channel [!channel] (TSH0[!channel]) */
+}
+/***********************************************************************************************************************
+* Function Name: R_TAU0_Channel[!channel]_Higher8bits_Stop
+* Description  : This function stops the higher 8-bit timer of TAU0 channel [!channel].
+***********************************************************************************************************************/
+void R_TAU0_Channel[!channel]_Higher8bits_Stop(void)
+{
+    TT0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* stop the higher 8 bits of channel [!channel] (TTH0[!channel]) */
+    TMMK0[!channel]H = 1U;    /* disable INTTM0[!channel]H interrupt */
+    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
+}
+[!endif]
+[!else]
+/***********************************************************************************************************************
+* Function Name: R_TAU0_Channel[!channel]_Start
+* Description  : This function starts TAU0 channel [!channel] and the slave channels it leads.
+***********************************************************************************************************************/
+void R_TAU0_Channel[!channel]_Start(void)
+{
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!if TAU_INTTM0_USE]
+    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
+[!endif]
+    TS0 |= (uint16_t)(1U << [!channel]U);    /* start channel [!channel] */
+}
+/***********************************************************************************************************************
+* Function Name: R_TAU0_Channel[!channel]_Stop
+* Description  : This function stops TAU0 channel [!channel].
+***********************************************************************************************************************/
+void R_TAU0_Channel[!channel]_Stop(void)
+{
+    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop channel [!channel] */
+    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+}
+[!if TAU_ONESHOT_SOFTWARE_TRIGGER]
+/***********************************************************************************************************************
+* Function Name: R_TAU0_Channel[!channel]_Set_SoftwareTriggerOn
+* Description  : This function generates the software trigger of the one-shot pulse of TAU0 channel [!channel].
+***********************************************************************************************************************/
+void R_TAU0_Channel[!channel]_Set_SoftwareTriggerOn(void)
+{
+    TS0 |= (uint16_t)(1U << [!channel]U);    /* trigger channel [!channel] */
+}
+[!endif]
+[!endif]
+[!endif]
+[!endm]
+[!endm]
+[!endm]
+[!module Include]
+#include "r_cg_macrodriver.h"
+#include "r_cg_tau.h"
+[!endm]
+[!module Functions]
+/***********************************************************************************************************************
+* Function Name: R_TAU0_Init
+* Description  : This function initializes TAU0 with the settings chosen for its channels.
+***********************************************************************************************************************/
+void R_TAU0_Init(void)
+{
+    TAU0EN = 1U;    /* supply the TAU0 input clock */
+    [!regset TPS0]
+    TT0 = 0x0AFFU;    /* stop all channels */
+[!subcode ChannelInit]
+    [!regset TIS0]
+    [!regset NFEN1]
+    [!regset TOM0]
+    [!regset TOL0]
+    [!regset TO0]
+    [!regset TOE0]
+}
+[!subcode ChannelFunctions]
+[!endm]

@@ -1,0 +1,34 @@
+[!module PublicModule alwaysaction]
+[!endm]
+[!module Include]
+#include "r_cg_macrodriver.h"
+#include "r_cg_tmrd.h"
+[!endm]
+[!module Pragma]
+[!if tmm0_interrupt]
+#pragma interrupt r_tmm0_interrupt(vect=INTTRD0)
+[!endif]
+[!if tmm1_interrupt]
+#pragma interrupt r_tmm1_interrupt(vect=INTTRD1)
+[!endif]
+[!endm]
+[!module Functions]
+[!if tmm0_interrupt]
+/***********************************************************************************************************************
+* Function Name: r_[!tmm0_interrupt]
+* Description  : This function is the INTTRD0 interrupt service routine of the timer RD0.
+***********************************************************************************************************************/
+[!tmm0_interrupt_prototype]
+{
+}
+[!endif]
+[!if tmm1_interrupt]
+/***********************************************************************************************************************
+* Function Name: r_[!tmm1_interrupt]
+* Description  : This function is the INTTRD1 interrupt service routine of the timer RD1.
+***********************************************************************************************************************/
+[!tmm1_interrupt_prototype]
+{
+}
+[!endif]
+[!endm]

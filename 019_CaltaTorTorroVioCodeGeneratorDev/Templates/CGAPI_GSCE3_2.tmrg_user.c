@@ -1,0 +1,22 @@
+[!module PublicModule alwaysaction]
+[!endm]
+[!module Include]
+#include "r_cg_macrodriver.h"
+#include "r_cg_tmrg.h"
+[!endm]
+[!module Pragma]
+[!if tmb0_interrupt]
+#pragma interrupt r_tmb0_interrupt(vect=INTTRG)
+[!endif]
+[!endm]
+[!module Functions]
+[!if tmb0_interrupt]
+/***********************************************************************************************************************
+* Function Name: r_[!tmb0_interrupt]
+* Description  : This function is the INTTRG interrupt service routine of the timer RG.
+***********************************************************************************************************************/
+[!tmb0_interrupt_prototype]
+{
+}
+[!endif]
+[!endm]

@@ -1,0 +1,35 @@
+[!module PublicModule alwaysaction]
+[!endm]
+[!module Include]
+#include "r_cg_macrodriver.h"
+#include "r_cg_wdt.h"
+[!endm]
+[!module Functions]
+[!if WDT_Init]
+/***********************************************************************************************************************
+* Function Name: R_[!WDT_Init]
+* Description  : This function initializes the watchdog timer (its mode is set by the option byte 000C0H).
+***********************************************************************************************************************/
+[!WDT_Init_prototype]
+{
+    WDTIMK = 1U;    /* disable INTWDTI interrupt */
+    WDTIIF = 0U;    /* clear INTWDTI interrupt flag */
+[!if WDT_INTERRUPT_USE]
+    /* Set INTWDTI priority */
+    [!regbitset WDTIPR1]
+    [!regbitset WDTIPR0]
+    WDTIMK = 0U;    /* enable INTWDTI interrupt */
+[!endif]
+}
+[!endif]
+[!if WDT_Restart]
+/***********************************************************************************************************************
+* Function Name: R_[!WDT_Restart]
+* Description  : This function restarts the watchdog timer counter.
+***********************************************************************************************************************/
+[!WDT_Restart_prototype]
+{
+    WDTE = _AC_WDTIMER_RESTART;    /* restart watchdog timer */
+}
+[!endif]
+[!endm]

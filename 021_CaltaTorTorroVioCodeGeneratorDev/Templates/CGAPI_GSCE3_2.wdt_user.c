@@ -1,0 +1,22 @@
+[!module PublicModule alwaysaction]
+[!endm]
+[!module Include]
+#include "r_cg_macrodriver.h"
+#include "r_cg_wdt.h"
+[!endm]
+[!module Pragma]
+[!if wdt_interrupt]
+#pragma interrupt r_[!wdt_interrupt](vect=INTWDTI)
+[!endif]
+[!endm]
+[!module Functions]
+[!if wdt_interrupt]
+/***********************************************************************************************************************
+* Function Name: r_[!wdt_interrupt]
+* Description  : This function is the INTWDTI interrupt service routine (watchdog interval interrupt).
+***********************************************************************************************************************/
+[!wdt_interrupt_prototype]
+{
+}
+[!endif]
+[!endm]

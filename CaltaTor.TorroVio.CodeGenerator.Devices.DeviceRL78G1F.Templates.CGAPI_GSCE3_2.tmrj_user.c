@@ -1,0 +1,22 @@
+[!module PublicModule alwaysaction]
+[!endm]
+[!module Include]
+#include "r_cg_macrodriver.h"
+#include "r_cg_tmrj.h"
+[!endm]
+[!module Pragma]
+[!if tma0_interrupt]
+#pragma interrupt r_tma0_interrupt(vect=INTTRJ0)
+[!endif]
+[!endm]
+[!module Functions]
+[!if tma0_interrupt]
+/***********************************************************************************************************************
+* Function Name: r_[!tma0_interrupt]
+* Description  : This function is the INTTRJ0 interrupt service routine of the timer RJ[!channel].
+***********************************************************************************************************************/
+[!tma0_interrupt_prototype]
+{
+}
+[!endif]
+[!endm]

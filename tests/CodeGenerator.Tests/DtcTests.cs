@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using System.Windows.Forms;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
+using Infragistics.Win.UltraWinTabControl;
+using Xunit;
+
+namespace CodeGenerator.Tests
+{
+    /// <summary>
+    /// The data transfer controller (DTC) screen of the shipped device, opened through the module of a new project.
+    /// </summary>
+    public class DtcTests
+    {
+        public class Probe : MarshalByRefObject
+        {
+            public string Run()
+            {
+                IProject project = ElcTests.Probe.NewProject("dtc");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("DTC").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroAdvance dtc = (MacroAdvance)module.AllMacroControls[0];
+                // Shown, as the range check of a text box runs only while it can take the focus.
+                Form form = new Form();
+                form.Controls.Add(dtc);
+                form.Show();
+                Find<CheckBox>(dtc.MacroControls.Single(m => m.MacroName == "DTCDSource2"), "chkDTCChannel").Checked = true;
+                MacroControl baseAddress = dtc.MacroControls.Single(m => m.MacroName == "BaseAddress");
+                TextBox txtBase = Find<TextBox>(baseAddress, "txtBaseAddress");
+                txtBase.Text = "0xFEA00";
+                string rejected = baseAddress.ErrorProviderManager.GetError(txtBase);
+                txtBase.Text = "0xFEC00";
+                MacroControl item = dtc.MacroControls.Single(m => m.MacroName == "DTCD2");
+                Find<UltraTabControl>(dtc, "UltraTabDTC").Tabs["DTCD2"].Selected = true;
+                Find<RadioButton>(item, "rdoRepeatMode").Checked = true;
+                Find<TextBox>(item, "txtTransferByteCount").Text = "16";
+                Find<TextBox>(item, "txtSrcAddr").Text = "0xFF10";
+                dtc.MacroLeave();
+
+                string code = ElcTests.Probe.Preview(project, "r_cg_dtc_c");
+                return (rejected != string.Empty) + "|" + baseAddress.ErrorProviderManager.GetError(txtBase) + "|"
+                    + string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("DTCBAR") || l.StartsWith("DMACR") || l.StartsWith("DMACT") || l.StartsWith("DMSAR") || l.StartsWith("void R_DMAD")));
+            }
+
+            private static T Find<T>(Control macro, string name) where T : Control
+            {
+                return (T)macro.Controls.Find(name, true).Single();
+            }
+        }
+
+        [Fact]
+        public void ChannelSettingsGiveItsControlDataAndAnUnalignedBaseIsRejected()
+        {
+            AppDomain domain = AppDomain.CreateDomain("dtc", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                Probe probe = (Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName);
+                Assert.Equal("True||DTCBAR = (uint8_t)(_DTC_BASE_ADDRESS >> 8U);|DMACR2 = 0x01U;|DMACT2 = 0x0010U;|DMSAR2 = 0xFF10U;"
+                    + "|void R_DMAD2_Start(void)|void R_DMAD2_Stop(void)", probe.Run());
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using CaltaTor.TorroVio.CodeGenerator.Applilet;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
+using Xunit;
+
+namespace CodeGenerator.Tests
+{
+    /// <summary>
+    /// Generation and reports through the real services, on a project for the chip made by the program's own creator
+    /// (the add-ins beside the exe).
+    /// </summary>
+    public class GenerateTests
+    {
+        private static IProject NewProject()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "cg-gen9-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Program.StartWorkBench(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns"), dir);
+            Func<PlatformCategory, System.Collections.Generic.IEnumerable<PlatformDescriptor>> all = null;
+            all = c => c.Platforms.Concat(c.Categorys.SelectMany(all));
+            ProjectCreateSetting setting = new ProjectCreateSetting
+            {
+                ProjectPath = dir,
+                ProjectFileName = "g1f",
+                PlatformDescriptor = PlatformService.PlatformCategorys.SelectMany(all).Single(p => p.ChipId == "R5F11BLE"),
+                ProjectDescriptor = ProjectDescriptorService.ProjectDescriptors.First(),
+                CompilerDescriptor = CompilerService.CompilerDescriptors.First(),
+            };
+            IProject project = setting.ProjectDescriptor.CreateProject(setting);
+            ProjectService.LoadProject(project);
+            return project;
+        }
+
+        [Fact]
+        public void GenerateWritesTheProjectFilesAndReportsListThem()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = NewProject();
+                CodeService.Generate(project);
+
+                string main = File.ReadAllText(Path.Combine(project.Path, "r_main.c"));
+                Assert.Contains("void main(void)", main);
+                Assert.Contains("R_Systeminit", File.ReadAllText(Path.Combine(project.Path, "r_systeminit.c")));
+                Assert.Contains("#define MD_OK", File.ReadAllText(Path.Combine(project.Path, "r_cg_macrodriver.h")));
+
+                string csv = Path.Combine(project.Path, "Function.csv");
+                string html = Path.Combine(project.Path, "Macro.html");
+                ReportService.OutputFunctionReport(csv, ReportType.Csv, project);
+                ReportService.OutputMacroReport(html, ReportType.Html, project);
+                Assert.Contains("r_main.c", File.ReadAllText(csv));
+                Assert.Contains("<html", File.ReadAllText(html));
+            });
+        }
+
+        [Fact]
+        public void MergeKeepsUserCodeAndOverwriteDropsIt()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = NewProject();
+                string file = Path.Combine(project.Path, "r_main.c");
+                CodeService.Generate(project);
+                string start = "/* Start user code. Do not edit comment generated here */";
+                File.WriteAllText(file, File.ReadAllText(file).Replace(start, start + "\n    while (1U) { }"));
+
+                CodeService.Generate(project);
+                Assert.Contains("while (1U) { }", File.ReadAllText(file));
+
+                OptionsService.GetOptions(project).SetData("GenerateType", GenerateType.Overwrite);
+                CodeService.Generate(project);
+                Assert.DoesNotContain("while (1U) { }", File.ReadAllText(file));
+            });
+        }
+    }
+}
