@@ -678,7 +678,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             textBoxRangeInfo1.Max = 20D;
             textBoxRangeInfo1.Min = 1D;
             this.TextBoxManager.SetTextBoxInfo(this.txtHighSystem, textBoxRangeInfo1);
-            this.TextBoxManager.SetTextBoxType(this.txtHighSystem, CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TextBoxType.Decimal);
+            this.TextBoxManager.SetTextBoxType(this.txtHighSystem, CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TextBoxType.Range);
             this.CGResource.SetUnCheckedRegisterBitsString(this.txtHighSystem, "");
             this.txtHighSystem.TextChanged += new System.EventHandler(this.txtHighSystem_TextChanged);
             // 

@@ -43,6 +43,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet
 
             Application.Run(form);
 
+            SaveWorkBench(workBench);
+        }
+
+        /// <summary>
+        /// Stores the workbench memo and writes the preferences, which the next start reads.
+        /// </summary>
+        public static void SaveWorkBench(IWorkBench workBench)
+        {
             PreferenceService.SetPreference(workBench.Guid, workBench.GetMemo());
             PreferenceService.SavePrefrence();
         }

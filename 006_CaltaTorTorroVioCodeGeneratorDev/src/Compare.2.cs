@@ -84,9 +84,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 ifCmp1 += " ";
             }
 
-            // The PGA keys compared here contain no space before the digit, while ShowDefault
-            // compares "Programmable gain amplifier 0" with a space; a prefix is only padded when
-            // the tab key matches this exact form.
+            // A prefix is only padded when the tab key matches this exact form.
             string ifPga0 = this.tbctrlCompare.Tabs[3].Key;
             if (ifPga0 == "Programmable gain amplifier0")
             {
@@ -404,12 +402,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                     this.ShowDefaultComp1();
                     return true;
                 }
-                else if (moduleUnitItem.ItemId.Equals("Programmable gain amplifier 0"))
+                else if (moduleUnitItem.ItemId.Equals("Programmable gain amplifier0"))
                 {
                     this.ShowDefaultPGA0();
                     return true;
                 }
-                else if (moduleUnitItem.ItemId.Equals("Programmable gain amplifier 1"))
+                else if (moduleUnitItem.ItemId.Equals("Programmable gain amplifier1"))
                 {
                     this.ShowDefaultPGA1();
                     return true;

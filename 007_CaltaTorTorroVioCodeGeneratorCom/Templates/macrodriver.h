@@ -1,4 +1,4 @@
-[!module PublicModule alwaysaction guard = MACRODRIVER_H]
+[!module PublicModule alwaysaction, guard = MACRODRIVER_H]
 [!endm]
 [!module Code]
 [!chipfile cg_macrodriver.h]

@@ -11,6 +11,7 @@
 #define [!guard]
 [!endif]
 [!file Include]
+[!file Code]
 
 /***********************************************************************************************************************
 Macro definitions
@@ -26,7 +27,6 @@ Typedef definitions
 Global functions
 ***********************************************************************************************************************/
 [!file Prototypes]
-[!file Code]
 [!usercode function]
 [!if guard]
 #endif

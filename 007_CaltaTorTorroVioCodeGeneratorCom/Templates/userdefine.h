@@ -1,2 +1,2 @@
-[!module PublicModule alwaysaction guard = USERDEFINE_H]
+[!module PublicModule alwaysaction, guard = USERDEFINE_H]
 [!endm]

@@ -421,13 +421,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 // reported as conflicting with itself.
                 if (this.ActiveMacro.Name.Contains("Uart"))
                 {
-                    this.cmbChannel.GetItem("UART").MutexType = MutexType.Free;
+                    this.cmbChannel.GetItem("UART").MutexType = MutexType.NoMutex;
                     this.cmbChannel.GetItem("UART").Pin = string.Empty;
                 }
 
                 if (this.ActiveMacro.Name.Contains("Csi"))
                 {
-                    this.cmbChannel.GetItem("SSPI").MutexType = MutexType.Free;
+                    this.cmbChannel.GetItem("SSPI").MutexType = MutexType.NoMutex;
                     this.cmbChannel.GetItem("SSPI").Pin = string.Empty;
                 }
             }
@@ -610,7 +610,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 // Pin conflicts are reported and a free item re-picked only on top channel "0"; on
                 // the other top channel a conflicting selection stays as chosen.
-                if (item.MutexType != MutexType.Free && item.AttachData != null && item.AttachData.ToString().Equals("Internal PinMutex"))
+                if (item.MutexType != MutexType.NoMutex && item.AttachData != null && item.AttachData.ToString().Equals("Internal PinMutex"))
                 {
                     //inform user
                     if (this.TopMacro.Channel == "0")
@@ -682,7 +682,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         {
             // Other items are refreshed only for a selection that is itself conflict-free, and
             // only those flagged in the SAU's refresh table.
-            if (item != null && item.Text != "" && item.MutexType == MutexType.Free)
+            if (item != null && item.Text != "" && item.MutexType == MutexType.NoMutex)
             {
                 SAU top = this.TopMacro as SAU;
                 if (top != null)
@@ -719,9 +719,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 {
                     // Matching uses Contains on the pin string, so one conflicting pin marks an
                     // item whose list includes it; break stops after the first match per item.
-                    if (item.MutexType == MutexType.Free && item.Pin.ToString().Contains(pin))
+                    if (item.MutexType == MutexType.NoMutex && item.Pin.ToString().Contains(pin))
                     {
-                        item.MutexType = MutexType.First;
+                        item.MutexType = MutexType.CustomerMutex;
                         item.AttachData = "Internal PinMutex";
                         break;
                     }
@@ -732,9 +732,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 foreach (string pin in mutexpins)
                 {
-                    if (item.Pin.ToString().Contains(pin) && item.MutexType == MutexType.Free)
+                    if (item.Pin.ToString().Contains(pin) && item.MutexType == MutexType.NoMutex)
                     {
-                        item.MutexType = MutexType.First;
+                        item.MutexType = MutexType.CustomerMutex;
                         item.AttachData = "Internal PinMutex";
                         break;
                     }
@@ -750,10 +750,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 {
                     // Only conflicts this code set (marked "Internal PinMutex") are cleared; mutex
                     // states from other sources are left alone.
-                    if (item.MutexType != MutexType.Free && item.AttachData != null &&
+                    if (item.MutexType != MutexType.NoMutex && item.AttachData != null &&
                         item.AttachData.ToString() == "Internal PinMutex" && item.Pin.ToString().Contains(pin))
                     {
-                        item.MutexType = MutexType.Free;
+                        item.MutexType = MutexType.NoMutex;
                         item.AttachData = null;
                         break;
                     }
@@ -764,10 +764,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 foreach (string pin in removemutexpins)
                 {
-                    if (item.MutexType != MutexType.Free && item.AttachData != null &&
+                    if (item.MutexType != MutexType.NoMutex && item.AttachData != null &&
                         item.AttachData.ToString() == "Internal PinMutex" && item.Pin.ToString().Contains(pin))
                     {
-                        item.MutexType = MutexType.Free;
+                        item.MutexType = MutexType.NoMutex;
                         item.AttachData = null;
                         break;
                     }
@@ -783,28 +783,28 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // A mode is blocked on the channel combo only when both its receive and transmit
             // detail items are blocked; then it takes the combined item's pins and mutex data for
             // the conflict message.
-            if (this.cmbDetail.GetItem("UART_R").MutexType != MutexType.Free && this.cmbDetail.GetItem("UART_T").MutexType != MutexType.Free)
+            if (this.cmbDetail.GetItem("UART_R").MutexType != MutexType.NoMutex && this.cmbDetail.GetItem("UART_T").MutexType != MutexType.NoMutex)
             {
-                this.cmbChannel.GetItem("UART").MutexType = MutexType.First;
+                this.cmbChannel.GetItem("UART").MutexType = MutexType.CustomerMutex;
                 this.cmbChannel.GetItem("UART").Pin = this.cmbDetail.GetItem("UART_TR").Pin;
                 this.cmbChannel.GetItem("UART").AttachData = this.cmbDetail.GetItem("UART_TR").AttachData;
             }
             else
             {
-                this.cmbChannel.GetItem("UART").MutexType = MutexType.Free;
+                this.cmbChannel.GetItem("UART").MutexType = MutexType.NoMutex;
                 this.cmbChannel.GetItem("UART").Pin = string.Empty;
                 this.cmbChannel.GetItem("UART").AttachData = null;
             }
 
-            if (this.cmbDetail.GetItem("SSPI_R").MutexType != MutexType.Free && this.cmbDetail.GetItem("SSPI_T").MutexType != MutexType.Free)
+            if (this.cmbDetail.GetItem("SSPI_R").MutexType != MutexType.NoMutex && this.cmbDetail.GetItem("SSPI_T").MutexType != MutexType.NoMutex)
             {
-                this.cmbChannel.GetItem("SSPI").MutexType = MutexType.First;
+                this.cmbChannel.GetItem("SSPI").MutexType = MutexType.CustomerMutex;
                 this.cmbChannel.GetItem("SSPI").Pin = this.cmbDetail.GetItem("SSPI_TR").Pin;
                 this.cmbChannel.GetItem("SSPI").AttachData = this.cmbDetail.GetItem("SSPI_TR").AttachData;
             }
             else
             {
-                this.cmbChannel.GetItem("SSPI").MutexType = MutexType.Free;
+                this.cmbChannel.GetItem("SSPI").MutexType = MutexType.NoMutex;
                 this.cmbChannel.GetItem("SSPI").Pin = string.Empty;
                 this.cmbChannel.GetItem("SSPI").AttachData = null;
             }
@@ -836,7 +836,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
         private void SendPinMutexMessage(ContentItem item, ContentCombox cmb)
         {
-            if (item != null && item.MutexType != MutexType.Free && item.AttachData != null && item.AttachData.ToString().Equals("Internal PinMutex"))
+            if (item != null && item.MutexType != MutexType.NoMutex && item.AttachData != null && item.AttachData.ToString().Equals("Internal PinMutex"))
             {
                 StringCollection scPinInfo = new StringCollection();
                 string pinCount = PlatformService.GetPlatformDescriptor(this.RelatedProject).PinCount;
@@ -944,7 +944,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // stays unchanged.
             foreach (ContentItem item in contentBox.AllVisibleContentItems)
             {
-                if (item.MutexType == MutexType.Free)
+                if (item.MutexType == MutexType.NoMutex)
                 {
                     contentBox.SelectedItem = item;
                     return;
@@ -1019,7 +1019,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 // prepare data
                 this.NeedRefreshClock = false;
 
-                if (item.MutexType != MutexType.Free && item.AttachData != null && item.AttachData.ToString().Equals("Internal PinMutex"))
+                if (item.MutexType != MutexType.NoMutex && item.AttachData != null && item.AttachData.ToString().Equals("Internal PinMutex"))
                 {
                     //inform user
                     if (this.TopMacro.Channel == "0")

@@ -983,7 +983,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                         if (control.Channel == "0")
                         {
                             MacroPart part = control as MacroPart;
-                            if ((part != null) && ((Csi)part.ActiveMacro != null))
+                            if ((part != null) && ((part.ActiveMacro as Csi) != null))
                             {
                                 checkResult = ((Csi)part.ActiveMacro).CheckInternalPinMutex();
                             }

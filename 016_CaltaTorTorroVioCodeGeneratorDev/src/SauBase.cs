@@ -672,7 +672,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             ClockLine result = null;
 
             // 判断给定时钟选择的是否要在满足其他条件的情况下过滤掉0Error以及正的Error值
-            if (clklines != null && cs != null && cs.CurrentError == ErrorInfo.WithoutError)
+            if (clklines != null && cs != null && cs.CurrentError == ErrorInfo.Valid)
             {
                 foreach (ClockLine line in clklines)
                 {
@@ -725,7 +725,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         {
             ClockLine result = null;
 
-            if (clklines != null && cs != null && cs.CurrentError == ErrorInfo.WithoutError)
+            if (clklines != null && cs != null && cs.CurrentError == ErrorInfo.Valid)
             {
                 // This reuses each line's current divided clock without trying new M values.
                 // Cleared lines carry -1, and the last line that fits wins.

@@ -116,7 +116,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // 
             this.Controls.Add(this.tabcTMRG);
             this.Name = "Tmrg";
-            this.Size = new System.Drawing.Size(640, 480);
+            this.Size = new System.Drawing.Size(640, 700);
             this.ResumeLayout(false);
         }
 

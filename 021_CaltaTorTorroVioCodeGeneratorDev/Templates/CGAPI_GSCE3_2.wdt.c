@@ -17,7 +17,9 @@
 [!if WDT_INTERRUPT_USE]
     /* Set INTWDTI priority */
     [!regbitset WDTIPR1]
+
     [!regbitset WDTIPR0]
+
     WDTIMK = 0U;    /* enable INTWDTI interrupt */
 [!endif]
 }

@@ -51,7 +51,7 @@ namespace CodeGenerator.Tests
                 ProjectService.LoadProject(project);
 
                 string modules = string.Join(",", ModuleDescriptorService.GetModules(project).Values.Select(m => m.Guid).OrderBy(g => g));
-                Assert.Equal("ADC,CGC,COMP,DAC,DTC,ELC,PORT,RL78G1F_SAU,RL78G1F_TMRD,TAU,TMRG,TMRJ,WDT|RL78/RL78/G1F (64-pin)/64|True|True|True|FFFFFFFF",
+                Assert.Equal("ADC,CGC,DAC,DTC,ELC,PORT,RL78G1F_COMPPGA,RL78G1F_SAU,RL78G1F_TMRD,TAU,TMRG,TMRJ,WDT|RL78/RL78/G1F (64-pin)/64|True|True|True|FFFFFFFF",
                     string.Join("|", modules, chip.McuType + "/" + chip.McuNameDisplay + "/" + chip.PinCount,
                     RegisterService.GetRegisterInformation("ADM0", project) != null, PinService.GetPinInformation("ANI0", project) != null,
                     InterruptService.ContainInterrupt("INTAD", project), OptionsService.GetOptions(project).GetData<string>("GBValue")));

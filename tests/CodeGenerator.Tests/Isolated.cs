@@ -30,7 +30,15 @@ namespace CodeGenerator.Tests
 
         private static void Invoke<T>()
         {
-            ((Action<T>)AppDomain.CurrentDomain.GetData("body"))((T)AppDomain.CurrentDomain.GetData("argument"));
+            try
+            {
+                ((Action<T>)AppDomain.CurrentDomain.GetData("body"))((T)AppDomain.CurrentDomain.GetData("argument"));
+            }
+            catch (Exception e)
+            {
+                // the assertion exceptions don't cross domains: their text does
+                throw new Exception(e.ToString());
+            }
         }
     }
 }

@@ -15,10 +15,12 @@ namespace CodeGenerator.Tests
         public void ClockAndPriorityGiveTheOverflowTimeTheOptionByteAndTheInitCode()
         {
             Isolated.Run(() =>
-            { try {
+            {
                 IProject project = ElcTests.Probe.NewProject("wdt");
-                System.Reflection.Assembly.Load("WDT").CreateInstance("CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F.Wdt");
                 ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("WDT").ModuleControl;
+                Form form = new Form();
+                form.Controls.Add(module);
+                form.Show();
                 module.CreateAllMacroControls();
                 MacroControl wdt = module.AllMacroControls[0];
                 // 2^16/fIL with fIL = 15 kHz from the clock generator, then 2^6/fIL.
@@ -28,13 +30,11 @@ namespace CodeGenerator.Tests
                 Assert.Equal("4.27", wdt.Controls.Find("txtClkSelect", true)[0].Text);
                 module.SaveModule();
 
-                Template file = Template.ReadFromString("[!module PublicModule alwaysaction]\r\n[!endm]\r\n[!file Functions]\r\n");
-                file.AddRangeSubTemplate(TemplateService.GetModuleTemplate(project, "WDT", "wdt.c"));
-                string code = file.GetCode().ToString();
+                string code = PortTests.Generate(project, "WDT", "r_cg_wdt_c", "wdt.c");
                 Assert.Equal("F1FFFFFF|WDTIPR1 = 0U;|WDTIPR0 = 1U;|WDTIMK = 0U;    /* enable INTWDTI interrupt */",
                     OptionsService.GetOptions(project).GetData<string>("GBValue") + "|"
                     + string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("WDTIPR") || l.StartsWith("WDTIMK = 0U"))));
-            } catch (System.Exception e) { System.IO.File.WriteAllText("/tmp/perD-exc.txt", e.ToString()); throw new System.Exception(e.Message); } });
+            });
         }
     }
 }

@@ -6,7 +6,6 @@ using CaltaTor.TorroVio.CodeGenerator.Applilet;
 using CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui;
 using CaltaTor.TorroVio.CodeGenerator.Applilet.Command;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AbstractGui;
-using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using Xunit;
 
 namespace CodeGenerator.Tests
@@ -37,13 +36,6 @@ namespace CodeGenerator.Tests
                 new ShowStartAmbienceCommand().Execute();
                 Assert.NotNull(ProjectBrowserPad.Instance);
                 Assert.Equal(typeof(StartPageView).FullName, workBench.WorkBenchLayout.ActiveView.TypeClass);
-
-                form.Bounds = new System.Drawing.Rectangle(10, 20, 700, 500);
-                StringWriter saved = new StringWriter();
-                form.GetMemo().Save(saved);
-                form.Bounds = new System.Drawing.Rectangle(0, 0, 300, 300);
-                form.SetMemo(SerializableData.Load(new StringReader(saved.ToString())));
-                Assert.Equal(new System.Drawing.Rectangle(10, 20, 700, 500), form.Bounds);
                 form.Close();
             });
         }

@@ -15,8 +15,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             PlatformService.SetProjectPlatformMap(project, projectSetting.PlatformDescriptor);
             ProjectDescriptorService.SetProjectDescriptorMap(project, projectSetting.ProjectDescriptor);
             CompilerService.SetProjectCompilerMap(project, projectSetting.CompilerDescriptor);
-            project.AddProjectItem(new ModulesItem(project));
-            project.AddProjectItem(new ModulesFilesItem(project));
+            ModulesItem modules = new ModulesItem(project);
+            modules.SetMetadata("display", "Applilet_Pads_ProjectBrowser_TreeView_ModulesNode");
+            ModulesFilesItem files = new ModulesFilesItem(project);
+            files.SetMetadata("display", "Applilet_Pads_ProjectBrowser_TreeView_ModulesFilesNode");
+            project.AddProjectItem(modules);
+            project.AddProjectItem(files);
             return project;
         }
     }

@@ -5,8 +5,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
     {
         Merge,
         Keep,
-        Overwrite,
-        KeepAndCreateNew,
-        Ccrl
+        Overwrite
     }
 }

@@ -81,7 +81,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                                 // Swaps the library name inside the prototype for the display
                                 // name, then adds ';' so each entry becomes a declaration.
                                 var temp = function.Prototype.Replace(function.LibName, function.Display);
-                                str += temp.Trim() + ";" + Environment.NewLine;
+                                str += temp.Trim() + ";" + "\r\n";
                             }
                         }
                     }
@@ -91,7 +91,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             if (str.Length > 0)
             {
                 // Removes only the trailing newline after the last prototype.
-                str = str.Substring(0, str.Length - Environment.NewLine.Length);
+                str = str.Substring(0, str.Length - 2);
             }
             return str;
         }

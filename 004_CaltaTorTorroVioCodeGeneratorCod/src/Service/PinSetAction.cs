@@ -68,10 +68,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     break;
                 }
                 string beginstring = alltext.Substring(alltext.Length - codealign * i);
-                int firstenter = beginstring.LastIndexOf(Environment.NewLine);
+                int firstenter = beginstring.LastIndexOf("\r\n");
                 if (firstenter >= 0)
                 {
-                    int secondenter = beginstring.Substring(0, firstenter).LastIndexOf(Environment.NewLine);
+                    int secondenter = beginstring.Substring(0, firstenter).LastIndexOf("\r\n");
                     if (secondenter >= 0)
                     {
                         int comment_begin = beginstring.Substring(secondenter, firstenter - secondenter).IndexOf("/*") - 1;
@@ -177,7 +177,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                 {
                     // If no sub-module matches, the bare word "pinset" and a line break are
                     // written instead.
-                    resultBuffer.Append("pinset" + Environment.NewLine);
+                    resultBuffer.Append("pinset" + "\r\n");
                 }
             }
         }

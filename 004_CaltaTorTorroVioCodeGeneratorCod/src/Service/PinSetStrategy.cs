@@ -774,7 +774,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                 // The header is built first but thrown away below if no register remains, so
                 // output is never a lone header.
                 result = codeproperty.EmptyString + this.GetHeaderComment(pinnames, codeproperty)
-                         + Environment.NewLine;
+                         + "\r\n";
             }
 
             // Sorting also drops registers whose symbol is not in the sequence.
@@ -893,7 +893,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             if (!string.IsNullOrEmpty(result))
             {
                 // The line comment covers only the cleared bits of this line.
-                result += this.GetLineComment(name, bitvalue0, result, codeproperty) + Environment.NewLine;
+                result += this.GetLineComment(name, bitvalue0, result, codeproperty) + "\r\n";
             }
 
             ICollection<BitValue> bitvalue1 = bitvalues.GetBitValues(RegisterBitValue.Value1);
@@ -915,7 +915,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
                 // The alignment length passed here is the whole accumulated text, including any
                 // first line.
-                result += this.GetLineComment(name, bitvalue1, result, codeproperty) + Environment.NewLine;
+                result += this.GetLineComment(name, bitvalue1, result, codeproperty) + "\r\n";
             }
 
             return result;

@@ -178,7 +178,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
                 string search = this.Template.BufferStrategy.GetText(this.SubTokens[0].Offset - step * ready, step * ready);
 
-                int feedIndex = search.LastIndexOf(Environment.NewLine);
+                int feedIndex = search.LastIndexOf("\r\n");
                 if (feedIndex >= 0)
                 {
                     int emptyCount = search.Length - feedIndex - 2;

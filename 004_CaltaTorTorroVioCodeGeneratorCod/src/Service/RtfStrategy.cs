@@ -68,7 +68,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             {
                 // Entries are written in registration order, so each entry's position in colorList
                 // is the index a run used in its \cf tag.
-                this.result.Append("\\red" + color.R + "\\green" + color.G + "\\blue" + color.B + "; ");
+                this.result.Append("\\red" + color.R + "\\green" + color.G + "\\blue" + color.B + ";");
             }
             this.result.Append("}\r\n\\viewkind4\\uc1\\pard\\cf1\\lang2052\\f0\\fs20 ");
             this.result.Append(temp.ToString());

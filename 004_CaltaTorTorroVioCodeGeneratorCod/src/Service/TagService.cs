@@ -59,7 +59,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
         /// <summary>
         /// The macro's in-use tags, its name, channel and level, its function tags, the tags of
-        /// its active part and a sub dictionary for each of its sub macros.
+        /// its active part and a sub dictionary for each of its sub macros (a part's too: the SAU
+        /// reads its channels' sub macros from them).
         /// </summary>
         public static TagDictionary GetMacroTag(ModuleDescriptor module, MacroControl macro)
         {
@@ -86,7 +87,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     }
                 }
             }
-            else if (macro is MacroAdvance)
+            if (macro is MacroAdvance)
             {
                 foreach (MacroControl subMacro in ((MacroAdvance)macro).MacroControls)
                 {

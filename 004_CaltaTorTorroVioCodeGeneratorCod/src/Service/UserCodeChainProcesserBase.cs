@@ -31,10 +31,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     if (!GetMergeResult(project, action, resultBuffer))
                     {
                         resultBuffer.Append(beginMerge.Replace("#for", " for " + action.Attach));
-                        resultBuffer.Append(System.Environment.NewLine);
+                        resultBuffer.Append("\r\n");
                         resultBuffer.Append(endMerge);
                     }
-                    resultBuffer.Append(System.Environment.NewLine);
+                    resultBuffer.Append("\r\n");
                     break;
                 case "code":
                 case "callback":
@@ -42,11 +42,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     if (!GetMergeResult(project, action, resultBuffer))
                     {
                         resultBuffer.Append(beginMerge.Replace("#for", string.Empty));
-                        resultBuffer.Append(System.Environment.NewLine);
+                        resultBuffer.Append("\r\n");
                         resultBuffer.Append("    ");
                         resultBuffer.Append(endMerge);
                     }
-                    resultBuffer.Append(System.Environment.NewLine);
+                    resultBuffer.Append("\r\n");
                     break;
             }
         }

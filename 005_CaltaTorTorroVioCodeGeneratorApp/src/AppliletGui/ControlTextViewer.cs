@@ -292,7 +292,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             using (Font runFont = new Font(font, fontStyle))
             {
                 TextRenderer.DrawText(graphics, text.Substring(start, end - start), runFont, new Point(x, y), style.ForeColor, style.BackColor,
-                                      TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix);
+                                      TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix | TextFormatFlags.NoClipping);
             }
         }
 

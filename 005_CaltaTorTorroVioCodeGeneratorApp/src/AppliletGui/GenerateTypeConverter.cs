@@ -57,7 +57,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             // language falls through to Overwrite.
             if (strValue == ResourceService.GetString("Applilet_ProjectProperty_GenerateType_Value_Keep"))
             {
-                return GenerateType.KeepAndCreateNew;
+                return GenerateType.Keep;
             }
             else if (strValue == ResourceService.GetString("Applilet_ProjectProperty_GenerateType_Value_Merge"))
             {
@@ -86,7 +86,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             GenerateType generateType = (GenerateType)value;
             switch (generateType)
             {
-                case GenerateType.KeepAndCreateNew:
+                case GenerateType.Keep:
                     return ResourceService.GetString("Applilet_ProjectProperty_GenerateType_Value_Keep");
                 case GenerateType.Merge:
                     return ResourceService.GetString("Applilet_ProjectProperty_GenerateType_Value_Merge");

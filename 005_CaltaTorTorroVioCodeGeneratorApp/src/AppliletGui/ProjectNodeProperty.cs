@@ -268,12 +268,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         [LocalizedProperty("Applilet_ProjectProperty_GenerateType", Description = "Applilet_ProjectProperty_GenerateType_Description",
                Category = "Applilet_ProjectProperty_GenerateType_Category", Order = 5)]
         [TypeConverter(typeof(GenerateTypeConverter))]
-        [DefaultValue(GenerateType.Ccrl)]
+        [DefaultValue(GenerateType.Merge)]
         public GenerateType GenerateType
         {
             // Each editable option is stored under a string key. The same key is listed in
             // options_DataChanged so that outside changes refresh the grid.
-            get { return OptionsService.GetOptions(project).GetData("GenerateType", GenerateType.Ccrl); }
+            get { return OptionsService.GetOptions(project).GetData("GenerateType", GenerateType.Merge); }
 
             set
             {

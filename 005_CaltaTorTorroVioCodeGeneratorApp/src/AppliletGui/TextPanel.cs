@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
+using CaltaTor.TorroVio.CodeGenerator.Applilet.Service;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 {
@@ -19,6 +20,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             richTextBox.WordWrap = false;
             richTextBox.BackColor = SystemColors.Window;
             richTextBox.Font = new Font(FontFamily.GenericMonospace, 9F);
+            richTextBox.ContextMenuStrip = ContextMenuService.CreateContextMenu(null, "/CaltaTor/TorroVio/CodeGenerator/Applilet/WorkBench/Views/CodeView/ContextMenu");
             this.Controls.Add(richTextBox);
         }
 

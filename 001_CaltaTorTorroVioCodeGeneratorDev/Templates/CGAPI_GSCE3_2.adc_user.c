@@ -1,0 +1,22 @@
+[!module PublicModule alwaysaction]
+[!endm]
+[!module Include]
+#include "r_cg_macrodriver.h"
+#include "r_cg_adc.h"
+[!endm]
+[!module Pragma]
+[!if adc_interrupt]
+#pragma interrupt r_[!adc_interrupt](vect=INTAD)
+[!endif]
+[!endm]
+[!module Functions]
+[!if adc_interrupt]
+/***********************************************************************************************************************
+* Function Name: r_[!adc_interrupt]
+* Description  : This function is the INTAD interrupt service routine (end of A/D conversion).
+***********************************************************************************************************************/
+[!adc_interrupt_prototype]
+{
+}
+[!endif]
+[!endm]

@@ -1,0 +1,6 @@
+[!module PublicModule alwaysaction]
+[!endm]
+[!module Include moduleonce]
+#include "r_cg_macrodriver.h"
+#include "r_cg_dac.h"
+[!endm]

@@ -1,7 +1,0 @@
-[!module PublicModule alwaysaction]
-[!endm]
-[!module Code]
-#include "r_cg_macrodriver.h"
-#include "r_cg_elc.h"
-#include "r_cg_userdefine.h"
-[!endm]

@@ -1,0 +1,39 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
+using Xunit;
+
+namespace CodeGenerator.Tests
+{
+    /// <summary>
+    /// The A/D converter (ADC) screen of the shipped device, opened through the module of a new project.
+    /// </summary>
+    public class AdcTests
+    {
+        [Fact]
+        public void ReferenceAndUpperLimitGiveTheInitRegistersAndALimitOver255IsRejected()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("adc");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("ADC").ModuleControl;
+                Form form = new Form();
+                form.Controls.Add(module);
+                form.Show();
+                MacroControl adc = module.AllMacroControls[0];
+                Func<string, Control> find = name => adc.Controls.Find(name, true).Single();
+                ((RadioButton)find("rdoUse")).Checked = true;
+                ((RadioButton)find("rdoInternalVoltage")).Checked = true;
+                find("txtADUL").Text = "200";
+                bool valid = adc.CheckInput(false);
+                module.SaveModule();
+                string code = PortTests.Generate(project, "ADC", "r_cg_adc_c", "adc.c");
+                find("txtADUL").Text = "300";
+                Assert.Equal("True|ADM2 = 0x80U;|ADUL = 0xC8U;|False", valid + "|" + string.Join("|", code.Split('\n').Select(l => l.Trim())
+                    .Where(l => l.StartsWith("ADM2") || l.StartsWith("ADUL"))) + "|" + adc.CheckInput(false));
+            });
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
+using Xunit;
+
+namespace CodeGenerator.Tests
+{
+    /// <summary>
+    /// The clock generator screen (CGC) of a new project: its clock choices give fCLK and R_CLK_Init's registers.
+    /// </summary>
+    public class CgcTests
+    {
+        public static string Run(IProject project)
+        {
+            ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("CGC").ModuleControl;
+            Form form = new Form();
+            form.Controls.Add(module);
+            form.Show();
+            MacroControl cgc = module.AllMacroControls[0];
+            Func<string, Control> find = name => cgc.Controls.Find(name, true).Single();
+            ((Infragistics.Win.UltraWinTabControl.UltraTabControl)find("tbctrlSystem")).Tabs["clock"].Selected = true;
+            Application.DoEvents();
+            ((CheckBox)find("chkHighSystem")).Checked = true;
+            find("txtHighSystem").Text = "30";
+            string rejected = cgc.ErrorProviderManager.GetError(find("lblSysClkScale"));
+            find("txtHighSystem").Text = "12";
+            ((RadioButton)find("rdoHighSystem")).Checked = true;
+            ((ContentCombox)find("cmbfCLK")).SelectedAttach = "fMX";
+            module.SaveModule();
+            string code = PortTests.Generate(project, "CGC", "r_cg_cgc_c", "cgc.c");
+            return (rejected != string.Empty) + "|" + find("txtfCLK").Text + "|" + string.Join("|", code.Split('\n').Select(l => l.Trim())
+                .Where(l => l.StartsWith("CMC") || l.StartsWith("CSC") || l.StartsWith("CKC") || l.StartsWith("while")));
+        }
+
+        [Fact]
+        public void MainClockFromX1GivesFclkAndTheClockRegisters()
+        {
+            Isolated.Run(() =>
+            {
+                Assert.Equal("True|12000|CMC = 0x51U;|CSC = 0x40U;|while ((OSTC & _FF_CGC_OSCSTAB_STA18) != _FF_CGC_OSCSTAB_STA18)|CKC = 0x10U;",
+                    Run(ElcTests.Probe.NewProject("cgc")));
+            });
+        }
+    }
+}

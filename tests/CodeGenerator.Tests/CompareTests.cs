@@ -1,0 +1,44 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
+using Xunit;
+
+namespace CodeGenerator.Tests
+{
+    /// <summary>
+    /// The comparator and PGA (COMP) screen of the shipped device, opened through the module of a new project.
+    /// </summary>
+    public class CompareTests
+    {
+        [Fact]
+        public void ComparatorWithInternalReferenceGivesItsRegistersAndAReferenceOver100IsRejected()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("comp");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_COMPPGA").ModuleControl;
+                Form form = new Form();
+                form.Controls.Add(module);
+                form.Show();
+                MacroControl comp = module.AllMacroControls.Single();
+                Func<string, Control> find = name => comp.Controls.Find(name, true).Single();
+                ((RadioButton)find("rdoUsed")).Checked = true;
+                ((Infragistics.Win.UltraWinTabControl.UltraTabControl)find("tbctrlCompare")).Tabs["Comparator0"].Selected = true;
+                Application.DoEvents();
+                ((CheckBox)find("chkComparator0")).Checked = true;
+                ((CheckBox)find("chkInternalVol0")).Checked = true;
+                find("txtInterReferValue0").Text = "150";
+                string rejected = comp.ErrorProviderManager.GetError(find("lblVoltagePercent0"));
+                find("txtInterReferValue0").Text = "50";
+                bool valid = comp.CheckInput(false);
+                module.SaveModule();
+                
+                string code = PortTests.Generate(project, "RL78G1F_COMPPGA", "r_cg_comp_c", "comp.c");
+                Assert.Equal("True|True|C0RVM = 0x7FU;", (rejected != string.Empty) + "|" + valid + "|"
+                    + string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("C0RVM"))));
+            });
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Linq;
+using System.Windows.Forms;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
+using Xunit;
+
+namespace CodeGenerator.Tests
+{
+    /// <summary>
+    /// The D/A converter (DAC) screens of the shipped device, opened through the module of a new project.
+    /// </summary>
+    public class DacTests
+    {
+        [Fact]
+        public void ChannelInRealTimeModeGivesItsModeAndValueAndAValueOver255IsRejected()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("dac");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("DAC").ModuleControl;
+                Form form = new Form();
+                form.Controls.Add(module);
+                form.Show();
+                module.CreateAllMacroControls();
+                MacroControl dac = module.AllMacroControls.Single(m => m.Channel == "0");
+                ((RadioButton)dac.Controls.Find("rdoEnable", true)[0]).Checked = true;
+                ((RadioButton)dac.Controls.Find("rdoRealtime", true)[0]).Checked = true;
+                dac.Controls.Find("txtValue", true)[0].Text = "300";
+                Assert.False(dac.CheckInput(false));
+                dac.Controls.Find("txtValue", true)[0].Text = "128";
+                Assert.True(dac.CheckInput(false));
+                module.SaveModule();
+
+                string code = PortTests.Generate(project, "DAC", "r_cg_dac_c", "dac.c");
+                Assert.Equal("DAMD0 = 1U;|DACS0 = 0x80U;", string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("DAMD") || l.StartsWith("DACS0 = 0x"))));
+            });
+        }
+    }
+}
