@@ -15,9 +15,12 @@
 {
     /* Set the X1 and XT1 pins, the oscillator modes and the X1 stabilization time */
     [!regset CMC]
+
     [!regset OSTS]
+
     /* Start or stop fMX, fSUB and fIH */
     [!regset CSC]
+
 [!if HIGH_SYSTEM_INPUT_OSC]
     /* Wait until the X1 oscillation stabilization time has passed */
     while ((OSTC & [!HIGH_SYSTEM_STABLE_STATUS]) != [!HIGH_SYSTEM_STABLE_STATUS])
@@ -27,10 +30,13 @@
 [!endif]
     /* Select fMAIN and fCLK */
     [!regset CKC]
+
     /* Select the sub clock mode in STOP/HALT and the interval timer clock */
     [!regset OSMC]
+
     /* Select the RTC clock */
     [!regset RTCCL]
+
 }
 [!endif]
 [!if CLK_Get_ResetSource]

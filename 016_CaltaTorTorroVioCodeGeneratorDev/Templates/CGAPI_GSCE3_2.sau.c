@@ -4,7 +4,33 @@
 [!module uartcode]
 [!module Init]
 [!if UART_TX]
-    /* UART[!channel]: [!UART_BAUDRATE] bps */
+    R_UART[!channel]_Init();
+[!endif]
+[!endm]
+[!module Globals]
+[!if UART_TX]
+volatile uint8_t * gp_uart[!channel]_tx_address;    /* uart[!channel] transmit buffer address */
+volatile uint16_t  g_uart[!channel]_tx_count;       /* uart[!channel] transmit data number */
+volatile uint8_t * gp_uart[!channel]_rx_address;    /* uart[!channel] receive buffer address */
+volatile uint16_t  g_uart[!channel]_rx_count;       /* uart[!channel] receive data number */
+volatile uint16_t  g_uart[!channel]_rx_length;      /* uart[!channel] receive data length */
+[!endif]
+[!endm]
+[!module Functions]
+[!if UART_TX]
+/***********************************************************************************************************************
+* Function Name: R_UART[!channel]_Init
+* Description  : This function initializes UART[!channel] ([!UART_BAUDRATE] bps).
+***********************************************************************************************************************/
+void R_UART[!channel]_Init(void)
+{
+    ST[!UART_UNIT] |= (uint16_t)((1U << [!UART_TX_CH]U) | (1U << [!UART_RX_CH]U));    /* disable UART[!channel] receive and transmit */
+    STMK[!channel] = 1U;    /* disable INTST[!channel] interrupt */
+    STIF[!channel] = 0U;    /* clear INTST[!channel] interrupt flag */
+    SRMK[!channel] = 1U;    /* disable INTSR[!channel] interrupt */
+    SRIF[!channel] = 0U;    /* clear INTSR[!channel] interrupt flag */
+    SREMK[!channel] = 1U;   /* disable INTSRE[!channel] interrupt */
+    SREIF[!channel] = 0U;   /* clear INTSRE[!channel] interrupt flag */
 [!if UART_TRANSMIT or UART_BOTH]
     [!regset SMR[!UART_TX]]
 
@@ -12,8 +38,10 @@
 
     [!regset SDR[!UART_TX]]
 
+    SO[!UART_UNIT] |= (uint16_t)(1U << [!UART_TX_CH]U);    /* TxD[!channel] output level high */
 [!endif]
 [!if UART_RECEIVE or UART_BOTH]
+    SIR[!UART_RX] = 0x0007U;    /* clear error flags */
     [!regset SMR[!UART_RX]]
 
     [!regset SCR[!UART_RX]]
@@ -21,32 +49,296 @@
     [!regset SDR[!UART_RX]]
 
 [!endif]
+}
+/***********************************************************************************************************************
+* Function Name: R_UART[!channel]_Start
+* Description  : This function starts UART[!channel].
+***********************************************************************************************************************/
+void R_UART[!channel]_Start(void)
+{
+[!if UART_TRANSMIT or UART_BOTH]
+    SO[!UART_UNIT] |= (uint16_t)(1U << [!UART_TX_CH]U);     /* TxD[!channel] output level high */
+    SOE[!UART_UNIT] |= (uint16_t)(1U << [!UART_TX_CH]U);    /* enable UART[!channel] output */
+    STIF[!channel] = 0U;    /* clear INTST[!channel] interrupt flag */
+    STMK[!channel] = 0U;    /* enable INTST[!channel] interrupt */
+[!endif]
+[!if UART_RECEIVE or UART_BOTH]
+    SRIF[!channel] = 0U;    /* clear INTSR[!channel] interrupt flag */
+    SRMK[!channel] = 0U;    /* enable INTSR[!channel] interrupt */
+    SREIF[!channel] = 0U;   /* clear INTSRE[!channel] interrupt flag */
+    SREMK[!channel] = 0U;   /* enable INTSRE[!channel] interrupt */
+[!endif]
+    SS[!UART_UNIT] |= (uint16_t)((1U << [!UART_TX_CH]U) | (1U << [!UART_RX_CH]U));    /* enable UART[!channel] receive and transmit */
+}
+/***********************************************************************************************************************
+* Function Name: R_UART[!channel]_Stop
+* Description  : This function stops UART[!channel].
+***********************************************************************************************************************/
+void R_UART[!channel]_Stop(void)
+{
+    ST[!UART_UNIT] |= (uint16_t)((1U << [!UART_TX_CH]U) | (1U << [!UART_RX_CH]U));    /* disable UART[!channel] receive and transmit */
+    SOE[!UART_UNIT] &= (uint16_t)~(1U << [!UART_TX_CH]U);    /* disable UART[!channel] output */
+    STMK[!channel] = 1U;    /* disable INTST[!channel] interrupt */
+    STIF[!channel] = 0U;    /* clear INTST[!channel] interrupt flag */
+    SRMK[!channel] = 1U;    /* disable INTSR[!channel] interrupt */
+    SRIF[!channel] = 0U;    /* clear INTSR[!channel] interrupt flag */
+    SREMK[!channel] = 1U;   /* disable INTSRE[!channel] interrupt */
+    SREIF[!channel] = 0U;   /* clear INTSRE[!channel] interrupt flag */
+}
+[!if UART_TRANSMIT or UART_BOTH]
+/***********************************************************************************************************************
+* Function Name: R_UART[!channel]_Send
+* Description  : This function sends UART[!channel] data.
+* Arguments    : tx_buf - transfer buffer pointer
+*                tx_num - buffer size
+* Return Value : status - MD_OK or MD_ARGERROR
+***********************************************************************************************************************/
+MD_STATUS R_UART[!channel]_Send(uint8_t * const tx_buf, uint16_t tx_num)
+{
+    MD_STATUS status = MD_OK;
+
+    if (tx_num < 1U)
+    {
+        status = MD_ARGERROR;
+    }
+    else
+    {
+        gp_uart[!channel]_tx_address = tx_buf;
+        g_uart[!channel]_tx_count = tx_num;
+        STMK[!channel] = 1U;    /* disable INTST[!channel] interrupt */
+        TXD[!channel] = *gp_uart[!channel]_tx_address;
+        gp_uart[!channel]_tx_address++;
+        g_uart[!channel]_tx_count--;
+        STMK[!channel] = 0U;    /* enable INTST[!channel] interrupt */
+    }
+
+    return (status);
+}
+[!endif]
+[!if UART_RECEIVE or UART_BOTH]
+/***********************************************************************************************************************
+* Function Name: R_UART[!channel]_Receive
+* Description  : This function receives UART[!channel] data.
+* Arguments    : rx_buf - receive buffer pointer
+*                rx_num - buffer size
+* Return Value : status - MD_OK or MD_ARGERROR
+***********************************************************************************************************************/
+MD_STATUS R_UART[!channel]_Receive(uint8_t * const rx_buf, uint16_t rx_num)
+{
+    MD_STATUS status = MD_OK;
+
+    if (rx_num < 1U)
+    {
+        status = MD_ARGERROR;
+    }
+    else
+    {
+        g_uart[!channel]_rx_count = 0U;
+        g_uart[!channel]_rx_length = rx_num;
+        gp_uart[!channel]_rx_address = rx_buf;
+    }
+
+    return (status);
+}
+[!endif]
 [!endif]
 [!endm]
 [!endm]
 [!module csicode]
 [!module Init]
 [!if CSI_CHANNEL]
-    /* SSPI[!channel] */
+    R_SSPI[!channel]_Init();
+[!endif]
+[!endm]
+[!module Globals]
+[!if CSI_CHANNEL]
+volatile uint8_t * gp_sspi[!channel]_tx_address;    /* sspi[!channel] send buffer address */
+volatile uint16_t  g_sspi[!channel]_tx_count;       /* sspi[!channel] send data count */
+volatile uint8_t * gp_sspi[!channel]_rx_address;    /* sspi[!channel] receive buffer address */
+[!endif]
+[!endm]
+[!module Functions]
+[!if CSI_CHANNEL]
+/***********************************************************************************************************************
+* Function Name: R_SSPI[!channel]_Init
+* Description  : This function initializes SSPI[!channel].
+***********************************************************************************************************************/
+void R_SSPI[!channel]_Init(void)
+{
+    ST[!CSI_UNIT] |= (uint16_t)(1U << [!CSI_CH]U);    /* disable SSPI[!channel] */
+    CSIMK[!channel] = 1U;    /* disable INTCSI[!channel] interrupt */
+    CSIIF[!channel] = 0U;    /* clear INTCSI[!channel] interrupt flag */
+    SIR[!CSI_CHANNEL] = 0x0007U;    /* clear error flags */
     [!regset SMR[!CSI_CHANNEL]]
 
     [!regset SCR[!CSI_CHANNEL]]
 
     [!regset SDR[!CSI_CHANNEL]]
 
+[!if CSI_MASTER]
+    SO[!CSI_UNIT] |= (uint16_t)(1U << ([!CSI_CH]U + 8U));    /* SCK[!channel] output level high */
+[!endif]
+}
+/***********************************************************************************************************************
+* Function Name: R_SSPI[!channel]_Start
+* Description  : This function starts SSPI[!channel].
+***********************************************************************************************************************/
+void R_SSPI[!channel]_Start(void)
+{
+[!if not CSI_RECEIVE]
+    SOE[!CSI_UNIT] |= (uint16_t)(1U << [!CSI_CH]U);    /* enable SSPI[!channel] output */
+[!endif]
+    CSIIF[!channel] = 0U;    /* clear INTCSI[!channel] interrupt flag */
+    CSIMK[!channel] = 0U;    /* enable INTCSI[!channel] interrupt */
+    SS[!CSI_UNIT] |= (uint16_t)(1U << [!CSI_CH]U);    /* enable SSPI[!channel] */
+}
+/***********************************************************************************************************************
+* Function Name: R_SSPI[!channel]_Stop
+* Description  : This function stops SSPI[!channel].
+***********************************************************************************************************************/
+void R_SSPI[!channel]_Stop(void)
+{
+    CSIMK[!channel] = 1U;    /* disable INTCSI[!channel] interrupt */
+    ST[!CSI_UNIT] |= (uint16_t)(1U << [!CSI_CH]U);    /* disable SSPI[!channel] */
+    SOE[!CSI_UNIT] &= (uint16_t)~(1U << [!CSI_CH]U);    /* disable SSPI[!channel] output */
+    CSIIF[!channel] = 0U;    /* clear INTCSI[!channel] interrupt flag */
+}
+/***********************************************************************************************************************
+* Function Name: R_SSPI[!channel]_Send_Receive
+* Description  : This function sends and receives SSPI[!channel] data.
+* Arguments    : tx_buf - transfer buffer pointer (not used when data is handled by DTC)
+*                tx_num - buffer size
+*                rx_buf - receive buffer pointer (not used when data is handled by DTC)
+* Return Value : status - MD_OK or MD_ARGERROR
+***********************************************************************************************************************/
+MD_STATUS R_SSPI[!channel]_Send_Receive(uint8_t * const tx_buf, uint16_t tx_num, uint8_t * const rx_buf)
+{
+    MD_STATUS status = MD_OK;
+
+    if (tx_num < 1U)
+    {
+        status = MD_ARGERROR;
+    }
+    else
+    {
+        g_sspi[!channel]_tx_count = tx_num;
+        gp_sspi[!channel]_tx_address = tx_buf;
+        gp_sspi[!channel]_rx_address = rx_buf;
+        CSIMK[!channel] = 1U;    /* disable INTCSI[!channel] interrupt */
+        if (0U != gp_sspi[!channel]_tx_address)
+        {
+            SIO[!channel] = *gp_sspi[!channel]_tx_address;    /* started by writing data to SDR[7:0] */
+            gp_sspi[!channel]_tx_address++;
+        }
+        else
+        {
+            SIO[!channel] = 0xFFU;
+        }
+        g_sspi[!channel]_tx_count--;
+        CSIMK[!channel] = 0U;    /* enable INTCSI[!channel] interrupt */
+    }
+
+    return (status);
+}
 [!endif]
 [!endm]
 [!endm]
 [!module iiccode]
 [!module Init]
 [!if IIC_CHANNEL]
-    /* IIC[!channel] */
+    R_IIC[!channel]_Init();
+[!endif]
+[!endm]
+[!module Globals]
+[!if IIC_CHANNEL]
+volatile uint8_t   g_iic[!channel]_master_status_flag;    /* iic[!channel] start flag for send address check by master mode */
+volatile uint8_t * gp_iic[!channel]_tx_address;           /* iic[!channel] send data pointer by master mode */
+volatile uint16_t  g_iic[!channel]_tx_count;              /* iic[!channel] send data size by master mode */
+volatile uint8_t * gp_iic[!channel]_rx_address;           /* iic[!channel] receive data pointer by master mode */
+volatile uint16_t  g_iic[!channel]_rx_count;              /* iic[!channel] receive data size by master mode */
+volatile uint16_t  g_iic[!channel]_rx_length;             /* iic[!channel] receive data length by master mode */
+[!endif]
+[!endm]
+[!module Functions]
+[!if IIC_CHANNEL]
+/***********************************************************************************************************************
+* Function Name: R_IIC[!channel]_Init
+* Description  : This function initializes IIC[!channel].
+***********************************************************************************************************************/
+void R_IIC[!channel]_Init(void)
+{
+    ST[!IIC_UNIT] |= (uint16_t)(1U << [!IIC_CH]U);    /* disable IIC[!channel] */
+    IICMK[!channel] = 1U;    /* disable INTIIC[!channel] interrupt */
+    IICIF[!channel] = 0U;    /* clear INTIIC[!channel] interrupt flag */
+    SIR[!IIC_CHANNEL] = 0x0007U;    /* clear error flags */
     [!regset SMR[!IIC_CHANNEL]]
 
     [!regset SCR[!IIC_CHANNEL]]
 
     [!regset SDR[!IIC_CHANNEL]]
 
+    SO[!IIC_UNIT] |= (uint16_t)((1U << ([!IIC_CH]U + 8U)) | (1U << [!IIC_CH]U));    /* SCL[!channel] and SDA[!channel] output level high */
+}
+/***********************************************************************************************************************
+* Function Name: R_IIC[!channel]_Master_Send
+* Description  : This function starts transferring data for IIC[!channel] in master mode.
+* Arguments    : adr - set address for select slave
+*                tx_buf - transfer buffer pointer
+*                tx_num - buffer size
+***********************************************************************************************************************/
+void R_IIC[!channel]_Master_Send(uint8_t adr, uint8_t * const tx_buf, uint16_t tx_num)
+{
+    g_iic[!channel]_master_status_flag = 0x01U;    /* send mode */
+    g_iic[!channel]_tx_count = tx_num;
+    gp_iic[!channel]_tx_address = tx_buf;
+    /* start condition: SDA low, then SCL low, then start the channel */
+    SO[!IIC_UNIT] &= (uint16_t)~(1U << [!IIC_CH]U);
+    SO[!IIC_UNIT] &= (uint16_t)~(1U << ([!IIC_CH]U + 8U));
+    SOE[!IIC_UNIT] |= (uint16_t)(1U << [!IIC_CH]U);
+    SCR[!IIC_CHANNEL] = (uint16_t)((SCR[!IIC_CHANNEL] & 0x3FFFU) | 0x8000U);    /* transmission */
+    SS[!IIC_UNIT] |= (uint16_t)(1U << [!IIC_CH]U);
+    IICIF[!channel] = 0U;    /* clear INTIIC[!channel] interrupt flag */
+    IICMK[!channel] = 0U;    /* enable INTIIC[!channel] interrupt */
+    SIO[!channel] = (uint8_t)(adr & 0xFEU);    /* slave address, write */
+}
+/***********************************************************************************************************************
+* Function Name: R_IIC[!channel]_Master_Receive
+* Description  : This function starts receiving data for IIC[!channel] in master mode.
+* Arguments    : adr - set address for select slave
+*                rx_buf - receive buffer pointer
+*                rx_num - buffer size
+***********************************************************************************************************************/
+void R_IIC[!channel]_Master_Receive(uint8_t adr, uint8_t * const rx_buf, uint16_t rx_num)
+{
+    g_iic[!channel]_master_status_flag = 0x02U;    /* receive mode */
+    g_iic[!channel]_rx_length = rx_num;
+    g_iic[!channel]_rx_count = 0U;
+    gp_iic[!channel]_rx_address = rx_buf;
+    /* start condition: SDA low, then SCL low, then start the channel */
+    SO[!IIC_UNIT] &= (uint16_t)~(1U << [!IIC_CH]U);
+    SO[!IIC_UNIT] &= (uint16_t)~(1U << ([!IIC_CH]U + 8U));
+    SOE[!IIC_UNIT] |= (uint16_t)(1U << [!IIC_CH]U);
+    SCR[!IIC_CHANNEL] = (uint16_t)((SCR[!IIC_CHANNEL] & 0x3FFFU) | 0x8000U);    /* transmission of the address */
+    SS[!IIC_UNIT] |= (uint16_t)(1U << [!IIC_CH]U);
+    IICIF[!channel] = 0U;    /* clear INTIIC[!channel] interrupt flag */
+    IICMK[!channel] = 0U;    /* enable INTIIC[!channel] interrupt */
+    SIO[!channel] = (uint8_t)(adr | 0x01U);    /* slave address, read */
+}
+/***********************************************************************************************************************
+* Function Name: R_IIC[!channel]_Stop
+* Description  : This function stops IIC[!channel] and generates the stop condition.
+***********************************************************************************************************************/
+void R_IIC[!channel]_Stop(void)
+{
+    IICMK[!channel] = 1U;    /* disable INTIIC[!channel] interrupt */
+    ST[!IIC_UNIT] |= (uint16_t)(1U << [!IIC_CH]U);    /* disable IIC[!channel] */
+    SOE[!IIC_UNIT] &= (uint16_t)~(1U << [!IIC_CH]U);
+    /* stop condition: SCL high, then SDA high */
+    SO[!IIC_UNIT] &= (uint16_t)~(1U << [!IIC_CH]U);
+    SO[!IIC_UNIT] |= (uint16_t)(1U << ([!IIC_CH]U + 8U));
+    SO[!IIC_UNIT] |= (uint16_t)(1U << [!IIC_CH]U);
+    IICIF[!channel] = 0U;    /* clear INTIIC[!channel] interrupt flag */
+}
 [!endif]
 [!endm]
 [!endm]
@@ -56,6 +348,7 @@
 #include "r_cg_sau.h"
 #include "r_cg_userdefine.h"
 
+[!subcode Globals]
 /***********************************************************************************************************************
 * Function Name: R_SAU[!Channel]_Init
 * Description  : This function initializes serial array unit [!Channel] and its channels.
@@ -67,4 +360,5 @@ void R_SAU[!Channel]_Init(void)
 
 [!subcode Init]
 }
+[!subcode Functions]
 [!endm]

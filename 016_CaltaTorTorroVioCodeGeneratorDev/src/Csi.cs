@@ -127,6 +127,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         {
             TagCollection tags = new TagCollection();
             tags.Add("CSI_CHANNEL", this.TopMacro.Channel + this.FatherMacro.Channel);
+            tags.Add("CSI_UNIT", this.TopMacro.Channel);
+            tags.Add("CSI_CH", this.FatherMacro.Channel);
             tags.Add(this.rdoMaster.Checked ? "CSI_MASTER" : "CSI_SLAVE", "");
             return tags;
         }

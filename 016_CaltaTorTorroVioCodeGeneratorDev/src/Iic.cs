@@ -80,6 +80,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         {
             TagCollection tags = new TagCollection();
             tags.Add("IIC_CHANNEL", this.TopMacro.Channel + this.FatherMacro.Channel);
+            tags.Add("IIC_UNIT", this.TopMacro.Channel);
+            tags.Add("IIC_CH", this.FatherMacro.Channel);
             return tags;
         }
 

@@ -129,6 +129,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             tags.Add("UART_TX", this.TopMacro.Channel + this.FatherMacro.Channel);
             tags.Add("UART_RX", this.TopMacro.Channel + (this.FatherMacro.ChannelInt + 1).ToString(CultureInfo.InvariantCulture));
             tags.Add("UART_BAUDRATE", this.cmbBaud.Text.Trim());
+            tags.Add("UART_UNIT", this.TopMacro.Channel);
+            tags.Add("UART_TX_CH", this.FatherMacro.Channel);
+            tags.Add("UART_RX_CH", (this.FatherMacro.ChannelInt + 1).ToString(CultureInfo.InvariantCulture));
             return tags;
         }
 

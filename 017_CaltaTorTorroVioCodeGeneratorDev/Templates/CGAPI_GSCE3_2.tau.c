@@ -10,16 +10,21 @@
 [!if TAU_INTTM0_USE]
     /* Set INTTM0[!channel] priority */
     [!regbitset TMPR10[!channel]]
+
     [!regbitset TMPR00[!channel]]
+
 [!endif]
-[!if TAU_INTTM0H_USE]
+[!if TAU_INTTM0H_USE and TAU_TDR_VALUE_HIGH8BITS]
     TMMK0[!channel]H = 1U;    /* disable INTTM0[!channel]H interrupt */
     TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
     /* Set INTTM0[!channel]H priority */
     [!regbitset TMPR10[!channel]H]
+
     [!regbitset TMPR00[!channel]H]
+
 [!endif]
     [!regset TMR0[!channel]]
+
 [!if TAU_TDR_VALUE]
     TDR0[!channel] = 0x[!TAU_TDR_VALUE]U;
 [!endif]
@@ -133,14 +138,21 @@ void R_TAU0_Init(void)
 {
     TAU0EN = 1U;    /* supply the TAU0 input clock */
     [!regset TPS0]
+
     TT0 = 0x0AFFU;    /* stop all channels */
 [!subcode ChannelInit]
     [!regset TIS0]
+
     [!regset NFEN1]
+
     [!regset TOM0]
+
     [!regset TOL0]
+
     [!regset TO0]
+
     [!regset TOE0]
+
 }
 [!subcode ChannelFunctions]
 [!endm]

@@ -210,7 +210,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             textBoxRangeInfo1.Min = 0D;
             textBoxRangeInfo1.RangeType = RangeType.Normal;
             TextBoxManager.SetTextBoxInfo(this.txtCountValue, textBoxRangeInfo1);
-            TextBoxManager.SetTextBoxType(this.txtCountValue, TextBoxType.Integer);
+            TextBoxManager.SetTextBoxType(this.txtCountValue, TextBoxType.Range);
             CGResource.SetUnCheckedRegisterBitsString(this.txtCountValue, "");
             this.txtCountValue.TextChanged += new System.EventHandler(this.TxtCountValue_TextChanged);
             // 

@@ -34,13 +34,38 @@ namespace CodeGenerator.Tests
                 .Where(l => l.StartsWith("CMC") || l.StartsWith("CSC") || l.StartsWith("CKC") || l.StartsWith("while")));
         }
 
+        /// <summary>
+        /// The timer RJ's screen in timer mode counting fCLK: its check and actual value of 3000 us, then of 0.1 us.
+        /// </summary>
+        private static string TimerRJ(IProject project)
+        {
+            ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TMRJ").ModuleControl;
+            module.CreateAllMacroControls();
+            Form form = new Form();
+            form.Controls.Add(module);
+            form.Show();
+            MacroPart unit = (MacroPart)module.AllMacroControls[0];
+            ((RadioButton)unit.Controls.Find("rdoTimer", true).Single()).Checked = true;
+            ((Infragistics.Win.UltraWinTabControl.UltraTabControl)unit.Controls.Find("tabcTMRJ", true).Single()).Tabs[1].Selected = true;
+            Func<string, Control> find = name => unit.ActiveMacro.Controls.Find(name, true).Single();
+            ((RadioButton)find("rdofCLK")).Checked = true;
+            find("txtValue").Text = "3000";
+            string result = (unit.ActiveMacro.ErrorProviderManager.GetError(find("txtValue")) != string.Empty) + "," + find("lblCurValue").Text;
+            find("txtValue").Text = "0.1";
+            return result + "," + find("lblCurValue").Text;
+        }
+
         [Fact]
-        public void MainClockFromX1GivesFclkAndTheClockRegisters()
+        public void MainClockFromX1GivesFclkTheClockRegistersAndTheTimersCount()
         {
             Isolated.Run(() =>
             {
+                IProject project = ElcTests.Probe.NewProject("cgc");
+                // fCLK 32 MHz (fIH) by default: 3000 us is beyond the 16-bit count; 12 MHz from X1 holds it.
+                Assert.Equal("True,Enter a valid number.,Actual value: 0.094", TimerRJ(project));
                 Assert.Equal("True|12000|CMC = 0x51U;|CSC = 0x40U;|while ((OSTC & _FF_CGC_OSCSTAB_STA18) != _FF_CGC_OSCSTAB_STA18)|CKC = 0x10U;",
-                    Run(ElcTests.Probe.NewProject("cgc")));
+                    Run(project));
+                Assert.Equal("False,Actual value: 3000,Actual value: 0.084", TimerRJ(project));
             });
         }
     }

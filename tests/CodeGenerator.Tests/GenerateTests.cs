@@ -13,7 +13,7 @@ namespace CodeGenerator.Tests
     /// </summary>
     public class GenerateTests
     {
-        private static IProject NewProject()
+        internal static IProject NewProject()
         {
             string dir = Path.Combine(Path.GetTempPath(), "cg-gen9-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

@@ -23,7 +23,7 @@ namespace CodeGenerator.Tests
             root.AddRangeSubTemplate(TemplateService.GetModuleTemplate(project, moduleGuid, template));
             root.Project = project;
             typeof(Template).GetProperty("ProjectItem").SetValue(root, file);
-            return root.GetCode().ToString();
+            string dbg = root.GetCode().ToString(); System.IO.File.WriteAllText("/tmp/clk-" + moduleGuid + ".c", dbg); return dbg;
         }
 
         [Fact]

@@ -99,6 +99,26 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void RenameRefusesFileAndFunctionNamesTheCompilerRejects()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = NewProject();
+                FileItem file = (FileItem)project.GetItemByType(ItemType.ModuleFile, true);
+                string fileName = file.Display;
+                file.Rename("src/" + fileName);
+                Assert.Equal(fileName, file.Display);
+
+                FileFunctionItem function = (FileFunctionItem)project.GetItemByType(ItemType.ModuleFileFunction, true);
+                string functionName = function.Display;
+                function.Rename("1" + functionName);
+                Assert.Equal(functionName, function.Display);
+                function.Rename(functionName + "_2");
+                Assert.Equal(functionName + "_2", function.Display);
+            });
+        }
+
+        [Fact]
         public void CompilerSwitchRebuildsTheCommonFilesAndPlacesTheModuleFiles()
         {
             Isolated.Run(() =>

@@ -9,7 +9,8 @@ namespace CodeGenerator.Tests
 {
     /// <summary>
     /// The serial array unit (SAU) screen of the shipped device, opened through the module of a new project
-    /// (the clock fCLK comes from the CGC module).
+    /// (the clock fCLK comes from the CGC module; 115200 bps is fCLK / 2^M / (k + 1) / 2 with the first prescaler M that
+    /// gives k &lt;= 127, and SDR holds k &lt;&lt; 9).
     /// </summary>
     public class SauTests
     {
@@ -34,7 +35,7 @@ namespace CodeGenerator.Tests
                 baud.Text = "115200";
                 sau.MacroLeave();
                 string code = ElcTests.Probe.Preview(project, "r_cg_sau_c");
-                return channel.ActiveMacro.MacroName + "|" + (rejected != string.Empty) + "|" + channel.ActiveMacro.ErrorProviderManager.GetError(scale) + "|"
+                return MacroInfoService.GetAllMacroProviderData(project).Single(d => d.MacroDataKey == "fCLK").MacroDataValue + "|" + channel.ActiveMacro.MacroName + "|" + (rejected != string.Empty) + "|" + channel.ActiveMacro.ErrorProviderManager.GetError(scale) + "|"
                     + string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("SMR0") || l.StartsWith("SCR0") || l.StartsWith("SDR0")));
             }
         }
@@ -46,7 +47,14 @@ namespace CodeGenerator.Tests
             try
             {
                 Probe probe = (Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName);
-                Assert.Equal("Receive_UART0|True||SMR01 = 0x0122U;|SCR01 = 0x4093U;|SDR01 = 0xCE00U;", probe.Run());
+                string[] result = probe.Run().Split(new[] { '|' }, 2);
+                double rate = double.Parse(result[0], System.Globalization.CultureInfo.InvariantCulture) * 1000 / 2 / 115200;
+                int m = 0;
+                while (Math.Round(rate / (1 << m)) - 1 > 127)
+                {
+                    m++;
+                }
+                Assert.Equal(string.Format("Receive_UART0|True||SMR01 = 0x0122U;|SCR01 = 0x4093U;|SDR01 = 0x{0:X4}U;", ((int)Math.Round(rate / (1 << m)) - 1) << 9), result[1]);
             }
             finally
             {

@@ -17,7 +17,7 @@ namespace CodeGenerator.Tests
         {
             Isolated.Run(() =>
             {
-                IProject project = ElcTests.Probe.NewProject("tau");
+                IProject project = GenerateTests.NewProject();
                 ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
                 module.CreateAllMacroControls();
                 MacroAdvance tau = (MacroAdvance)module.AllMacroControls.Single();
@@ -29,13 +29,12 @@ namespace CodeGenerator.Tests
                 ((UltraTabControl)tau.Controls.Find("tabTAU", false).Single()).Tabs["Channel0"].Selected = true;
                 tau.Controls.Find("txtlValue16bits", true).Single().Text = "250";
                 module.CheckInput(true);
+                module.SaveModule();
 
-                Template file = Template.ReadFromString("[!module PublicModule alwaysaction]\r\n[!endm]\r\n[!file Functions]\r\n");
-                file.AddRangeSubTemplate(TemplateService.GetModuleTemplate(project, "TAU", "tau.c"));
-                string code = file.GetCode().ToString();
+                string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
                 // 250 us at fCLK 32 MHz (CK00 = fCLK): 8000 counts, TDR00 = 7999.
-                Assert.Contains("TDR00 = 0x1F3FU;", code);
-                Assert.Contains("void R_TAU0_Channel0_Start(void)", code);
+                Assert.Equal("TPS0 = 0x0000U;|TMR00 = 0x0000U;|TDR00 = 0x1F3FU;|void R_TAU0_Channel0_Start(void)", string.Join("|", code.Split('\n')
+                    .Select(l => l.Trim()).Where(l => l.StartsWith("TPS0") || l.StartsWith("TMR00") || l.StartsWith("TDR00") || l.StartsWith("void R_TAU0_Channel0_Start"))));
             });
         }
     }

@@ -59,16 +59,17 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         StartLeave,
         EndLeave,
 
-        Initializing = StartCreating,
-        Serializing = StartSaveSeting,
-        Loading = StartLoadSetting,
-        Validating = StartCheckInput,
         SettingView,
         INVISIBLY,
         DisableState,
         UIINITPROC,
         Build,
         InitialInvalid,
-        NotInUse
+        NotInUse,
+
+        Initializing = StartCreating,
+        Serializing = StartSaveSeting,
+        Loading = StartLoadSetting,
+        Validating = StartCheckInput
     }
 }

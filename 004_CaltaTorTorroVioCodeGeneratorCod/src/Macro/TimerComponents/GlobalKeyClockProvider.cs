@@ -58,9 +58,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
                     {
                         string text = values[globalkey];
                         double clock = -1;
-                        // Parses using the current culture, so decimal separators follow the
-                        // machine's locale.
-                        if (double.TryParse(text, out clock))
+                        // Parses with the invariant culture the values are published in.
+                        if (double.TryParse(text, System.Globalization.NumberStyles.Float, CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service.CultureService.Service.InvariantCulture, out clock))
                         {
                             // The raw value is divided by the divider and then scaled by unit.
                             // Example: text "32", divider 2 and unit 1000 give 16000.
