@@ -7,7 +7,7 @@
 [!module Functions]
 [!if ADC_Init]
 /***********************************************************************************************************************
-* Function Name: R_[!ADC_Init]
+* Function Name: [!ADC_Init]
 * Description  : This function initializes the A/D converter with the settings chosen on its screen.
 ***********************************************************************************************************************/
 [!ADC_Init_prototype]
@@ -45,7 +45,7 @@
 [!endif]
 [!if ADC_Start]
 /***********************************************************************************************************************
-* Function Name: R_[!ADC_Start]
+* Function Name: [!ADC_Start]
 * Description  : This function starts the A/D converter.
 ***********************************************************************************************************************/
 [!ADC_Start_prototype]
@@ -59,7 +59,7 @@
 [!endif]
 [!if ADC_Stop]
 /***********************************************************************************************************************
-* Function Name: R_[!ADC_Stop]
+* Function Name: [!ADC_Stop]
 * Description  : This function stops the A/D converter.
 ***********************************************************************************************************************/
 [!ADC_Stop_prototype]
@@ -71,7 +71,7 @@
 [!endif]
 [!if ADC_Set_OperationOn]
 /***********************************************************************************************************************
-* Function Name: R_[!ADC_Set_OperationOn]
+* Function Name: [!ADC_Set_OperationOn]
 * Description  : This function enables the comparator of the A/D converter.
 ***********************************************************************************************************************/
 [!ADC_Set_OperationOn_prototype]
@@ -81,7 +81,7 @@
 [!endif]
 [!if ADC_Set_OperationOff]
 /***********************************************************************************************************************
-* Function Name: R_[!ADC_Set_OperationOff]
+* Function Name: [!ADC_Set_OperationOff]
 * Description  : This function stops the comparator of the A/D converter.
 ***********************************************************************************************************************/
 [!ADC_Set_OperationOff_prototype]

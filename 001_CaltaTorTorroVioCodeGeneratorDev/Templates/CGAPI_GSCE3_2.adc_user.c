@@ -6,13 +6,13 @@
 [!endm]
 [!module Pragma]
 [!if adc_interrupt]
-#pragma interrupt r_[!adc_interrupt](vect=INTAD)
+#pragma interrupt [!adc_interrupt](vect=INTAD)
 [!endif]
 [!endm]
 [!module Functions]
 [!if adc_interrupt]
 /***********************************************************************************************************************
-* Function Name: r_[!adc_interrupt]
+* Function Name: [!adc_interrupt]
 * Description  : This function is the INTAD interrupt service routine (end of A/D conversion).
 ***********************************************************************************************************************/
 [!adc_interrupt_prototype]

@@ -8,7 +8,7 @@
 [!module Functions]
 [!if CLK_Init]
 /***********************************************************************************************************************
-* Function Name: R_[!CLK_Init]
+* Function Name: [!CLK_Init]
 * Description  : This function initializes the clock generator with the clock sources chosen on its screen.
 ***********************************************************************************************************************/
 [!CLK_Init_prototype]
@@ -41,7 +41,7 @@
 [!endif]
 [!if CLK_Get_ResetSource]
 /***********************************************************************************************************************
-* Function Name: R_[!CLK_Get_ResetSource]
+* Function Name: [!CLK_Get_ResetSource]
 * Description  : This function reads the reset control flag register, which clears its flags.
 ***********************************************************************************************************************/
 [!CLK_Get_ResetSource_prototype]

@@ -7,7 +7,7 @@
 [!module Functions]
 [!if COMPPGA_Init]
 /***********************************************************************************************************************
-* Function Name: R_[!COMPPGA_Init]
+* Function Name: [!COMPPGA_Init]
 * Description  : This function initializes the comparators and the programmable gain amplifier.
 ***********************************************************************************************************************/
 [!COMPPGA_Init_prototype]
@@ -50,7 +50,7 @@
 [!endif]
 [!if COMP0_Start]
 /***********************************************************************************************************************
-* Function Name: R_[!COMP0_Start]
+* Function Name: [!COMP0_Start]
 * Description  : This function starts the comparator 0.
 ***********************************************************************************************************************/
 [!COMP0_Start_prototype]
@@ -64,7 +64,7 @@
 [!endif]
 [!if COMP0_Stop]
 /***********************************************************************************************************************
-* Function Name: R_[!COMP0_Stop]
+* Function Name: [!COMP0_Stop]
 * Description  : This function stops the comparator 0.
 ***********************************************************************************************************************/
 [!COMP0_Stop_prototype]
@@ -76,7 +76,7 @@
 [!endif]
 [!if COMP1_Start]
 /***********************************************************************************************************************
-* Function Name: R_[!COMP1_Start]
+* Function Name: [!COMP1_Start]
 * Description  : This function starts the comparator 1.
 ***********************************************************************************************************************/
 [!COMP1_Start_prototype]
@@ -90,7 +90,7 @@
 [!endif]
 [!if COMP1_Stop]
 /***********************************************************************************************************************
-* Function Name: R_[!COMP1_Stop]
+* Function Name: [!COMP1_Stop]
 * Description  : This function stops the comparator 1.
 ***********************************************************************************************************************/
 [!COMP1_Stop_prototype]
@@ -102,7 +102,7 @@
 [!endif]
 [!if PGA0_Start]
 /***********************************************************************************************************************
-* Function Name: R_[!PGA0_Start]
+* Function Name: [!PGA0_Start]
 * Description  : This function starts the programmable gain amplifier 0.
 ***********************************************************************************************************************/
 [!PGA0_Start_prototype]
@@ -112,7 +112,7 @@
 [!endif]
 [!if PGA0_Stop]
 /***********************************************************************************************************************
-* Function Name: R_[!PGA0_Stop]
+* Function Name: [!PGA0_Stop]
 * Description  : This function stops the programmable gain amplifier 0.
 ***********************************************************************************************************************/
 [!PGA0_Stop_prototype]
@@ -122,7 +122,7 @@
 [!endif]
 [!if PGA1_Start]
 /***********************************************************************************************************************
-* Function Name: R_[!PGA1_Start]
+* Function Name: [!PGA1_Start]
 * Description  : This function starts the programmable gain amplifier 1.
 ***********************************************************************************************************************/
 [!PGA1_Start_prototype]
@@ -132,7 +132,7 @@
 [!endif]
 [!if PGA1_Stop]
 /***********************************************************************************************************************
-* Function Name: R_[!PGA1_Stop]
+* Function Name: [!PGA1_Stop]
 * Description  : This function stops the programmable gain amplifier 1.
 ***********************************************************************************************************************/
 [!PGA1_Stop_prototype]

@@ -6,16 +6,16 @@
 [!endm]
 [!module Pragma]
 [!if comp0_interrupt]
-#pragma interrupt r_[!comp0_interrupt](vect=INTCMP0)
+#pragma interrupt [!comp0_interrupt](vect=INTCMP0)
 [!endif]
 [!if comp1_interrupt]
-#pragma interrupt r_[!comp1_interrupt](vect=INTCMP1)
+#pragma interrupt [!comp1_interrupt](vect=INTCMP1)
 [!endif]
 [!endm]
 [!module Functions]
 [!if comp0_interrupt]
 /***********************************************************************************************************************
-* Function Name: r_[!comp0_interrupt]
+* Function Name: [!comp0_interrupt]
 * Description  : This function is the INTCMP0 interrupt service routine of the comparator 0.
 ***********************************************************************************************************************/
 [!comp0_interrupt_prototype]
@@ -24,7 +24,7 @@
 [!endif]
 [!if comp1_interrupt]
 /***********************************************************************************************************************
-* Function Name: r_[!comp1_interrupt]
+* Function Name: [!comp1_interrupt]
 * Description  : This function is the INTCMP1 interrupt service routine of the comparator 1.
 ***********************************************************************************************************************/
 [!comp1_interrupt_prototype]

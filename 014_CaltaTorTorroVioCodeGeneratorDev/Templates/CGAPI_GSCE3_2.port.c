@@ -8,7 +8,7 @@
 [!module Functions moduleonce]
 [!if PORT_Init]
 /***********************************************************************************************************************
-* Function Name: R_[!PORT_Init]
+* Function Name: [!PORT_Init]
 * Description  : This function initializes the ports with the modes chosen on their screens.
 ***********************************************************************************************************************/
 [!PORT_Init_prototype]

@@ -639,6 +639,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.lblSlvINTPriority.Enabled = this.cmbSlvINTPriority.Enabled = this.chkSlvINTEn.Checked;
         }
 
+        /// <summary>
+        /// TO02 and TO03 driven as PWM outputs, which the timer RJ reads.
+        /// </summary>
+        protected override void GetGlobalValueInfo(MacroProviderDataInfoList infos)
+        {
+            infos.SetData("TO0" + this.Channel + "_PWM", this.InUse ? "true" : "false");
+        }
+
         public override bool GetCh2OutputEnable()
         {
             // Returns true only for channel 2 with the disable box unchecked. Every other channel

@@ -7,7 +7,7 @@
 [!module Functions]
 [!if TMM0_Init]
 /***********************************************************************************************************************
-* Function Name: R_[!TMM0_Init]
+* Function Name: [!TMM0_Init]
 * Description  : This function initializes the timer RD0 in the mode chosen on its screen.
 ***********************************************************************************************************************/
 [!TMM0_Init_prototype]
@@ -49,7 +49,7 @@
 [!endif]
 [!if TMM0_Start]
 /***********************************************************************************************************************
-* Function Name: R_[!TMM0_Start]
+* Function Name: [!TMM0_Start]
 * Description  : This function starts the timer RD0 counter.
 ***********************************************************************************************************************/
 [!TMM0_Start_prototype]
@@ -61,7 +61,7 @@
 [!endif]
 [!if TMM0_Stop]
 /***********************************************************************************************************************
-* Function Name: R_[!TMM0_Stop]
+* Function Name: [!TMM0_Stop]
 * Description  : This function stops the timer RD0 counter.
 ***********************************************************************************************************************/
 [!TMM0_Stop_prototype]
@@ -73,7 +73,7 @@
 [!endif]
 [!if TMM0_Get_PulseWidth]
 /***********************************************************************************************************************
-* Function Name: R_[!TMM0_Get_PulseWidth]
+* Function Name: [!TMM0_Get_PulseWidth]
 * Description  : This function reads the values captured in TRDGRA0 to TRDGRD0.
 ***********************************************************************************************************************/
 [!TMM0_Get_PulseWidth_prototype]
@@ -84,7 +84,7 @@
 [!endif]
 [!if TMM1_Init]
 /***********************************************************************************************************************
-* Function Name: R_[!TMM1_Init]
+* Function Name: [!TMM1_Init]
 * Description  : This function initializes the timer RD1 in the mode chosen on its screen.
 ***********************************************************************************************************************/
 [!TMM1_Init_prototype]
@@ -124,7 +124,7 @@
 [!endif]
 [!if TMM1_Start]
 /***********************************************************************************************************************
-* Function Name: R_[!TMM1_Start]
+* Function Name: [!TMM1_Start]
 * Description  : This function starts the timer RD1 counter.
 ***********************************************************************************************************************/
 [!TMM1_Start_prototype]
@@ -136,7 +136,7 @@
 [!endif]
 [!if TMM1_Stop]
 /***********************************************************************************************************************
-* Function Name: R_[!TMM1_Stop]
+* Function Name: [!TMM1_Stop]
 * Description  : This function stops the timer RD1 counter.
 ***********************************************************************************************************************/
 [!TMM1_Stop_prototype]
@@ -148,7 +148,7 @@
 [!endif]
 [!if TMM1_Get_PulseWidth]
 /***********************************************************************************************************************
-* Function Name: R_[!TMM1_Get_PulseWidth]
+* Function Name: [!TMM1_Get_PulseWidth]
 * Description  : This function reads the values captured in TRDGRA1 to TRDGRD1.
 ***********************************************************************************************************************/
 [!TMM1_Get_PulseWidth_prototype]
@@ -159,7 +159,7 @@
 [!endif]
 [!if TMM_PWMOP_ForcedOutput_Stop]
 /***********************************************************************************************************************
-* Function Name: R_[!TMM_PWMOP_ForcedOutput_Stop]
+* Function Name: [!TMM_PWMOP_ForcedOutput_Stop]
 * Description  : This function releases the forced cutoff of the PWM output.
 ***********************************************************************************************************************/
 [!TMM_PWMOP_ForcedOutput_Stop_prototype]
@@ -169,7 +169,7 @@
 [!endif]
 [!if TMM_PWMOP_Set_PowerOff]
 /***********************************************************************************************************************
-* Function Name: R_[!TMM_PWMOP_Set_PowerOff]
+* Function Name: [!TMM_PWMOP_Set_PowerOff]
 * Description  : This function stops the PWM option unit clock.
 ***********************************************************************************************************************/
 [!TMM_PWMOP_Set_PowerOff_prototype]
@@ -179,7 +179,7 @@
 [!endif]
 [!if TMM_Set_PowerOff]
 /***********************************************************************************************************************
-* Function Name: R_[!TMM_Set_PowerOff]
+* Function Name: [!TMM_Set_PowerOff]
 * Description  : This function stops the timer RD clock.
 ***********************************************************************************************************************/
 [!TMM_Set_PowerOff_prototype]

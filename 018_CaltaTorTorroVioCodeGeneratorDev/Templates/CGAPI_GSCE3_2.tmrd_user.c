@@ -15,7 +15,7 @@
 [!module Functions]
 [!if tmm0_interrupt]
 /***********************************************************************************************************************
-* Function Name: r_[!tmm0_interrupt]
+* Function Name: [!tmm0_interrupt]
 * Description  : This function is the INTTRD0 interrupt service routine of the timer RD0.
 ***********************************************************************************************************************/
 [!tmm0_interrupt_prototype]
@@ -24,7 +24,7 @@
 [!endif]
 [!if tmm1_interrupt]
 /***********************************************************************************************************************
-* Function Name: r_[!tmm1_interrupt]
+* Function Name: [!tmm1_interrupt]
 * Description  : This function is the INTTRD1 interrupt service routine of the timer RD1.
 ***********************************************************************************************************************/
 [!tmm1_interrupt_prototype]

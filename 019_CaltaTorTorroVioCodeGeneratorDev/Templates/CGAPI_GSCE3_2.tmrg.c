@@ -7,7 +7,7 @@
 [!module Functions]
 [!if TMB0_Init]
 /***********************************************************************************************************************
-* Function Name: R_[!TMB0_Init]
+* Function Name: [!TMB0_Init]
 * Description  : This function initializes the timer RG in the mode chosen on its screen.
 ***********************************************************************************************************************/
 [!TMB0_Init_prototype]
@@ -45,7 +45,7 @@
 [!endif]
 [!if TMB0_Start]
 /***********************************************************************************************************************
-* Function Name: R_[!TMB0_Start]
+* Function Name: [!TMB0_Start]
 * Description  : This function starts the timer RG counter.
 ***********************************************************************************************************************/
 [!TMB0_Start_prototype]
@@ -59,7 +59,7 @@
 [!endif]
 [!if TMB0_Stop]
 /***********************************************************************************************************************
-* Function Name: R_[!TMB0_Stop]
+* Function Name: [!TMB0_Stop]
 * Description  : This function stops the timer RG counter.
 ***********************************************************************************************************************/
 [!TMB0_Stop_prototype]
@@ -71,7 +71,7 @@
 [!endif]
 [!if TMB0_Get_PulseWidth]
 /***********************************************************************************************************************
-* Function Name: R_[!TMB0_Get_PulseWidth]
+* Function Name: [!TMB0_Get_PulseWidth]
 * Description  : This function reads the captured values of TRGGRA and TRGGRB.
 ***********************************************************************************************************************/
 [!TMB0_Get_PulseWidth_prototype]

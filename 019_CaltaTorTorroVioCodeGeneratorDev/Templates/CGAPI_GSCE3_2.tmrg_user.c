@@ -12,7 +12,7 @@
 [!module Functions]
 [!if tmb0_interrupt]
 /***********************************************************************************************************************
-* Function Name: r_[!tmb0_interrupt]
+* Function Name: [!tmb0_interrupt]
 * Description  : This function is the INTTRG interrupt service routine of the timer RG.
 ***********************************************************************************************************************/
 [!tmb0_interrupt_prototype]

@@ -7,7 +7,7 @@
 [!module Functions]
 [!if TMA0_Init]
 /***********************************************************************************************************************
-* Function Name: R_[!TMA0_Init]
+* Function Name: [!TMA0_Init]
 * Description  : This function initializes the timer RJ[!channel] in the mode chosen on its screen.
 ***********************************************************************************************************************/
 [!TMA0_Init_prototype]
@@ -35,7 +35,7 @@
 [!endif]
 [!if TMA0_Start]
 /***********************************************************************************************************************
-* Function Name: R_[!TMA0_Start]
+* Function Name: [!TMA0_Start]
 * Description  : This function starts the timer RJ[!channel] counter.
 ***********************************************************************************************************************/
 [!TMA0_Start_prototype]
@@ -49,7 +49,7 @@
 [!endif]
 [!if TMA0_Stop]
 /***********************************************************************************************************************
-* Function Name: R_[!TMA0_Stop]
+* Function Name: [!TMA0_Stop]
 * Description  : This function stops the timer RJ[!channel] counter.
 ***********************************************************************************************************************/
 [!TMA0_Stop_prototype]
@@ -61,7 +61,7 @@
 [!endif]
 [!if TMA0_Get_PulseWidth]
 /***********************************************************************************************************************
-* Function Name: R_[!TMA0_Get_PulseWidth]
+* Function Name: [!TMA0_Get_PulseWidth]
 * Description  : This function reads the measured pulse width or period from the timer RJ[!channel] counter.
 ***********************************************************************************************************************/
 [!TMA0_Get_PulseWidth_prototype]

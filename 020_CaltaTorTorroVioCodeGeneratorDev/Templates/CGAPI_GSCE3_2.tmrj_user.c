@@ -12,7 +12,7 @@
 [!module Functions]
 [!if tma0_interrupt]
 /***********************************************************************************************************************
-* Function Name: r_[!tma0_interrupt]
+* Function Name: [!tma0_interrupt]
 * Description  : This function is the INTTRJ0 interrupt service routine of the timer RJ[!channel].
 ***********************************************************************************************************************/
 [!tma0_interrupt_prototype]

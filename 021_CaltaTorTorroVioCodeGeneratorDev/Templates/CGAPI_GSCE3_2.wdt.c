@@ -7,7 +7,7 @@
 [!module Functions]
 [!if WDT_Init]
 /***********************************************************************************************************************
-* Function Name: R_[!WDT_Init]
+* Function Name: [!WDT_Init]
 * Description  : This function initializes the watchdog timer (its mode is set by the option byte 000C0H).
 ***********************************************************************************************************************/
 [!WDT_Init_prototype]
@@ -26,7 +26,7 @@
 [!endif]
 [!if WDT_Restart]
 /***********************************************************************************************************************
-* Function Name: R_[!WDT_Restart]
+* Function Name: [!WDT_Restart]
 * Description  : This function restarts the watchdog timer counter.
 ***********************************************************************************************************************/
 [!WDT_Restart_prototype]

@@ -6,13 +6,13 @@
 [!endm]
 [!module Pragma]
 [!if wdt_interrupt]
-#pragma interrupt r_[!wdt_interrupt](vect=INTWDTI)
+#pragma interrupt [!wdt_interrupt](vect=INTWDTI)
 [!endif]
 [!endm]
 [!module Functions]
 [!if wdt_interrupt]
 /***********************************************************************************************************************
-* Function Name: r_[!wdt_interrupt]
+* Function Name: [!wdt_interrupt]
 * Description  : This function is the INTWDTI interrupt service routine (watchdog interval interrupt).
 ***********************************************************************************************************************/
 [!wdt_interrupt_prototype]

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Collections.Generic;
 using CaltaTor.TorroVio.CodeGenerator.Applilet;
+using CaltaTor.TorroVio.CodeGenerator.Applilet.Command;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using Xunit;
 
@@ -39,8 +41,11 @@ namespace CodeGenerator.Tests
             Isolated.Run(() =>
             {
                 IProject project = NewProject();
+                List<string> messages = new List<string>();
+                MessageService.Service.SendMessage += (sender, e) => messages.Add(e.MessagePiece.Message);
                 CodeService.Generate(project);
 
+                Assert.Contains(messages, m => m.Contains("r_main.c"));
                 string main = File.ReadAllText(Path.Combine(project.Path, "r_main.c"));
                 Assert.Contains("void main(void)", main);
                 Assert.Contains("R_Systeminit", File.ReadAllText(Path.Combine(project.Path, "r_systeminit.c")));
@@ -50,8 +55,8 @@ namespace CodeGenerator.Tests
                 string html = Path.Combine(project.Path, "Macro.html");
                 ReportService.OutputFunctionReport(csv, ReportType.Csv, project);
                 ReportService.OutputMacroReport(html, ReportType.Html, project);
-                Assert.Contains("r_main.c", File.ReadAllText(csv));
-                Assert.Contains("<html", File.ReadAllText(html));
+                Assert.Contains(",r_main.c,", File.ReadAllText(csv));
+                Assert.Contains("<td>CGC</td>", File.ReadAllText(html));
             });
         }
 
@@ -72,6 +77,23 @@ namespace CodeGenerator.Tests
                 OptionsService.GetOptions(project).SetData("GenerateType", GenerateType.Overwrite);
                 CodeService.Generate(project);
                 Assert.DoesNotContain("while (1U) { }", File.ReadAllText(file));
+            });
+        }
+
+        [Fact]
+        public void GenerateIsRefusedWhileAScreenIsInError()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = NewProject();
+                List<string> messages = new List<string>();
+                MessageService.Service.SendMessage += (sender, e) => messages.Add(e.MessagePiece.Message);
+
+                // A new project's clock screen reports its pin assignment as not yet set.
+                new GenerateAllFilesCommand().Execute();
+
+                Assert.Contains(messages, m => m.StartsWith(ErrorMessageService.GetErrorId("GenereateCodeWithError")));
+                Assert.False(File.Exists(Path.Combine(project.Path, "r_main.c")));
             });
         }
     }

@@ -23,7 +23,7 @@ namespace CodeGenerator.Tests
             root.AddRangeSubTemplate(TemplateService.GetModuleTemplate(project, moduleGuid, template));
             root.Project = project;
             typeof(Template).GetProperty("ProjectItem").SetValue(root, file);
-            string dbg = root.GetCode().ToString(); System.IO.File.WriteAllText("/tmp/clk-" + moduleGuid + ".c", dbg); return dbg;
+            return root.GetCode().ToString();
         }
 
         [Fact]

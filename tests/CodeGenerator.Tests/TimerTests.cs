@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
@@ -9,58 +8,42 @@ namespace CodeGenerator.Tests
 {
     /// <summary>
     /// The timers RJ, RD and RG of the shipped device, opened through the module of a new project: a mode is chosen
-    /// on the first tab, its screen fills the second, and leaving the module stores the register values the init
-    /// function's register-setting tags write.
+    /// on the first tab, its screen fills the second, and the module's generated C file writes the mode's registers.
     /// </summary>
     public class TimerTests
     {
-        public class Probe : MarshalByRefObject
+        /// <summary>
+        /// Module guid, mode radio button, generated file item and the register line to find: the mode's screen class
+        /// and the register's line in the generated file.
+        /// </summary>
+        private static string Generate(string[] a)
         {
-            public string Run(string moduleGuid, string mode, string register)
-            {
-                IProject project = ElcTests.Probe.NewProject("tmr");
-                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule(moduleGuid).ModuleControl;
-                module.CreateAllMacroControls();
-                MacroPart unit = (MacroPart)module.AllMacroControls[0];
-                ((RadioButton)unit.Controls.Find(mode, true).Single()).Checked = true;
-                module.SaveModule();
-
-                // The values the register-setting tags of the module's init function write.
-                int value = RegisterService.GetRegisterBitValues(register, project).Sum(b => (int)b.Value << b.Key);
-                return unit.ActiveMacro.GetType().Name + "|" + register + " = 0x" + value.ToString("X2");
-            }
-        }
-
-        private static string Run(string moduleGuid, string mode, string register)
-        {
-            AppDomain domain = AppDomain.CreateDomain("tmr", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                Probe probe = (Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName);
-                return probe.Run(moduleGuid, mode, register);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            IProject project = GenerateTests.NewProject();
+            ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule(a[0]).ModuleControl;
+            module.CreateAllMacroControls();
+            MacroPart unit = (MacroPart)module.AllMacroControls[0];
+            ((RadioButton)unit.Controls.Find(a[1], true).Single()).Checked = true;
+            module.SaveModule();
+            string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", a[2], true)).ToString();
+            return unit.ActiveMacro.GetType().Name + "|" + code.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.StartsWith(a[3] + " ="));
         }
 
         [Fact]
         public void TimerRJPulseOutputModeWritesItsModeRegister()
         {
-            Assert.Equal("TmrjPulseOutput|TRJMR0 = 0x01", Run("TMRJ", "rdoPulseOutput", "TRJMR0"));
+            Isolated.Run(new[] { "TMRJ", "rdoPulseOutput", "r_cg_tmrj_c", "TRJMR0", "TmrjPulseOutput|TRJMR0 = 0x01U;" }, a => Assert.Equal(a[4], Generate(a)));
         }
 
         [Fact]
         public void TimerRDInputCaptureModeSetsItsIoControl()
         {
-            Assert.Equal("InputCaptureFunction|TRDIORA0 = 0x44", Run("RL78G1F_TMRD", "rdoInputCapture", "TRDIORA0"));
+            Isolated.Run(new[] { "RL78G1F_TMRD", "rdoInputCapture", "cg_tmm_c", "TRDIORA0", "InputCaptureFunction|TRDIORA0 = 0x44U;" }, a => Assert.Equal(a[4], Generate(a)));
         }
 
         [Fact]
         public void TimerRGContainerOpensThePwmScreenInPwmMode()
         {
-            Assert.Equal("TmrgPwm|TRGMR = 0x01", Run("TMRG", "rdoPwm", "TRGMR"));
+            Isolated.Run(new[] { "TMRG", "rdoPwm", "r_cg_tmrg_c", "TRGMR", "TmrgPwm|TRGMR = 0x01U;" }, a => Assert.Equal(a[4], Generate(a)));
         }
     }
 }

@@ -33,6 +33,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             UnshowMacro();
             module = macro;
             module.ModuleControl.DirtyChanged += new EventHandler(ModuleControl_DirtyChanged);
+            // the module control scrolls its macro itself: it fills the view
+            module.ModuleControl.Dock = DockStyle.Fill;
             this.Controls.Add(module.ModuleControl);
         }
 

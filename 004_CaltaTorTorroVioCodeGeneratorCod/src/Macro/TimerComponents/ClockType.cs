@@ -11,7 +11,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
         Inner,
         Outside,
         Auto,
-        Radio,
+        Radio = Inner,
         InternalClockDivide = Inner,
         MainOscillaton = Inner,
         OscillationNoClock = Inner,
