@@ -11,11 +11,7 @@
 [!endif]
 [!endif]
 [!endm]
-[!module Prototypes]
-[!if not MacroNotUse]
-void R_DAC[!channel]_Init(void);
-void R_DAC[!channel]_Start(void);
-void R_DAC[!channel]_Stop(void);
-void R_DAC[!channel]_Set_ConversionValue(uint8_t reg_value);
-[!endif]
+[!module Prototypes moduleonce]
+[!modulefunction all]
+
 [!endm]

@@ -13,21 +13,24 @@
 #include "r_cg_macrodriver.h"
 #include "r_cg_elc.h"
 #include "r_cg_userdefine.h"
+[!if ELC_Init]
 
 /***********************************************************************************************************************
-* Function Name: R_ELC_Init
+* Function Name: [!ELC_Init]
 * Description  : This function links the event sources to their destinations.
 ***********************************************************************************************************************/
-void R_ELC_Init(void)
+[!ELC_Init_prototype]
 {
 [!subcode Init]
 }
+[!endif]
+[!if ELC_Stop]
 
 /***********************************************************************************************************************
-* Function Name: R_ELC_Stop
+* Function Name: [!ELC_Stop]
 * Description  : This function releases every event link.
 ***********************************************************************************************************************/
-void R_ELC_Stop(void)
+[!ELC_Stop_prototype]
 {
     ELSELR00 = _00_ELC_EVENT_LINK_OFF;
     ELSELR01 = _00_ELC_EVENT_LINK_OFF;
@@ -53,4 +56,5 @@ void R_ELC_Stop(void)
     ELSELR21 = _00_ELC_EVENT_LINK_OFF;
     ELSELR22 = _00_ELC_EVENT_LINK_OFF;
 }
+[!endif]
 [!endm]

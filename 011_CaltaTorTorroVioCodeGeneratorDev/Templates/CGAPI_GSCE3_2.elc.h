@@ -14,6 +14,10 @@
 #define _09_ELC_EVENT_LINK_DA1      (0x09U) /* D/A converter channel 1 */
 #define _0A_ELC_EVENT_LINK_PWMOP    (0x0AU) /* PWM option unit */
 
-void R_ELC_Init(void);
-void R_ELC_Stop(void);
+[!if ELC_Init]
+[!ELC_Init_prototype];
+[!endif]
+[!if ELC_Stop]
+[!ELC_Stop_prototype];
+[!endif]
 [!endm]

@@ -369,9 +369,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             }
             else
             {
-                // This cast throws InvalidCastException when the event argument is not a
-                // MouseEventArgs.
-                Cmb_MouseDoubleClick(sender, (MouseEventArgs)e);
+                // Mono raises the combo box Click with plain EventArgs.
+                Cmb_MouseDoubleClick(sender, e as MouseEventArgs);
             }
         }
 

@@ -6,10 +6,10 @@
 [!endm]
 [!module Pragma]
 [!if tmm0_interrupt]
-#pragma interrupt r_tmm0_interrupt(vect=INTTRD0)
+#pragma interrupt [!tmm0_interrupt](vect=INTTRD0)
 [!endif]
 [!if tmm1_interrupt]
-#pragma interrupt r_tmm1_interrupt(vect=INTTRD1)
+#pragma interrupt [!tmm1_interrupt](vect=INTTRD1)
 [!endif]
 [!endm]
 [!module Functions]

@@ -6,7 +6,7 @@
 [!endm]
 [!module Pragma]
 [!if tmb0_interrupt]
-#pragma interrupt r_tmb0_interrupt(vect=INTTRG)
+#pragma interrupt [!tmb0_interrupt](vect=INTTRG)
 [!endif]
 [!endm]
 [!module Functions]

@@ -6,7 +6,7 @@
 [!endm]
 [!module Pragma]
 [!if tma0_interrupt]
-#pragma interrupt r_tma0_interrupt(vect=INTTRJ0)
+#pragma interrupt [!tma0_interrupt](vect=INTTRJ0)
 [!endif]
 [!endm]
 [!module Functions]

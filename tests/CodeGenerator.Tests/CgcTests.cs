@@ -8,7 +8,7 @@ using Xunit;
 namespace CodeGenerator.Tests
 {
     /// <summary>
-    /// The clock generator screen (CGC) of a new project: its clock choices give fCLK and R_CLK_Init's registers.
+    /// The clock generator screen (CGC) of a new project: its clock choices give fCLK and CLK_Init's registers.
     /// </summary>
     public class CgcTests
     {

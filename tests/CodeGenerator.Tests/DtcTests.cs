@@ -43,7 +43,7 @@ namespace CodeGenerator.Tests
 
                 string code = ElcTests.Probe.Preview(project, "r_cg_dtc_c");
                 return (rejected != string.Empty) + "|" + baseAddress.ErrorProviderManager.GetError(txtBase) + "|"
-                    + string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("DTCBAR") || l.StartsWith("DMACR") || l.StartsWith("DMACT") || l.StartsWith("DMSAR") || l.StartsWith("void R_DMAD")));
+                    + string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("DTCBAR") || l.StartsWith("DMACR") || l.StartsWith("DMACT") || l.StartsWith("DMSAR") || l.StartsWith("void DMAD")));
             }
 
             private static T Find<T>(Control macro, string name) where T : Control
@@ -60,7 +60,7 @@ namespace CodeGenerator.Tests
             {
                 Probe probe = (Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName);
                 Assert.Equal("True||DTCBAR = (uint8_t)(_DTC_BASE_ADDRESS >> 8U);|DMACR2 = 0x01U;|DMACT2 = 0x0010U;|DMSAR2 = 0xFF10U;"
-                    + "|void R_DMAD2_Start(void)|void R_DMAD2_Stop(void)", probe.Run());
+                    + "|void DMAD2_Start(void)|void DMAD2_Stop(void)", probe.Run());
             }
             finally
             {

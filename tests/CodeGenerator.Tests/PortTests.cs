@@ -9,7 +9,7 @@ using Xunit;
 namespace CodeGenerator.Tests
 {
     /// <summary>
-    /// The port screens (one tab per port, one PortItem per pin of the device's pin data) and their R_PORT_Init.
+    /// The port screens (one tab per port, one PortItem per pin of the device's pin data) and their PORT_Init.
     /// </summary>
     public class PortTests
     {
@@ -46,7 +46,7 @@ namespace CodeGenerator.Tests
                 module.SaveModule();
                 string code = Generate(project, "PORT", "r_cg_port_c", "port.c");
                 string port0 = string.Join(",", ((MacroAdvance)module.AllMacroControls[0]).MacroControls.Select(m => m.MacroName));
-                Assert.Equal("P00,P01,P02,P03,P04,P05,P06|void R_PORT_Init(void)|P0 = 0x04U;|PU1 = 0x01U;|PMC0 = 0xFBU;|PM0 = 0xFBU;|PM1 = 0xFFU;",
+                Assert.Equal("P00,P01,P02,P03,P04,P05,P06|void PORT_Init(void)|P0 = 0x04U;|PU1 = 0x01U;|PMC0 = 0xFBU;|PM0 = 0xFBU;|PM1 = 0xFFU;",
                     port0 + "|" + string.Join("|", code.Split('\n').Select(l => l.Trim())
                     .Where(l => l.StartsWith("void") || l.StartsWith("P0 ") || l.StartsWith("PU1 ") || l.StartsWith("PMC0 ") || l.StartsWith("PM0 ") || l.StartsWith("PM1 "))));
             });

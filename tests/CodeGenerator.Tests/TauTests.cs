@@ -33,8 +33,8 @@ namespace CodeGenerator.Tests
 
                 string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
                 // 250 us at fCLK 32 MHz (CK00 = fCLK): 8000 counts, TDR00 = 7999.
-                Assert.Equal("TPS0 = 0x0000U;|TMR00 = 0x0000U;|TDR00 = 0x1F3FU;|void R_TAU0_Channel0_Start(void)", string.Join("|", code.Split('\n')
-                    .Select(l => l.Trim()).Where(l => l.StartsWith("TPS0") || l.StartsWith("TMR00") || l.StartsWith("TDR00") || l.StartsWith("void R_TAU0_Channel0_Start"))));
+                Assert.Equal("TPS0 = 0x0000U;|TMR00 = 0x0000U;|TDR00 = 0x1F3FU;|void TAU0_Channel0_Start(void)", string.Join("|", code.Split('\n')
+                    .Select(l => l.Trim()).Where(l => l.StartsWith("TPS0") || l.StartsWith("TMR00") || l.StartsWith("TDR00") || l.StartsWith("void TAU0_Channel0_Start"))));
             });
         }
     }

@@ -242,7 +242,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         }
 
         /// <summary>
-        /// An empty stack reads as StartCreating.
+        /// An empty stack reads as EndCreating: StartCreating, pushed first, was closed.
         /// </summary>
         private MacroState GetCurrentState()
         {
@@ -251,7 +251,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                 return states[states.Count - 1];
             }
 
-            return MacroState.StartCreating;
+            return MacroState.EndCreating;
         }
 
         /// <summary>

@@ -21,6 +21,7 @@ namespace Infragistics.Win.UltraWinTabControl
         private readonly Dictionary<UltraTab, ToolStripButton> buttons = new Dictionary<UltraTab, ToolStripButton>();
         private readonly List<Control> sharedControls = new List<Control>();
         private UltraTab selectedTab;
+        private UltraTab unannouncedTab;
         private UltraTabSharedControlsPage sharedControlsPage;
         private Appearance activeTabAppearance;
         private bool allowTabClosing;
@@ -232,14 +233,32 @@ namespace Infragistics.Win.UltraWinTabControl
             this.header.Items.Insert(index, button);
             this.UpdateButton(tab);
 
-            if (this.selectedTab == null && this.initializing == 0 && tab.Visible)
+            if (this.selectedTab == null && this.initializing == 0 && tab.Visible && this.IsHandleCreated)
             {
                 this.ChangeSelection(tab, false);
             }
             else
             {
+                if (this.selectedTab == null && this.initializing == 0 && tab.Visible)
+                {
+                    // Before the control is created the first tab is selected quietly: its
+                    // SelectedTabChanged comes when the control is created, after the owner has
+                    // taken note of its tabs.
+                    this.selectedTab = this.unannouncedTab = tab;
+                    this.UpdateButton(tab);
+                }
                 this.UpdatePages();
             }
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (this.unannouncedTab != null && this.unannouncedTab == this.selectedTab)
+            {
+                this.OnSelectedTabChanged(new SelectedTabChangedEventArgs(this.selectedTab, null));
+            }
+            this.unannouncedTab = null;
         }
 
         /// <summary>
