@@ -6,13 +6,12 @@
 [!endm]
 [!module Functions]
 [!if not MacroNotUse]
-[!if channel = 0]
-[!if DAC0_Init]
+[!if DAC_Init]
 /***********************************************************************************************************************
-* Function Name: [!DAC0_Init]
+* Function Name: [!DAC_Init]
 * Description  : This function initializes the D/A converter channel [!channel].
 ***********************************************************************************************************************/
-[!DAC0_Init_prototype]
+[!DAC_Init_prototype]
 {
     DACEN = 1U;    /* supply D/A converter clock */
     DACE[!channel] = 0U;    /* stop D/A conversion of channel [!channel] */
@@ -22,82 +21,35 @@
 
 }
 [!endif]
-[!if DAC0_Start]
+[!if DAC_Start]
 /***********************************************************************************************************************
-* Function Name: [!DAC0_Start]
+* Function Name: [!DAC_Start]
 * Description  : This function enables the D/A converter channel [!channel].
 ***********************************************************************************************************************/
-[!DAC0_Start_prototype]
+[!DAC_Start_prototype]
 {
     DACE[!channel] = 1U;    /* enable D/A conversion of channel [!channel] */
 }
 [!endif]
-[!if DAC0_Stop]
+[!if DAC_Stop]
 /***********************************************************************************************************************
-* Function Name: [!DAC0_Stop]
+* Function Name: [!DAC_Stop]
 * Description  : This function stops the D/A converter channel [!channel].
 ***********************************************************************************************************************/
-[!DAC0_Stop_prototype]
+[!DAC_Stop_prototype]
 {
     DACE[!channel] = 0U;    /* stop D/A conversion of channel [!channel] */
 }
 [!endif]
-[!if DAC0_Set_ConversionValue]
+[!if DAC_Set_ConversionValue]
 /***********************************************************************************************************************
-* Function Name: [!DAC0_Set_ConversionValue]
+* Function Name: [!DAC_Set_ConversionValue]
 * Description  : This function sets the D/A conversion value of channel [!channel].
 ***********************************************************************************************************************/
-[!DAC0_Set_ConversionValue_prototype]
+[!DAC_Set_ConversionValue_prototype]
 {
     DACS[!channel] = reg_value;
 }
-[!endif]
-[!else]
-[!if DAC1_Init]
-/***********************************************************************************************************************
-* Function Name: [!DAC1_Init]
-* Description  : This function initializes the D/A converter channel [!channel].
-***********************************************************************************************************************/
-[!DAC1_Init_prototype]
-{
-    DACEN = 1U;    /* supply D/A converter clock */
-    DACE[!channel] = 0U;    /* stop D/A conversion of channel [!channel] */
-    [!regbitset DAMD[!channel]]
-
-    [!regset DACS[!channel]]
-
-}
-[!endif]
-[!if DAC1_Start]
-/***********************************************************************************************************************
-* Function Name: [!DAC1_Start]
-* Description  : This function enables the D/A converter channel [!channel].
-***********************************************************************************************************************/
-[!DAC1_Start_prototype]
-{
-    DACE[!channel] = 1U;    /* enable D/A conversion of channel [!channel] */
-}
-[!endif]
-[!if DAC1_Stop]
-/***********************************************************************************************************************
-* Function Name: [!DAC1_Stop]
-* Description  : This function stops the D/A converter channel [!channel].
-***********************************************************************************************************************/
-[!DAC1_Stop_prototype]
-{
-    DACE[!channel] = 0U;    /* stop D/A conversion of channel [!channel] */
-}
-[!endif]
-[!if DAC1_Set_ConversionValue]
-/***********************************************************************************************************************
-* Function Name: [!DAC1_Set_ConversionValue]
-* Description  : This function sets the D/A conversion value of channel [!channel].
-***********************************************************************************************************************/
-[!DAC1_Set_ConversionValue_prototype]
-{
-    DACS[!channel] = reg_value;
-}
-[!endif]
 [!endif]
 [!endif]
 [!endm]

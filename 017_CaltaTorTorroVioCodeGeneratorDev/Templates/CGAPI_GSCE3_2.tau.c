@@ -37,16 +37,15 @@
 [!endif]
 [!endm]
 [!module ChannelFunctions]
-[!if channel = 0]
 [!if not MacroNotUse]
 [!if TAU_TDR_VALUE_LOW8BITS or TAU_TDR_VALUE_HIGH8BITS]
 [!if TAU_TDR_VALUE_LOW8BITS]
-[!if TAU0_Channel0_Lower8bits_Start]
+[!if TAU0_Channel_Lower8bits_Start]
 /***********************************************************************************************************************
-* Function Name: [!TAU0_Channel0_Lower8bits_Start]
+* Function Name: [!TAU0_Channel_Lower8bits_Start]
 * Description  : This function starts the lower 8-bit timer of TAU0 channel [!channel].
 ***********************************************************************************************************************/
-[!TAU0_Channel0_Lower8bits_Start_prototype]
+[!TAU0_Channel_Lower8bits_Start_prototype]
 {
     TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
 [!if TAU_INTTM0_USE]
@@ -55,12 +54,12 @@
     TS0 |= (uint16_t)(1U << [!channel]U);    /* start the lower 8 bits of channel [!channel] */
 }
 [!endif]
-[!if TAU0_Channel0_Lower8bits_Stop]
+[!if TAU0_Channel_Lower8bits_Stop]
 /***********************************************************************************************************************
-* Function Name: [!TAU0_Channel0_Lower8bits_Stop]
+* Function Name: [!TAU0_Channel_Lower8bits_Stop]
 * Description  : This function stops the lower 8-bit timer of TAU0 channel [!channel].
 ***********************************************************************************************************************/
-[!TAU0_Channel0_Lower8bits_Stop_prototype]
+[!TAU0_Channel_Lower8bits_Stop_prototype]
 {
     TT0 |= (uint16_t)(1U << [!channel]U);    /* stop the lower 8 bits of channel [!channel] */
     TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
@@ -69,12 +68,12 @@
 [!endif]
 [!endif]
 [!if TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU0_Channel0_Higher8bits_Start]
+[!if TAU0_Channel_Higher8bits_Start]
 /***********************************************************************************************************************
-* Function Name: [!TAU0_Channel0_Higher8bits_Start]
+* Function Name: [!TAU0_Channel_Higher8bits_Start]
 * Description  : This function starts the higher 8-bit timer of TAU0 channel [!channel].
 ***********************************************************************************************************************/
-[!TAU0_Channel0_Higher8bits_Start_prototype]
+[!TAU0_Channel_Higher8bits_Start_prototype]
 {
     TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
 [!if TAU_INTTM0H_USE]
@@ -83,12 +82,12 @@
     TS0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* start the higher 8 bits of channel [!channel] (TSH0[!channel]) */
 }
 [!endif]
-[!if TAU0_Channel0_Higher8bits_Stop]
+[!if TAU0_Channel_Higher8bits_Stop]
 /***********************************************************************************************************************
-* Function Name: [!TAU0_Channel0_Higher8bits_Stop]
+* Function Name: [!TAU0_Channel_Higher8bits_Stop]
 * Description  : This function stops the higher 8-bit timer of TAU0 channel [!channel].
 ***********************************************************************************************************************/
-[!TAU0_Channel0_Higher8bits_Stop_prototype]
+[!TAU0_Channel_Higher8bits_Stop_prototype]
 {
     TT0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* stop the higher 8 bits of channel [!channel] (TTH0[!channel]) */
     TMMK0[!channel]H = 1U;    /* disable INTTM0[!channel]H interrupt */
@@ -97,12 +96,12 @@
 [!endif]
 [!endif]
 [!else]
-[!if TAU0_Channel0_Start]
+[!if TAU0_Channel_Start]
 /***********************************************************************************************************************
-* Function Name: [!TAU0_Channel0_Start]
+* Function Name: [!TAU0_Channel_Start]
 * Description  : This function starts TAU0 channel [!channel] and the slave channels it leads.
 ***********************************************************************************************************************/
-[!TAU0_Channel0_Start_prototype]
+[!TAU0_Channel_Start_prototype]
 {
     TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
 [!if TAU_INTTM0_USE]
@@ -111,12 +110,12 @@
     TS0 |= (uint16_t)(1U << [!channel]U);    /* start channel [!channel] */
 }
 [!endif]
-[!if TAU0_Channel0_Stop]
+[!if TAU0_Channel_Stop]
 /***********************************************************************************************************************
-* Function Name: [!TAU0_Channel0_Stop]
+* Function Name: [!TAU0_Channel_Stop]
 * Description  : This function stops TAU0 channel [!channel].
 ***********************************************************************************************************************/
-[!TAU0_Channel0_Stop_prototype]
+[!TAU0_Channel_Stop_prototype]
 {
     TT0 |= (uint16_t)(1U << [!channel]U);    /* stop channel [!channel] */
     TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
@@ -124,716 +123,15 @@
 }
 [!endif]
 [!if TAU_ONESHOT_SOFTWARE_TRIGGER]
-[!if TAU0_Channel0_Set_SoftwareTriggerOn]
+[!if TAU0_Channel_Set_SoftwareTriggerOn]
 /***********************************************************************************************************************
-* Function Name: [!TAU0_Channel0_Set_SoftwareTriggerOn]
+* Function Name: [!TAU0_Channel_Set_SoftwareTriggerOn]
 * Description  : This function generates the software trigger of the one-shot pulse of TAU0 channel [!channel].
 ***********************************************************************************************************************/
-[!TAU0_Channel0_Set_SoftwareTriggerOn_prototype]
+[!TAU0_Channel_Set_SoftwareTriggerOn_prototype]
 {
     TS0 |= (uint16_t)(1U << [!channel]U);    /* trigger channel [!channel] */
 }
-[!endif]
-[!endif]
-[!endif]
-[!endif]
-[!elif channel = 1]
-[!if not MacroNotUse]
-[!if TAU_TDR_VALUE_LOW8BITS or TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU_TDR_VALUE_LOW8BITS]
-[!if TAU0_Channel1_Lower8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel1_Lower8bits_Start]
-* Description  : This function starts the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel1_Lower8bits_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start the lower 8 bits of channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel1_Lower8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel1_Lower8bits_Stop]
-* Description  : This function stops the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel1_Lower8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop the lower 8 bits of channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!endif]
-[!if TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU0_Channel1_Higher8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel1_Higher8bits_Start]
-* Description  : This function starts the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel1_Higher8bits_Start_prototype]
-{
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-[!if TAU_INTTM0H_USE]
-    TMMK0[!channel]H = 0U;    /* enable INTTM0[!channel]H interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* start the higher 8 bits of channel [!channel] (TSH0[!channel]) */
-}
-[!endif]
-[!if TAU0_Channel1_Higher8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel1_Higher8bits_Stop]
-* Description  : This function stops the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel1_Higher8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* stop the higher 8 bits of channel [!channel] (TTH0[!channel]) */
-    TMMK0[!channel]H = 1U;    /* disable INTTM0[!channel]H interrupt */
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-}
-[!endif]
-[!endif]
-[!else]
-[!if TAU0_Channel1_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel1_Start]
-* Description  : This function starts TAU0 channel [!channel] and the slave channels it leads.
-***********************************************************************************************************************/
-[!TAU0_Channel1_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel1_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel1_Stop]
-* Description  : This function stops TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel1_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!if TAU_ONESHOT_SOFTWARE_TRIGGER]
-[!if TAU0_Channel1_Set_SoftwareTriggerOn]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel1_Set_SoftwareTriggerOn]
-* Description  : This function generates the software trigger of the one-shot pulse of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel1_Set_SoftwareTriggerOn_prototype]
-{
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* trigger channel [!channel] */
-}
-[!endif]
-[!endif]
-[!endif]
-[!endif]
-[!elif channel = 2]
-[!if not MacroNotUse]
-[!if TAU_TDR_VALUE_LOW8BITS or TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU_TDR_VALUE_LOW8BITS]
-[!if TAU0_Channel2_Lower8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel2_Lower8bits_Start]
-* Description  : This function starts the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel2_Lower8bits_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start the lower 8 bits of channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel2_Lower8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel2_Lower8bits_Stop]
-* Description  : This function stops the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel2_Lower8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop the lower 8 bits of channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!endif]
-[!if TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU0_Channel2_Higher8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel2_Higher8bits_Start]
-* Description  : This function starts the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel2_Higher8bits_Start_prototype]
-{
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-[!if TAU_INTTM0H_USE]
-    TMMK0[!channel]H = 0U;    /* enable INTTM0[!channel]H interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* start the higher 8 bits of channel [!channel] (TSH0[!channel]) */
-}
-[!endif]
-[!if TAU0_Channel2_Higher8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel2_Higher8bits_Stop]
-* Description  : This function stops the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel2_Higher8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* stop the higher 8 bits of channel [!channel] (TTH0[!channel]) */
-    TMMK0[!channel]H = 1U;    /* disable INTTM0[!channel]H interrupt */
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-}
-[!endif]
-[!endif]
-[!else]
-[!if TAU0_Channel2_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel2_Start]
-* Description  : This function starts TAU0 channel [!channel] and the slave channels it leads.
-***********************************************************************************************************************/
-[!TAU0_Channel2_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel2_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel2_Stop]
-* Description  : This function stops TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel2_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!if TAU_ONESHOT_SOFTWARE_TRIGGER]
-[!if TAU0_Channel2_Set_SoftwareTriggerOn]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel2_Set_SoftwareTriggerOn]
-* Description  : This function generates the software trigger of the one-shot pulse of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel2_Set_SoftwareTriggerOn_prototype]
-{
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* trigger channel [!channel] */
-}
-[!endif]
-[!endif]
-[!endif]
-[!endif]
-[!elif channel = 3]
-[!if not MacroNotUse]
-[!if TAU_TDR_VALUE_LOW8BITS or TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU_TDR_VALUE_LOW8BITS]
-[!if TAU0_Channel3_Lower8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel3_Lower8bits_Start]
-* Description  : This function starts the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel3_Lower8bits_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start the lower 8 bits of channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel3_Lower8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel3_Lower8bits_Stop]
-* Description  : This function stops the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel3_Lower8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop the lower 8 bits of channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!endif]
-[!if TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU0_Channel3_Higher8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel3_Higher8bits_Start]
-* Description  : This function starts the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel3_Higher8bits_Start_prototype]
-{
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-[!if TAU_INTTM0H_USE]
-    TMMK0[!channel]H = 0U;    /* enable INTTM0[!channel]H interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* start the higher 8 bits of channel [!channel] (TSH0[!channel]) */
-}
-[!endif]
-[!if TAU0_Channel3_Higher8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel3_Higher8bits_Stop]
-* Description  : This function stops the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel3_Higher8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* stop the higher 8 bits of channel [!channel] (TTH0[!channel]) */
-    TMMK0[!channel]H = 1U;    /* disable INTTM0[!channel]H interrupt */
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-}
-[!endif]
-[!endif]
-[!else]
-[!if TAU0_Channel3_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel3_Start]
-* Description  : This function starts TAU0 channel [!channel] and the slave channels it leads.
-***********************************************************************************************************************/
-[!TAU0_Channel3_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel3_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel3_Stop]
-* Description  : This function stops TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel3_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!if TAU_ONESHOT_SOFTWARE_TRIGGER]
-[!if TAU0_Channel3_Set_SoftwareTriggerOn]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel3_Set_SoftwareTriggerOn]
-* Description  : This function generates the software trigger of the one-shot pulse of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel3_Set_SoftwareTriggerOn_prototype]
-{
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* trigger channel [!channel] */
-}
-[!endif]
-[!endif]
-[!endif]
-[!endif]
-[!elif channel = 4]
-[!if not MacroNotUse]
-[!if TAU_TDR_VALUE_LOW8BITS or TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU_TDR_VALUE_LOW8BITS]
-[!if TAU0_Channel4_Lower8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel4_Lower8bits_Start]
-* Description  : This function starts the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel4_Lower8bits_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start the lower 8 bits of channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel4_Lower8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel4_Lower8bits_Stop]
-* Description  : This function stops the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel4_Lower8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop the lower 8 bits of channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!endif]
-[!if TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU0_Channel4_Higher8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel4_Higher8bits_Start]
-* Description  : This function starts the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel4_Higher8bits_Start_prototype]
-{
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-[!if TAU_INTTM0H_USE]
-    TMMK0[!channel]H = 0U;    /* enable INTTM0[!channel]H interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* start the higher 8 bits of channel [!channel] (TSH0[!channel]) */
-}
-[!endif]
-[!if TAU0_Channel4_Higher8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel4_Higher8bits_Stop]
-* Description  : This function stops the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel4_Higher8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* stop the higher 8 bits of channel [!channel] (TTH0[!channel]) */
-    TMMK0[!channel]H = 1U;    /* disable INTTM0[!channel]H interrupt */
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-}
-[!endif]
-[!endif]
-[!else]
-[!if TAU0_Channel4_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel4_Start]
-* Description  : This function starts TAU0 channel [!channel] and the slave channels it leads.
-***********************************************************************************************************************/
-[!TAU0_Channel4_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel4_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel4_Stop]
-* Description  : This function stops TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel4_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!if TAU_ONESHOT_SOFTWARE_TRIGGER]
-[!if TAU0_Channel4_Set_SoftwareTriggerOn]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel4_Set_SoftwareTriggerOn]
-* Description  : This function generates the software trigger of the one-shot pulse of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel4_Set_SoftwareTriggerOn_prototype]
-{
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* trigger channel [!channel] */
-}
-[!endif]
-[!endif]
-[!endif]
-[!endif]
-[!elif channel = 5]
-[!if not MacroNotUse]
-[!if TAU_TDR_VALUE_LOW8BITS or TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU_TDR_VALUE_LOW8BITS]
-[!if TAU0_Channel5_Lower8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel5_Lower8bits_Start]
-* Description  : This function starts the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel5_Lower8bits_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start the lower 8 bits of channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel5_Lower8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel5_Lower8bits_Stop]
-* Description  : This function stops the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel5_Lower8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop the lower 8 bits of channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!endif]
-[!if TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU0_Channel5_Higher8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel5_Higher8bits_Start]
-* Description  : This function starts the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel5_Higher8bits_Start_prototype]
-{
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-[!if TAU_INTTM0H_USE]
-    TMMK0[!channel]H = 0U;    /* enable INTTM0[!channel]H interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* start the higher 8 bits of channel [!channel] (TSH0[!channel]) */
-}
-[!endif]
-[!if TAU0_Channel5_Higher8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel5_Higher8bits_Stop]
-* Description  : This function stops the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel5_Higher8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* stop the higher 8 bits of channel [!channel] (TTH0[!channel]) */
-    TMMK0[!channel]H = 1U;    /* disable INTTM0[!channel]H interrupt */
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-}
-[!endif]
-[!endif]
-[!else]
-[!if TAU0_Channel5_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel5_Start]
-* Description  : This function starts TAU0 channel [!channel] and the slave channels it leads.
-***********************************************************************************************************************/
-[!TAU0_Channel5_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel5_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel5_Stop]
-* Description  : This function stops TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel5_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!if TAU_ONESHOT_SOFTWARE_TRIGGER]
-[!if TAU0_Channel5_Set_SoftwareTriggerOn]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel5_Set_SoftwareTriggerOn]
-* Description  : This function generates the software trigger of the one-shot pulse of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel5_Set_SoftwareTriggerOn_prototype]
-{
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* trigger channel [!channel] */
-}
-[!endif]
-[!endif]
-[!endif]
-[!endif]
-[!elif channel = 6]
-[!if not MacroNotUse]
-[!if TAU_TDR_VALUE_LOW8BITS or TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU_TDR_VALUE_LOW8BITS]
-[!if TAU0_Channel6_Lower8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel6_Lower8bits_Start]
-* Description  : This function starts the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel6_Lower8bits_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start the lower 8 bits of channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel6_Lower8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel6_Lower8bits_Stop]
-* Description  : This function stops the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel6_Lower8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop the lower 8 bits of channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!endif]
-[!if TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU0_Channel6_Higher8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel6_Higher8bits_Start]
-* Description  : This function starts the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel6_Higher8bits_Start_prototype]
-{
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-[!if TAU_INTTM0H_USE]
-    TMMK0[!channel]H = 0U;    /* enable INTTM0[!channel]H interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* start the higher 8 bits of channel [!channel] (TSH0[!channel]) */
-}
-[!endif]
-[!if TAU0_Channel6_Higher8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel6_Higher8bits_Stop]
-* Description  : This function stops the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel6_Higher8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* stop the higher 8 bits of channel [!channel] (TTH0[!channel]) */
-    TMMK0[!channel]H = 1U;    /* disable INTTM0[!channel]H interrupt */
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-}
-[!endif]
-[!endif]
-[!else]
-[!if TAU0_Channel6_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel6_Start]
-* Description  : This function starts TAU0 channel [!channel] and the slave channels it leads.
-***********************************************************************************************************************/
-[!TAU0_Channel6_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel6_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel6_Stop]
-* Description  : This function stops TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel6_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!if TAU_ONESHOT_SOFTWARE_TRIGGER]
-[!if TAU0_Channel6_Set_SoftwareTriggerOn]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel6_Set_SoftwareTriggerOn]
-* Description  : This function generates the software trigger of the one-shot pulse of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel6_Set_SoftwareTriggerOn_prototype]
-{
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* trigger channel [!channel] */
-}
-[!endif]
-[!endif]
-[!endif]
-[!endif]
-[!elif channel = 7]
-[!if not MacroNotUse]
-[!if TAU_TDR_VALUE_LOW8BITS or TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU_TDR_VALUE_LOW8BITS]
-[!if TAU0_Channel7_Lower8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel7_Lower8bits_Start]
-* Description  : This function starts the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel7_Lower8bits_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start the lower 8 bits of channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel7_Lower8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel7_Lower8bits_Stop]
-* Description  : This function stops the lower 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel7_Lower8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop the lower 8 bits of channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!endif]
-[!if TAU_TDR_VALUE_HIGH8BITS]
-[!if TAU0_Channel7_Higher8bits_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel7_Higher8bits_Start]
-* Description  : This function starts the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel7_Higher8bits_Start_prototype]
-{
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-[!if TAU_INTTM0H_USE]
-    TMMK0[!channel]H = 0U;    /* enable INTTM0[!channel]H interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* start the higher 8 bits of channel [!channel] (TSH0[!channel]) */
-}
-[!endif]
-[!if TAU0_Channel7_Higher8bits_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel7_Higher8bits_Stop]
-* Description  : This function stops the higher 8-bit timer of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel7_Higher8bits_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << ([!channel]U + 8U));    /* stop the higher 8 bits of channel [!channel] (TTH0[!channel]) */
-    TMMK0[!channel]H = 1U;    /* disable INTTM0[!channel]H interrupt */
-    TMIF0[!channel]H = 0U;    /* clear INTTM0[!channel]H interrupt flag */
-}
-[!endif]
-[!endif]
-[!else]
-[!if TAU0_Channel7_Start]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel7_Start]
-* Description  : This function starts TAU0 channel [!channel] and the slave channels it leads.
-***********************************************************************************************************************/
-[!TAU0_Channel7_Start_prototype]
-{
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-[!if TAU_INTTM0_USE]
-    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
-[!endif]
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* start channel [!channel] */
-}
-[!endif]
-[!if TAU0_Channel7_Stop]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel7_Stop]
-* Description  : This function stops TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel7_Stop_prototype]
-{
-    TT0 |= (uint16_t)(1U << [!channel]U);    /* stop channel [!channel] */
-    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
-    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
-}
-[!endif]
-[!if TAU_ONESHOT_SOFTWARE_TRIGGER]
-[!if TAU0_Channel7_Set_SoftwareTriggerOn]
-/***********************************************************************************************************************
-* Function Name: [!TAU0_Channel7_Set_SoftwareTriggerOn]
-* Description  : This function generates the software trigger of the one-shot pulse of TAU0 channel [!channel].
-***********************************************************************************************************************/
-[!TAU0_Channel7_Set_SoftwareTriggerOn_prototype]
-{
-    TS0 |= (uint16_t)(1U << [!channel]U);    /* trigger channel [!channel] */
-}
-[!endif]
 [!endif]
 [!endif]
 [!endif]

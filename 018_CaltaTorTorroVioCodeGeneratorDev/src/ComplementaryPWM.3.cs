@@ -60,12 +60,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 				{
 					if (rdo.Name != "rdofHOCO")
 					{
-						this.ErrorProviderManager.SetError(rdo, ErrorMessageService.GetErrorMessage("NoClock"));
+						this.ErrorProviderManager.SetError(rdo, ErrorMessageService.GetErrorMessage("NoClock"), ErrorProviderType.Warning);
 						rdo.AutoCheck = false;
 					}
 				}
 
-				this.ErrorProviderManager.SetError(rdofHOCO, "");
+				this.ErrorProviderManager.SetError(rdofHOCO, "", ErrorProviderType.Warning);
 				rdofHOCO.AutoCheck = true;
 			}
 			else
@@ -74,12 +74,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 				{
 					if (rdo.Name != "rdofHOCO")
 					{
-						this.ErrorProviderManager.SetError(rdo, "");
+						this.ErrorProviderManager.SetError(rdo, "", ErrorProviderType.Warning);
 						rdo.AutoCheck = true;
 					}
 				}
 
-				this.ErrorProviderManager.SetError(rdofHOCO, ErrorMessageService.GetErrorMessage("ClockSourceandValue").Replace("xxx", "fIH").Replace("yyy", "48/64").Replace("zzz", this.lblFihsource.Text));
+				this.ErrorProviderManager.SetError(rdofHOCO, ErrorMessageService.GetErrorMessage("ClockSourceandValue").Replace("xxx", "fIH").Replace("yyy", "48/64").Replace("zzz", this.lblFihsource.Text), ErrorProviderType.Warning);
 				rdofHOCO.AutoCheck = false;
 			}
 

@@ -1093,7 +1093,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 // removed before it is added so repeated refreshes leave exactly one attached.
                 if (PinService.GetMutexPin("P13", true, base.RelatedProject).Contains("TMIOA1"))
                 {                    
-                    base.ErrorProviderManager.SetError(chkTRDIOCInput, base.GetAllPinConflictString(base.GetPinMutexMessage("TMIOC0", "TMIOA1"), false), ErrorProviderType.Error);
+                    base.ErrorProviderManager.SetError(chkTRDIOCInput, base.GetAllPinConflictString(base.GetPinMutexMessage("TMIOC0", "TMIOA1"), false), ErrorProviderType.Program);
                     chkTRDIOCInput.AutoCheck = false;
                     this.chkTRDIOCInput.MouseDown -= new System.Windows.Forms.MouseEventHandler(this.chkTRDIOCInput_MouseDown);
                     this.chkTRDIOCInput.MouseDown += new System.Windows.Forms.MouseEventHandler(this.chkTRDIOCInput_MouseDown);
@@ -1109,7 +1109,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 if (PinService.GetMutexPin("P16", true, base.RelatedProject).Contains("TMIOA1"))
                 {
-                    base.ErrorProviderManager.SetError(chkTRDIOCInput, base.GetAllPinConflictString(base.GetPinMutexMessage("TMIOC0", "TMIOA1"), false), ErrorProviderType.Error);
+                    base.ErrorProviderManager.SetError(chkTRDIOCInput, base.GetAllPinConflictString(base.GetPinMutexMessage("TMIOC0", "TMIOA1"), false), ErrorProviderType.Program);
                     chkTRDIOCInput.AutoCheck = false;
                     this.chkTRDIOCInput.MouseDown -= new System.Windows.Forms.MouseEventHandler(this.chkTRDIOCInput_MouseDown);
                     this.chkTRDIOCInput.MouseDown += new System.Windows.Forms.MouseEventHandler(this.chkTRDIOCInput_MouseDown);
