@@ -41,6 +41,21 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void TimerRDPwm3ModeWithTheFhocoClockPassesItsInputCheck()
+        {
+            // the clock marks of the screen (no clock / fIH 48/64) are notes, not errors that keep the node from being left
+            Isolated.Run(() =>
+            {
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(GenerateTests.NewProject()).GetModule("RL78G1F_TMRD").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroPart unit = (MacroPart)module.AllMacroControls[0];
+                ((RadioButton)unit.Controls.Find("rdoPWM3", true).Single()).Checked = true;
+                ((RadioButton)unit.Controls.Find("rdofHOCO", true).Single()).Checked = true;
+                Assert.True(unit.CheckInput(false));
+            });
+        }
+
+        [Fact]
         public void TimerRGContainerOpensThePwmScreenInPwmMode()
         {
             Isolated.Run(new[] { "TMRG", "rdoPwm", "r_cg_tmrg_c", "TRGMR", "TmrgPwm|TRGMR = 0x01U;" }, a => Assert.Equal(a[4], Generate(a)));
