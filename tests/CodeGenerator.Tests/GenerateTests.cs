@@ -4,6 +4,7 @@ using System.Linq;
 using System.Collections.Generic;
 using CaltaTor.TorroVio.CodeGenerator.Applilet;
 using CaltaTor.TorroVio.CodeGenerator.Applilet.Command;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using Xunit;
 
@@ -94,6 +95,28 @@ namespace CodeGenerator.Tests
 
                 Assert.Contains(messages, m => m.StartsWith(ErrorMessageService.GetErrorId("GenereateCodeWithError")));
                 Assert.False(File.Exists(Path.Combine(project.Path, "r_main.c")));
+            });
+        }
+
+        [Fact]
+        public void PinsOfTimerScreensNotYetChosenAreNoUnsupportedPins()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = NewProject();
+                foreach (ModuleDescriptor module in ModuleDescriptorService.GetModules(project).Values)
+                {
+                    ((ModuleControl)module.ModuleControl).CreateAllMacroControls();
+                }
+
+                // P16 (TI01/TO01/INTP5/TRDIOC0/TMIOC0) held by a timer RD output refuses generation when two
+                // of its other names count as unsupported by the code generator.
+                PinCollection unsupported = PinService.GetAllCGUnsupportedPinName(project);
+                Assert.DoesNotContain("TO01", unsupported);
+                Assert.DoesNotContain("TRDIOC0", unsupported);
+                // No physical pin carries two unsupported names (a pin in use by both would refuse Generate).
+                Assert.Empty(PinService.GetAllPinInformation(project).Values.Select(p => p.PinName).Distinct()
+                    .Select(n => string.Join("/", n.Split('/').Where(unsupported.Contains))).Where(n => n.Contains('/')));
             });
         }
     }

@@ -340,9 +340,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         public void RangeTextBox_TextChanged(object sender, EventArgs e)
         {
             TextBox textbox = sender as TextBox;
-            // Boxes that cannot take focus, such as hidden or disabled ones, are not checked while
-            // their text changes.
-            if (textbox.CanSelect == false) { return; }
+            // Boxes that cannot take focus, such as hidden or disabled ones, take the new value
+            // (e.g. one restored on a hidden tab) but show no error while their text changes.
+            if (textbox.CanSelect == false) { CheckTextRangeValid(textbox); return; }
 
             if (textboxinfomap.ContainsKey(textbox))
             {
