@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
+using CaltaTor.TorroVio.CodeGenerator.Applilet.Command;
+using CaltaTor.TorroVio.CodeGenerator.Applilet.Service;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
@@ -46,7 +48,7 @@ namespace CodeGenerator.Tests
                     + string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("DTCBAR") || l.StartsWith("DMACR") || l.StartsWith("DMACT") || l.StartsWith("DMSAR") || l.StartsWith("void DMAD")));
             }
 
-            private static T Find<T>(Control macro, string name) where T : Control
+            internal static T Find<T>(Control macro, string name) where T : Control
             {
                 return (T)macro.Controls.Find(name, true).Single();
             }
@@ -66,6 +68,44 @@ namespace CodeGenerator.Tests
             {
                 AppDomain.Unload(domain);
             }
+        }
+
+        /// <summary>
+        /// A channel's addresses and 16-bit block size, saved with the program's command and opened again, come back without errors.
+        /// </summary>
+        [Fact]
+        public void ChannelSettingsSurviveSaveAndReopenWithoutErrors()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ProjectTests.NewProject();
+                Func<IProject, MacroControl> channel = p =>
+                {
+                    ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(p).GetModule("DTC").ModuleControl;
+                    module.CreateAllMacroControls();
+                    MacroAdvance dtc = (MacroAdvance)module.AllMacroControls[0];
+                    Form form = new Form();
+                    form.Controls.Add(dtc);
+                    form.Show();
+                    Probe.Find<CheckBox>(dtc.MacroControls.Single(m => m.MacroName == "DTCDSource2"), "chkDTCChannel").Checked = true;
+                    Probe.Find<UltraTabControl>(dtc, "UltraTabDTC").Tabs["DTCD2"].Selected = true;
+                    return dtc.MacroControls.Single(m => m.MacroName == "DTCD2");
+                };
+                MacroControl item = channel(project);
+                Probe.Find<RadioButton>(item, "rdo16bits").Checked = true;
+                Probe.Find<TextBox>(item, "txtSrcAddr").Text = "0xFF200";
+                Probe.Find<TextBox>(item, "txtDstAddr").Text = "0xFF100";
+                Probe.Find<TextBox>(item, "txtTransferBlockSize").Text = "2";
+                string file = ProjectTests.FileOf(project);
+                new SaveProjectCommand().Execute();
+                new CloseProjectCommand().Execute();
+                new LoadProjectCommand(file).Execute();
+
+                item = channel(ProjectServiceAdapter.CurrentProject);
+                Assert.Equal("0xFF200|0xFF100|2|True|||", string.Join("|", new[] { "txtSrcAddr", "txtDstAddr", "txtTransferBlockSize" }
+                    .Select(n => Probe.Find<TextBox>(item, n).Text)) + "|" + Probe.Find<RadioButton>(item, "rdo16bits").Checked + "|"
+                    + string.Join("|", new[] { "txtSrcAddr", "txtDstAddr", "txtTransferBlockSize" }.Select(n => item.ErrorProviderManager.GetError(Probe.Find<TextBox>(item, n)))));
+            });
         }
     }
 }

@@ -23,7 +23,7 @@ namespace CodeGenerator.Tests
         /// Starts the program's core and workbench and creates a project for the chip with the project type and compiler
         /// the adapters offer for it, in a new folder.
         /// </summary>
-        private static IProject NewProject()
+        internal static IProject NewProject()
         {
             string dir = Path.Combine(Path.GetTempPath(), "cg-proj7-" + Guid.NewGuid().ToString("N"));
             Form form = (Form)Program.StartWorkBench(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns"), Path.Combine(dir, "config"));
@@ -63,7 +63,7 @@ namespace CodeGenerator.Tests
             return item;
         }
 
-        private static string FileOf(IProject project)
+        internal static string FileOf(IProject project)
         {
             return Path.Combine(project.Path, project.FileName + ProjectDescriptorService.GetProjectDescriptor(project).FileExtension);
         }

@@ -341,8 +341,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         {
             TextBox textbox = sender as TextBox;
             // Boxes that cannot take focus, such as hidden or disabled ones, take the new value
-            // (e.g. one restored on a hidden tab) but show no error while their text changes.
-            if (textbox.CanSelect == false) { CheckTextRangeValid(textbox); return; }
+            // (e.g. one restored on a hidden tab) without a message; a hidden enabled box's marker
+            // follows the value, a disabled box keeps none (see RangeTextBox_EnabledChanged).
+            if (textbox.CanSelect == false) { if (textbox.Enabled) { RefreshTextValue(textbox, false); } else { CheckTextRangeValid(textbox); } return; }
 
             if (textboxinfomap.ContainsKey(textbox))
             {
