@@ -184,32 +184,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             base.Dispose(disposing);
         }
 
-        private static ContentCombox NewCombox(System.ComponentModel.IContainer container, MacroControl macro, int x, int y, params object[] textsAndValues)
-        {
-            ContentCombox cmb = new ContentCombox(container);
-            cmb.ContainerMacro = macro;
-            cmb.DrawMode = DrawMode.OwnerDrawFixed;
-            cmb.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmb.Location = new System.Drawing.Point(x, y);
-            cmb.Size = new System.Drawing.Size(120, 21);
-            for (int i = 0; i < textsAndValues.Length; i += 2)
-            {
-                ContentItem item = new ContentItem((string)textsAndValues[i], null, (string)textsAndValues[i]);
-                item.AttachData = textsAndValues[i + 1];
-                cmb.AddContentItem(item);
-            }
-            return cmb;
-        }
-
-        private static Label NewLabel(string text, int x, int y)
-        {
-            Label lbl = new Label();
-            lbl.AutoSize = true;
-            lbl.Location = new System.Drawing.Point(x, y);
-            lbl.Text = text;
-            return lbl;
-        }
-
         private static RadioButton NewRadio(string text, int x, int y)
         {
             RadioButton rdo = new RadioButton();
@@ -225,16 +199,16 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.rdoMaster = NewRadio("Master", 10, 10);
             this.rdoSlave = NewRadio("Slave", 120, 10);
             this.rdoSlaveSS = NewRadio("Slave with _SS00 input", 230, 10);
-            this.lblClock = NewLabel("Transfer clock", 10, 43);
-            this.cmbClock = NewCombox(this.components, this, 120, 40);
-            this.lblClockScale = NewLabel("Hz", 246, 43);
-            this.lblClockError = NewLabel("", 120, 65);
-            this.lblDataLength = NewLabel("Data length", 10, 93);
-            this.cmbDataLength = NewCombox(this.components, this, 120, 90, "7 bits", 2, "8 bits", 3);
-            this.lblDirection = NewLabel("Data direction", 10, 123);
-            this.cmbDirection = NewCombox(this.components, this, 120, 120, "MSB first", 0, "LSB first", 1);
-            this.lblPhase = NewLabel("Data and clock phase", 10, 153);
-            this.cmbPhase = NewCombox(this.components, this, 120, 150, "Type 1", 0, "Type 2", 1, "Type 3", 2, "Type 4", 3);
+            this.lblClock = Uart.NewLabel("Transfer clock", 10, 43);
+            this.cmbClock = Uart.NewCombox(this.components, this, 120, 40);
+            this.lblClockScale = Uart.NewLabel("Hz", 246, 43);
+            this.lblClockError = Uart.NewLabel("", 120, 65);
+            this.lblDataLength = Uart.NewLabel("Data length", 10, 93);
+            this.cmbDataLength = Uart.NewCombox(this.components, this, 120, 90, "7 bits", 2, "8 bits", 3);
+            this.lblDirection = Uart.NewLabel("Data direction", 10, 123);
+            this.cmbDirection = Uart.NewCombox(this.components, this, 120, 120, "MSB first", 0, "LSB first", 1);
+            this.lblPhase = Uart.NewLabel("Data and clock phase", 10, 153);
+            this.cmbPhase = Uart.NewCombox(this.components, this, 120, 150, "Type 1", 0, "Type 2", 1, "Type 3", 2, "Type 4", 3);
             ((System.ComponentModel.ISupportInitialize)(this.TextBoxManager)).BeginInit();
             this.SuspendLayout();
             this.TextBoxManager.ContainerMacro = this;

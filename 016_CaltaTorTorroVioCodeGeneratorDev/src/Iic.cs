@@ -128,39 +128,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             base.Dispose(disposing);
         }
 
-        private static ContentCombox NewCombox(System.ComponentModel.IContainer container, MacroControl macro, int x, int y, params object[] textsAndValues)
-        {
-            ContentCombox cmb = new ContentCombox(container);
-            cmb.ContainerMacro = macro;
-            cmb.DrawMode = DrawMode.OwnerDrawFixed;
-            cmb.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmb.Location = new System.Drawing.Point(x, y);
-            cmb.Size = new System.Drawing.Size(120, 21);
-            for (int i = 0; i < textsAndValues.Length; i += 2)
-            {
-                ContentItem item = new ContentItem((string)textsAndValues[i], null, (string)textsAndValues[i]);
-                item.AttachData = textsAndValues[i + 1];
-                cmb.AddContentItem(item);
-            }
-            return cmb;
-        }
-
-        private static Label NewLabel(string text, int x, int y)
-        {
-            Label lbl = new Label();
-            lbl.AutoSize = true;
-            lbl.Location = new System.Drawing.Point(x, y);
-            lbl.Text = text;
-            return lbl;
-        }
-
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.lblClock = NewLabel("Transfer clock", 10, 13);
-            this.cmbClock = NewCombox(this.components, this, 120, 10);
-            this.lblClockScale = NewLabel("Hz", 246, 13);
-            this.lblClockError = NewLabel("", 120, 35);
+            this.lblClock = Uart.NewLabel("Transfer clock", 10, 13);
+            this.cmbClock = Uart.NewCombox(this.components, this, 120, 10);
+            this.lblClockScale = Uart.NewLabel("Hz", 246, 13);
+            this.lblClockError = Uart.NewLabel("", 120, 35);
             ((System.ComponentModel.ISupportInitialize)(this.TextBoxManager)).BeginInit();
             this.SuspendLayout();
             this.TextBoxManager.ContainerMacro = this;

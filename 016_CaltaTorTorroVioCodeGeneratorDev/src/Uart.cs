@@ -195,7 +195,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             base.Dispose(disposing);
         }
 
-        private static ContentCombox NewCombox(System.ComponentModel.IContainer container, MacroControl macro, int x, int y, params object[] textsAndValues)
+        /// <summary>
+        /// Builds the designer controls of the UART, CSI and IIC screens.
+        /// </summary>
+        internal static ContentCombox NewCombox(System.ComponentModel.IContainer container, MacroControl macro, int x, int y, params object[] textsAndValues)
         {
             ContentCombox cmb = new ContentCombox(container);
             cmb.ContainerMacro = macro;
@@ -212,7 +215,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             return cmb;
         }
 
-        private static Label NewLabel(string text, int x, int y)
+        internal static Label NewLabel(string text, int x, int y)
         {
             Label lbl = new Label();
             lbl.AutoSize = true;
