@@ -43,8 +43,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
             // CheckedChanged fires for the button being unchecked as well, so only the newly
             // checked button is handled; otherwise each switch would run twice with opposite
-            // values.
-            if (myRdo.Checked == true)
+            // values. The enable button is handled unchecked too: in conflict it loses a check a
+            // click gave it while the disable button keeps its own (Mono).
+            if (myRdo.Checked == true || myRdo == rdoEnable)
             {
                 switch (myRdo.Name)
                 {

@@ -1,5 +1,10 @@
 [!module PublicModule alwaysaction]
 [!endm]
+[!module Include moduleonce]
+#include "r_cg_macrodriver.h"
+#include "r_cg_sau.h"
+#include "r_cg_userdefine.h"
+[!endm]
 [!module subcode]
 [!module uartcode]
 [!module Init]
@@ -262,6 +267,67 @@ volatile uint8_t * gp_sspi[!channel]_rx_address;    /* sspi[!channel] receive bu
     return (status);
 }
 [!endif]
+[!if SSPIn_Send]
+/***********************************************************************************************************************
+* Function Name: [!SSPIn_Send]
+* Description  : This function sends SSPI[!channel] data.
+* Arguments    : tx_buf - transfer buffer pointer
+*                tx_num - buffer size
+* Return Value : status - MD_OK or MD_ARGERROR
+***********************************************************************************************************************/
+[!SSPIn_Send_prototype]
+{
+    MD_STATUS status = MD_OK;
+
+    if (tx_num < 1U)
+    {
+        status = MD_ARGERROR;
+    }
+    else
+    {
+        g_sspi[!channel]_tx_count = tx_num;
+        gp_sspi[!channel]_tx_address = tx_buf;
+        gp_sspi[!channel]_rx_address = 0U;    /* received data is not stored */
+        CSIMK[!channel] = 1U;    /* disable INTCSI[!channel] interrupt */
+        SIO[!channel] = *gp_sspi[!channel]_tx_address;    /* started by writing data to SDR[7:0] */
+        gp_sspi[!channel]_tx_address++;
+        g_sspi[!channel]_tx_count--;
+        CSIMK[!channel] = 0U;    /* enable INTCSI[!channel] interrupt */
+    }
+
+    return (status);
+}
+[!endif]
+[!if SSPIn_Receive]
+/***********************************************************************************************************************
+* Function Name: [!SSPIn_Receive]
+* Description  : This function receives SSPI[!channel] data.
+* Arguments    : rx_buf - receive buffer pointer
+*                rx_num - buffer size
+* Return Value : status - MD_OK or MD_ARGERROR
+***********************************************************************************************************************/
+[!SSPIn_Receive_prototype]
+{
+    MD_STATUS status = MD_OK;
+
+    if (rx_num < 1U)
+    {
+        status = MD_ARGERROR;
+    }
+    else
+    {
+        g_sspi[!channel]_tx_count = rx_num;    /* one dummy byte is sent for each byte received */
+        gp_sspi[!channel]_tx_address = 0U;
+        gp_sspi[!channel]_rx_address = rx_buf;
+        CSIMK[!channel] = 1U;    /* disable INTCSI[!channel] interrupt */
+        SIO[!channel] = 0xFFU;    /* started by writing dummy data to SDR[7:0] */
+        g_sspi[!channel]_tx_count--;
+        CSIMK[!channel] = 0U;    /* enable INTCSI[!channel] interrupt */
+    }
+
+    return (status);
+}
+[!endif]
 [!endif]
 [!endm]
 [!endm]
@@ -371,14 +437,38 @@ volatile uint16_t  g_iic[!channel]_rx_length;             /* iic[!channel] recei
     IICIF[!channel] = 0U;    /* clear INTIIC[!channel] interrupt flag */
 }
 [!endif]
+[!if IICn_StartCondition]
+/***********************************************************************************************************************
+* Function Name: [!IICn_StartCondition]
+* Description  : This function generates the IIC[!channel] start condition.
+***********************************************************************************************************************/
+[!IICn_StartCondition_prototype]
+{
+    SO[!IIC_UNIT] &= (uint16_t)~(1U << [!IIC_CH]U);    /* SDA[!channel] output level low */
+    SO[!IIC_UNIT] &= (uint16_t)~(1U << ([!IIC_CH]U + 8U));    /* SCL[!channel] output level low */
+    SOE[!IIC_UNIT] |= (uint16_t)(1U << [!IIC_CH]U);    /* enable IIC[!channel] output */
+    SS[!IIC_UNIT] |= (uint16_t)(1U << [!IIC_CH]U);    /* enable IIC[!channel] */
+}
+[!endif]
+[!if IICn_StopCondition]
+/***********************************************************************************************************************
+* Function Name: [!IICn_StopCondition]
+* Description  : This function generates the IIC[!channel] stop condition.
+***********************************************************************************************************************/
+[!IICn_StopCondition_prototype]
+{
+    ST[!IIC_UNIT] |= (uint16_t)(1U << [!IIC_CH]U);    /* disable IIC[!channel] */
+    SOE[!IIC_UNIT] &= (uint16_t)~(1U << [!IIC_CH]U);    /* disable IIC[!channel] output */
+    SO[!IIC_UNIT] &= (uint16_t)~(1U << [!IIC_CH]U);    /* SDA[!channel] output level low */
+    SO[!IIC_UNIT] |= (uint16_t)(1U << ([!IIC_CH]U + 8U));    /* SCL[!channel] output level high */
+    SO[!IIC_UNIT] |= (uint16_t)(1U << [!IIC_CH]U);    /* SDA[!channel] output level high */
+}
+[!endif]
 [!endif]
 [!endm]
 [!endm]
 [!endm]
 [!module Code]
-#include "r_cg_macrodriver.h"
-#include "r_cg_sau.h"
-#include "r_cg_userdefine.h"
 
 [!subcode Globals]
 [!if SCIn_Init]

@@ -1,5 +1,10 @@
 [!module PublicModule alwaysaction]
 [!endm]
+[!module Include moduleonce]
+#include "r_cg_macrodriver.h"
+#include "r_cg_sau.h"
+#include "r_cg_userdefine.h"
+[!endm]
 [!module subcode]
 [!module uartcode]
 [!module Handlers]
@@ -177,9 +182,6 @@ extern volatile uint16_t  g_iic[!channel]_rx_length;
 [!endm]
 [!endm]
 [!module Code]
-#include "r_cg_macrodriver.h"
-#include "r_cg_sau.h"
-#include "r_cg_userdefine.h"
 
 [!subcode Handlers]
 [!endm]

@@ -88,14 +88,16 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         #endregion
 
         /// <summary>
-        /// A master's clock is fMCK / (k + 1) / 2 with k from 0 to 127; a slave takes the external clock.
+        /// A master's clock is fMCK / (k + 1) / 2 with k from 0 to 127; a slave takes the external clock
+        /// and runs on the first (fastest) operation clock offered.
         /// </summary>
         private bool CheckClock(ClockSelector cs, double dividedclock)
         {
             if (!this.rdoMaster.Checked)
             {
+                bool first = cs.AllocalkKValue != 0;
                 cs.AllocalkKValue = 0;
-                return true;
+                return first;
             }
             return this.baudmanager.CheckIfWithMinError(dividedclock, 0, 127);
         }
@@ -200,15 +202,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.rdoSlave = NewRadio("Slave", 120, 10);
             this.rdoSlaveSS = NewRadio("Slave with _SS00 input", 230, 10);
             this.lblClock = Uart.NewLabel("Transfer clock", 10, 43);
-            this.cmbClock = Uart.NewCombox(this.components, this, 120, 40);
-            this.lblClockScale = Uart.NewLabel("Hz", 246, 43);
-            this.lblClockError = Uart.NewLabel("", 120, 65);
+            this.cmbClock = Uart.NewCombox(this.components, this, 140, 40);
+            this.lblClockScale = Uart.NewLabel("Hz", 266, 43);
+            this.lblClockError = Uart.NewLabel("", 140, 65);
             this.lblDataLength = Uart.NewLabel("Data length", 10, 93);
-            this.cmbDataLength = Uart.NewCombox(this.components, this, 120, 90, "7 bits", 2, "8 bits", 3);
+            this.cmbDataLength = Uart.NewCombox(this.components, this, 140, 90, "7 bits", 2, "8 bits", 3);
             this.lblDirection = Uart.NewLabel("Data direction", 10, 123);
-            this.cmbDirection = Uart.NewCombox(this.components, this, 120, 120, "MSB first", 0, "LSB first", 1);
+            this.cmbDirection = Uart.NewCombox(this.components, this, 140, 120, "MSB first", 0, "LSB first", 1);
             this.lblPhase = Uart.NewLabel("Data and clock phase", 10, 153);
-            this.cmbPhase = Uart.NewCombox(this.components, this, 120, 150, "Type 1", 0, "Type 2", 1, "Type 3", 2, "Type 4", 3);
+            this.cmbPhase = Uart.NewCombox(this.components, this, 140, 150, "Type 1", 0, "Type 2", 1, "Type 3", 2, "Type 4", 3);
             ((System.ComponentModel.ISupportInitialize)(this.TextBoxManager)).BeginInit();
             this.SuspendLayout();
             this.TextBoxManager.ContainerMacro = this;

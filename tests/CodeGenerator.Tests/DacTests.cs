@@ -35,5 +35,27 @@ namespace CodeGenerator.Tests
                 Assert.Equal("DAMD0 = 1U;|DACS0 = 0x80U;", string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("DAMD") || l.StartsWith("DACS0 = 0x"))));
             });
         }
+
+        [Fact]
+        public void EnableOfAChannelWhosePinTheAdcHoldsStaysOffWhenClicked()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("dacpin");
+                ModuleControl adcModule = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("ADC").ModuleControl;
+                Form form = new Form();
+                form.Controls.Add(adcModule);
+                form.Show();
+                ((RadioButton)adcModule.AllMacroControls[0].Controls.Find("rdoUse", true)[0]).Checked = true;
+                adcModule.SaveModule();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("DAC").ModuleControl;
+                form.Controls.Add(module);
+                module.CreateAllMacroControls();
+                MacroControl dac = module.AllMacroControls.Single(m => m.Channel == "0");
+                RadioButton enable = (RadioButton)dac.Controls.Find("rdoEnable", true)[0];
+                enable.PerformClick();
+                Assert.Equal("False|True|False", enable.Checked + "|" + ((RadioButton)dac.Controls.Find("rdoDisable", true)[0]).Checked + "|" + dac.InUse);
+            });
+        }
     }
 }

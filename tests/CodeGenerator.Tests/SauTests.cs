@@ -38,6 +38,31 @@ namespace CodeGenerator.Tests
                 return MacroInfoService.GetAllMacroProviderData(project).Single(d => d.MacroDataKey == "fCLK").MacroDataValue + "|" + channel.ActiveMacro.MacroName + "|" + (rejected != string.Empty) + "|" + channel.ActiveMacro.ErrorProviderManager.GetError(scale) + "|"
                     + string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("SMR0") || l.StartsWith("SCR0") || l.StartsWith("SDR0")));
             }
+
+            /// <summary>
+            /// Channel 0 a transmit-only clocked serial (SSPI00), channel 2 a two-wire channel (IIC10); the code generated
+            /// by the program: its send/receive and condition functions in r_cg_sau.c and their declarations in r_cg_sau.h.
+            /// </summary>
+            public string Functions()
+            {
+                IProject project = GenerateTests.NewProject();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_SAU").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroAdvance sau = (MacroAdvance)module.AllMacroControls[0];
+                Form form = new Form();
+                form.Controls.Add(sau);
+                form.Show();
+                Func<string, string, ContentCombox> find = (channel, name) => (ContentCombox)sau.MacroControls.Single(m => m.MacroName == channel).Controls.Find(name, true).Single();
+                find("Channel0", "cmbChannel").SelectedAttach = "SSPI";
+                find("Channel0", "cmbDetail").SelectedAttach = "SSPI_T";
+                find("Channel2", "cmbChannel").SelectedAttach = "IIC";
+                sau.MacroLeave();
+                module.SaveModule();
+                CodeService.Generate(project);
+                Func<string, string> names = file => string.Join("|", System.IO.File.ReadAllLines(System.IO.Path.Combine(project.Path, "cg_src", file))
+                    .Where(l => l.StartsWith("MD_STATUS SSPI") || l.Contains("Condition(")));
+                return names("r_cg_sau.c") + "#" + names("r_cg_sau.h");
+            }
         }
 
         [Fact]
@@ -55,6 +80,22 @@ namespace CodeGenerator.Tests
                     m++;
                 }
                 Assert.Equal(string.Format("Receive_UART0|True||SMR01 = 0x0122U;|SCR01 = 0x4093U;|SDR01 = 0x{0:X4}U;", ((int)Math.Round(rate / (1 << m)) - 1) << 9), result[1]);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        [Fact]
+        public void TransmitOnlySspiAndIicChannelsGenerateTheirFunctions()
+        {
+            AppDomain domain = AppDomain.CreateDomain("saufun", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                Probe probe = (Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName);
+                string c = "MD_STATUS SSPI00_Send(uint8_t * const tx_buf, uint16_t tx_num)|void IIC10_StartCondition(void)|void IIC10_StopCondition(void)";
+                Assert.Equal(c + "#" + c.Replace(")|", ");|") + ";", probe.Functions());
             }
             finally
             {

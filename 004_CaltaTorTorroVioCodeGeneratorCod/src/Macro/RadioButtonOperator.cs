@@ -227,7 +227,18 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                 // is moved to another usable button so the group keeps a selection.
                 if (rdo.Checked && !rdo.AutoCheck)
                 {
-                    SetOtherRdoChecked(rdo);//设置其他RDO选中,使单选按钮组里始终有RDO选中
+                    // A click checks a button with AutoCheck off too where the toolkit toggles it
+                    // (Mono): a sibling that still holds the check keeps it.
+                    if (rdo.Parent == null || !rdo.Parent.Controls.OfType<RadioButton>().Any(r => r != rdo && r.Checked))
+                    {
+                        SetOtherRdoChecked(rdo);//设置其他RDO选中,使单选按钮组里始终有RDO选中
+                    }
+
+                    // The check has moved once a sibling holds it.
+                    if (rdo.Parent != null && rdo.Parent.Controls.OfType<RadioButton>().Any(r => r != rdo && r.Checked))
+                    {
+                        rdo.Checked = false;
+                    }
                 }
             }
         }
