@@ -75,8 +75,6 @@ volatile uint16_t  g_uart[!channel]_rx_length;      /* uart[!channel] receive da
 [!if UART_RECEIVE or UART_BOTH]
     SRIF[!channel] = 0U;    /* clear INTSR[!channel] interrupt flag */
     SRMK[!channel] = 0U;    /* enable INTSR[!channel] interrupt */
-    SREIF[!channel] = 0U;   /* clear INTSRE[!channel] interrupt flag */
-    SREMK[!channel] = 0U;   /* enable INTSRE[!channel] interrupt */
 [!endif]
     SS[!UART_UNIT] |= (uint16_t)((1U << [!UART_TX_CH]U) | (1U << [!UART_RX_CH]U));    /* enable UART[!channel] receive and transmit */
 }

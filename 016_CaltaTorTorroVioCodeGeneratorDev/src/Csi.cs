@@ -69,13 +69,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         #region IClockProvider
         public List<ClockSelector> GetClockList(List<ClockLine> linelist)
         {
-            List<ClockSelector> list = new List<ClockSelector>();
-            this.clockselector.Clear();
-            if (this.InUse && (this.rdoMaster.Checked ? this.baudmanager.CheckInputValid() : true))
-            {
-                list.Add(this.clockselector);
-            }
-            return list;
+            return Uart.ClockList(this.InUse && (this.rdoMaster.Checked ? this.baudmanager.CheckInputValid() : true), this.clockselector);
         }
 
         public void DoAfterAllocalClock(List<ClockLine> clklinelist, List<ClockSelector> clklist)
@@ -113,16 +107,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
         protected override bool CheckInputCore(bool canoutput)
         {
-            bool ret = base.CheckInputCore(canoutput);
-            if (this.rdoMaster.Checked && this.clockselector.AllocalLine == null)
-            {
-                if (canoutput)
-                {
-                    this.baudmanager.SendInformation(this.clockselector.CurrentError);
-                }
-                return false;
-            }
-            return ret;
+            return base.CheckInputCore(canoutput) & (!this.rdoMaster.Checked || Uart.ClockAllocated(canoutput, this.clockselector, this.baudmanager));
         }
 
         protected override TagCollection GetInuseExtendTag()

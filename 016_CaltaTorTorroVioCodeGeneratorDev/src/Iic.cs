@@ -34,13 +34,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         #region IClockProvider
         public List<ClockSelector> GetClockList(List<ClockLine> linelist)
         {
-            List<ClockSelector> list = new List<ClockSelector>();
-            this.clockselector.Clear();
-            if (this.InUse && this.baudmanager.CheckInputValid())
-            {
-                list.Add(this.clockselector);
-            }
-            return list;
+            return Uart.ClockList(this.InUse && this.baudmanager.CheckInputValid(), this.clockselector);
         }
 
         public void DoAfterAllocalClock(List<ClockLine> clklinelist, List<ClockSelector> clklist)
@@ -64,16 +58,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
         protected override bool CheckInputCore(bool canoutput)
         {
-            bool ret = base.CheckInputCore(canoutput);
-            if (this.clockselector.AllocalLine == null)
-            {
-                if (canoutput)
-                {
-                    this.baudmanager.SendInformation(this.clockselector.CurrentError);
-                }
-                return false;
-            }
-            return ret;
+            return base.CheckInputCore(canoutput) & Uart.ClockAllocated(canoutput, this.clockselector, this.baudmanager);
         }
 
         protected override TagCollection GetInuseExtendTag()

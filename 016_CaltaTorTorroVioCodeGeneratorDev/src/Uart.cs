@@ -78,13 +78,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         #region IClockProvider
         public List<ClockSelector> GetClockList(List<ClockLine> linelist)
         {
-            List<ClockSelector> list = new List<ClockSelector>();
-            this.clockselector.Clear();
-            if (this.InUse && this.baudmanager.CheckInputValid())
-            {
-                list.Add(this.clockselector);
-            }
-            return list;
+            return Uart.ClockList(this.InUse && this.baudmanager.CheckInputValid(), this.clockselector);
         }
 
         public void DoAfterAllocalClock(List<ClockLine> clklinelist, List<ClockSelector> clklist)
@@ -111,16 +105,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
         protected override bool CheckInputCore(bool canoutput)
         {
-            bool ret = base.CheckInputCore(canoutput);
-            if (this.clockselector.AllocalLine == null)
-            {
-                if (canoutput)
-                {
-                    this.baudmanager.SendInformation(this.clockselector.CurrentError);
-                }
-                return false;
-            }
-            return ret;
+            return base.CheckInputCore(canoutput) & Uart.ClockAllocated(canoutput, this.clockselector, this.baudmanager);
         }
 
         protected override TagCollection GetInuseExtendTag()
@@ -213,6 +198,32 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 cmb.AddContentItem(item);
             }
             return cmb;
+        }
+
+        /// <summary>
+        /// A channel's clock selector, cleared, is offered for allocation while the channel is used with a valid rate.
+        /// </summary>
+        internal static List<ClockSelector> ClockList(bool offered, ClockSelector selector)
+        {
+            List<ClockSelector> list = new List<ClockSelector>();
+            selector.Clear();
+            if (offered)
+            {
+                list.Add(selector);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// A selector no clock line was allocated to is an input error; its rate error is shown when asked.
+        /// </summary>
+        internal static bool ClockAllocated(bool canoutput, ClockSelector selector, BaudrateManager manager)
+        {
+            if (selector.AllocalLine == null && canoutput)
+            {
+                manager.SendInformation(selector.CurrentError);
+            }
+            return selector.AllocalLine != null;
         }
 
         internal static Label NewLabel(string text, int x, int y)

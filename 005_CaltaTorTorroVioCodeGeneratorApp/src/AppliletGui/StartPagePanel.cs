@@ -63,6 +63,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 
         private void RecentProjectsList_ItemActivate(object sender, EventArgs e)
         {
+            // Mono raises ItemActivate for a double click on the empty list too.
+            if (recentProjectsList.SelectedItems.Count == 0)
+            {
+                return;
+            }
             new LoadProjectCommand((string)recentProjectsList.SelectedItems[0].Tag).Execute();
             RefreshRecentProjects();
         }
