@@ -209,6 +209,21 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
             {
                 rdo.CheckedChanged -= RdoCannotCheck;
                 rdo.CheckedChanged += RdoCannotCheck;
+                rdo.MouseDown -= RdoCannotClick;
+                rdo.MouseDown += RdoCannotClick;
+            }
+        }
+
+        /// <summary>
+        /// A button in conflict (AutoCheck off) lets the mouse go, so no click follows; where the toolkit
+        /// toggles such a button on a click (Mono), its handlers would otherwise see it checked.
+        /// </summary>
+        private static void RdoCannotClick(object sender, MouseEventArgs e)
+        {
+            RadioButton rdo = (RadioButton)sender;
+            if (!rdo.AutoCheck)
+            {
+                rdo.Capture = false;
             }
         }
         /// <summary>
