@@ -36,21 +36,30 @@ namespace CodeGenerator.Tests
             });
         }
 
+        /// <summary>
+        /// A new project whose A/D converter is in use (with its ANI pins), and the module <paramref name="id"/> opened beside it.
+        /// </summary>
+        internal static ModuleControl OpenBesideAdcInUse(string id)
+        {
+            IProject project = ElcTests.Probe.NewProject(id);
+            ModuleControl adcModule = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("ADC").ModuleControl;
+            Form form = new Form();
+            form.Controls.Add(adcModule);
+            form.Show();
+            ((RadioButton)adcModule.AllMacroControls[0].Controls.Find("rdoUse", true)[0]).Checked = true;
+            adcModule.SaveModule();
+            ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule(id).ModuleControl;
+            form.Controls.Add(module);
+            module.CreateAllMacroControls();
+            return module;
+        }
+
         [Fact]
         public void EnableOfAChannelWhosePinTheAdcHoldsStaysOffWhenClicked()
         {
             Isolated.Run(() =>
             {
-                IProject project = ElcTests.Probe.NewProject("dacpin");
-                ModuleControl adcModule = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("ADC").ModuleControl;
-                Form form = new Form();
-                form.Controls.Add(adcModule);
-                form.Show();
-                ((RadioButton)adcModule.AllMacroControls[0].Controls.Find("rdoUse", true)[0]).Checked = true;
-                adcModule.SaveModule();
-                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("DAC").ModuleControl;
-                form.Controls.Add(module);
-                module.CreateAllMacroControls();
+                ModuleControl module = OpenBesideAdcInUse("DAC");
                 MacroControl dac = module.AllMacroControls.Single(m => m.Channel == "0");
                 RadioButton enable = (RadioButton)dac.Controls.Find("rdoEnable", true)[0];
                 enable.PerformClick();

@@ -115,7 +115,7 @@ namespace CodeGenerator.Tests
                 Assert.DoesNotContain("TO01", unsupported);
                 Assert.DoesNotContain("TRDIOC0", unsupported);
                 // No physical pin carries two unsupported names (a pin in use by both would refuse Generate).
-                Assert.Empty(unsupported.Cast<string>().GroupBy(n => PinService.GetPinInformation(n, project).PinNumber).Where(g => g.Count() > 1));
+                Assert.DoesNotContain(unsupported.Cast<string>().GroupBy(n => PinService.GetPinInformation(n, project).PinNumber), g => g.Count() > 1);
             });
         }
     }

@@ -17,16 +17,7 @@ namespace CodeGenerator.Tests
         {
             Isolated.Run(() =>
             {
-                IProject project = ElcTests.Probe.NewProject("portpin");
-                ModuleControl adcModule = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("ADC").ModuleControl;
-                Form form = new Form();
-                form.Controls.Add(adcModule);
-                form.Show();
-                ((RadioButton)adcModule.AllMacroControls[0].Controls.Find("rdoUse", true)[0]).Checked = true;
-                adcModule.SaveModule();
-                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("PORT").ModuleControl;
-                form.Controls.Add(module);
-                module.CreateAllMacroControls();
+                ModuleControl module = DacTests.OpenBesideAdcInUse("PORT");
                 MacroControl p20 = module.AllMacroControls.OfType<MacroAdvance>().SelectMany(m => m.MacroControls).Single(m => m.MacroName == "P20");
                 // Mono puts an error icon beside its control in z-order, so a sibling over that spot hides it.
                 Assert.Equal("True:ErrorWindow|True:ErrorWindow", string.Join("|", new[] { "rdoOut", "rdoIn" }.Select(n => (RadioButton)p20.Controls.Find(n, true)[0])
