@@ -122,6 +122,23 @@
     TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
 }
 [!endif]
+[!if TAU0_Channel_Get_PulseWidth]
+/***********************************************************************************************************************
+* Function Name: [!TAU0_Channel_Get_PulseWidth]
+* Description  : This function reads the width captured by TAU0 channel [!channel], one count more when the counter overflowed.
+***********************************************************************************************************************/
+[!TAU0_Channel_Get_PulseWidth_prototype]
+{
+    if (1U == (TSR0[!channel] & 0x0001U))    /* overflow occurred */
+    {
+        *width = (uint32_t)(TDR0[!channel] + 1UL) + 0x10000UL;
+    }
+    else
+    {
+        *width = (uint32_t)(TDR0[!channel] + 1UL);
+    }
+}
+[!endif]
 [!if TAU_ONESHOT_SOFTWARE_TRIGGER]
 [!if TAU0_Channel_Set_SoftwareTriggerOn]
 /***********************************************************************************************************************

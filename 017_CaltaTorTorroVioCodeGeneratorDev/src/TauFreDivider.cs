@@ -78,6 +78,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             NotifyClockChanged();
         }
 
+        protected override FunCollection GetInuseExtendFun()
+        {
+            FunCollection funs = new FunCollection();
+            funs.Add(string.Format("{0}_Channel{1}_Start", this.TopMacro.MacroName, this.Channel));
+            funs.Add(string.Format("{0}_Channel{1}_Stop", this.TopMacro.MacroName, this.Channel));
+            return funs;
+        }
+
         protected override RegisterSetCollection GetInuseExtendReigsterSet()
         {
             RegisterSetCollection registers = new RegisterSetCollection();

@@ -127,6 +127,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         #endregion
 
         #region common words
+        protected override FunCollection GetInuseExtendFun()
+        {
+            FunCollection funs = new FunCollection();
+            funs.Add(string.Format("{0}_Channel{1}_Start", this.TopMacro.MacroName, this.Channel));
+            funs.Add(string.Format("{0}_Channel{1}_Stop", this.TopMacro.MacroName, this.Channel));
+            funs.Add(string.Format("{0}_Channel{1}_Get_PulseWidth", this.TopMacro.MacroName, this.Channel));
+            return funs;
+        }
+
         protected override RegisterSetCollection GetInuseExtendReigsterSet()
         {
             RegisterSetCollection result = new RegisterSetCollection();

@@ -135,6 +135,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 			NotifyClockChanged();
 		}
 
+		protected override FunCollection GetInuseExtendFun()
+		{
+			FunCollection funs = new FunCollection();
+			funs.Add(string.Format("{0}_Channel{1}_Start", base.TopMacro.MacroName, base.Channel));
+			funs.Add(string.Format("{0}_Channel{1}_Stop", base.TopMacro.MacroName, base.Channel));
+			return funs;
+		}
+
 		protected override RegisterSetCollection GetInuseExtendReigsterSet()
 		{
 			RegisterSetCollection registerSetCollection = new RegisterSetCollection();

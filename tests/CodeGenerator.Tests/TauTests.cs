@@ -37,5 +37,29 @@ namespace CodeGenerator.Tests
                     .Select(l => l.Trim()).Where(l => l.StartsWith("TPS0") || l.StartsWith("TMR00") || l.StartsWith("TDR00") || l.StartsWith("void TAU0_Channel0_Start"))));
             });
         }
+
+        [Fact]
+        public void ASquareWaveOnChannel3AndAWidthMeasurementOnChannel1GetTheirFunctions()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = GenerateTests.NewProject();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroAdvance tau = (MacroAdvance)module.AllMacroControls.Single();
+                Form form = new Form();
+                form.Controls.Add(module);
+                form.Show();
+                ((ContentCombox)tau.MacroControls.Single(m => m.Channel == "3").Controls.Find("cmbFunction", false).Single()).SelectedAttach = "Square";
+                ((ContentCombox)tau.MacroControls.Single(m => m.Channel == "1").Controls.Find("cmbFunction", false).Single()).SelectedAttach = "LowHighMeasure";
+                module.CheckInput(true);
+                module.SaveModule();
+
+                string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
+                Assert.Equal("TOE0 = 0x0008U;|void TAU0_Channel1_Start(void)|void TAU0_Channel1_Get_PulseWidth(uint32_t * const width)|void TAU0_Channel3_Start(void)",
+                    string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("TOE0") || l.StartsWith("void TAU0_Channel1_Start")
+                    || l.StartsWith("void TAU0_Channel1_Get") || l.StartsWith("void TAU0_Channel3_Start"))));
+            });
+        }
     }
 }
