@@ -13,7 +13,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
     {
         #region Field
 
-        private ClockSelector clockselector;
+        private ClockSelector clockselector = new ClockSelector();
         private string tdrLabel;
 
         private bool elcTarget;

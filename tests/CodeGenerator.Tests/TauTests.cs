@@ -39,7 +39,7 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
-        public void ASquareWaveOnChannel3AndAWidthMeasurementOnChannel1GetTheirFunctions()
+        public void SquareWaveDividerAndWidthMeasurementChannelsGetTheirFunctions()
         {
             Isolated.Run(() =>
             {
@@ -52,12 +52,13 @@ namespace CodeGenerator.Tests
                 form.Show();
                 ((ContentCombox)tau.MacroControls.Single(m => m.Channel == "3").Controls.Find("cmbFunction", false).Single()).SelectedAttach = "Square";
                 ((ContentCombox)tau.MacroControls.Single(m => m.Channel == "1").Controls.Find("cmbFunction", false).Single()).SelectedAttach = "LowHighMeasure";
+                ((ContentCombox)tau.MacroControls.Single(m => m.Channel == "0").Controls.Find("cmbFunction", false).Single()).SelectedAttach = "FreDivider";
                 module.CheckInput(true);
                 module.SaveModule();
 
                 string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
-                Assert.Equal("TOE0 = 0x0008U;|void TAU0_Channel1_Start(void)|void TAU0_Channel1_Get_PulseWidth(uint32_t * const width)|void TAU0_Channel3_Start(void)",
-                    string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("TOE0") || l.StartsWith("void TAU0_Channel1_Start")
+                Assert.Equal("TOE0 = 0x0009U;|void TAU0_Channel0_Start(void)|void TAU0_Channel1_Start(void)|void TAU0_Channel1_Get_PulseWidth(uint32_t * const width)|void TAU0_Channel3_Start(void)",
+                    string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("TOE0") || l.StartsWith("void TAU0_Channel0_Start") || l.StartsWith("void TAU0_Channel1_Start")
                     || l.StartsWith("void TAU0_Channel1_Get") || l.StartsWith("void TAU0_Channel3_Start"))));
             });
         }

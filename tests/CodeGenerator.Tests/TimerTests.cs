@@ -23,6 +23,10 @@ namespace CodeGenerator.Tests
             module.CreateAllMacroControls();
             MacroPart unit = (MacroPart)module.AllMacroControls[0];
             ((RadioButton)unit.Controls.Find(a[1], true).Single()).Checked = true;
+            foreach (string box in a.Skip(5))
+            {
+                ((CheckBox)unit.ActiveMacro.Controls.Find(box, true).Single()).Checked = true;
+            }
             module.SaveModule();
             string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", a[2], true)).ToString();
             return unit.ActiveMacro.GetType().Name + "|" + code.Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l.StartsWith(a[3] + " ="));
@@ -32,6 +36,20 @@ namespace CodeGenerator.Tests
         public void TimerRJPulseOutputModeWritesItsModeRegister()
         {
             Isolated.Run(new[] { "TMRJ", "rdoPulseOutput", "r_cg_tmrj_c", "TRJMR0", "TmrjPulseOutput|TRJMR0 = 0x01U;" }, a => Assert.Equal(a[4], Generate(a)));
+        }
+
+        [Fact]
+        public void TimerRJPulseOutputOnTrjoEnablesItsOutputInTheIoControl()
+        {
+            // TOENA is bit 2 of TRJIOC0
+            Isolated.Run(new[] { "TMRJ", "rdoPulseOutput", "r_cg_tmrj_c", "TRJIOC0", "TmrjPulseOutput|TRJIOC0 = 0x04U;", "chkTRJOOutput" }, a => Assert.Equal(a[4], Generate(a)));
+        }
+
+        [Fact]
+        public void TimerRGPhaseCountingWritesTheChosenCountEnables()
+        {
+            // CNTEN0..7 are the bits of TRGCNTC
+            Isolated.Run(new[] { "TMRG", "rdoPhase", "r_cg_tmrg_c", "TRGCNTC", "TmrgPhase|TRGCNTC = 0x21U;", "chkCnten0", "chkCnten5" }, a => Assert.Equal(a[4], Generate(a)));
         }
 
         [Fact]
