@@ -31,6 +31,8 @@
 
     [!regset ADM1]
 
+    [!regset ADTRG]
+
     [!regset ADM2]
 
     [!regset ADUL]

@@ -35,5 +35,26 @@ namespace CodeGenerator.Tests
                     .Where(l => l.StartsWith("ADM2") || l.StartsWith("ADUL"))) + "|" + adc.CheckInput(false));
             });
         }
+
+        /// <summary>
+        /// The trigger mode stands in ADTRG (bits 7-6; wait = 11): the init function writes it.
+        /// </summary>
+        [Fact]
+        public void HardTriggerWaitIsWrittenToAdtrg()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("adctrg");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("ADC").ModuleControl;
+                Form form = new Form();
+                form.Controls.Add(module);
+                form.Show();
+                Func<string, RadioButton> find = name => (RadioButton)module.AllMacroControls[0].Controls.Find(name, true).Single();
+                find("rdoUse").Checked = true;
+                find("rdoHardTriWait").Checked = true;
+                module.SaveModule();
+                Assert.Contains("ADTRG = 0xC0U;", PortTests.Generate(project, "ADC", "r_cg_adc_c", "adc.c"));
+            });
+        }
     }
 }

@@ -98,6 +98,28 @@ namespace CodeGenerator.Tests
             });
         }
 
+        /// <summary>
+        /// With the A/D converter in use (ANI14 on P77/INTP11), Generate builds every module's screens first, so the port
+        /// pins count as supported even for modules the idle creator has only begun (their control made, no screens yet).
+        /// </summary>
+        [Fact]
+        public void GenerateCountsPortPinsOfModulesNotFullyCreatedAsSupported()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = NewProject();
+                ModuleControl adc = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("ADC").ModuleControl;
+                System.Windows.Forms.Form form = new System.Windows.Forms.Form();
+                form.Controls.Add(adc);
+                form.Show();
+                ((System.Windows.Forms.RadioButton)adc.AllMacroControls[0].Controls.Find("rdoUse", true)[0]).Checked = true;
+                System.Windows.Forms.Application.DoEvents();
+                adc.SaveModule();
+                new GenerateAllFilesCommand().Execute();
+                Assert.DoesNotContain("P77", PinService.GetAllCGUnsupportedPinName(project));
+            });
+        }
+
         [Fact]
         public void PinsOfTimerScreensNotYetChosenAreNoUnsupportedPins()
         {

@@ -242,12 +242,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Command
             //Load all modules
             foreach (ModuleDescriptor module in ModuleDescriptorService.GetModules(ProjectServiceAdapter.CurrentProject).Values)
             {
-                // Macro controls are created for modules that were never opened, so their error
-                // status is set before the items are checked.
-                if (!module.IsModuleCreated)
-                {
-                    ((ModuleControl)module.ModuleControl).CreateAllMacroControls();
-                }
+                // Macro controls are created for modules not yet (or only partly, by the idle
+                // creator) built, so their error status and pins are set before the items are checked.
+                ((ModuleControl)module.ModuleControl).CreateAllMacroControls();
             }
 
             //Get all moudle item
