@@ -364,15 +364,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // A disabled channel reports only the on/off row and no mode or value.
             if (rdoEnable.Checked)
             {
-                regs.Add(grpMode.Text, rdoEnable.Text);
+                regs.Add(grpOperation.Text, rdoEnable.Text);
 
                 if (rdoNormal.Checked)
                 {
-                    regs.Add(grpOperation.Text, rdoNormal.Text);
+                    regs.Add(grpMode.Text, rdoNormal.Text);
                 }
                 else
                 {
-                    regs.Add(grpOperation.Text, rdoRealtime.Text);
+                    regs.Add(grpMode.Text, rdoRealtime.Text);
                 }
 
                 // The report records the typed text, not the 255 that GetInuseExtendReigsterSet
@@ -383,7 +383,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             }
             else
             {
-                regs.Add(grpMode.Text, rdoDisable.Text);
+                regs.Add(grpOperation.Text, rdoDisable.Text);
             }
 
             return regs;

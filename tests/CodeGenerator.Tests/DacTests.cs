@@ -12,7 +12,7 @@ namespace CodeGenerator.Tests
     public class DacTests
     {
         [Fact]
-        public void ChannelInRealTimeModeGivesItsModeAndValueAndAValueOver255IsRejected()
+        public void ChannelInRealTimeModeGivesItsModeAndValueInCodeAndReportAndAValueOver255IsRejected()
         {
             Isolated.Run(() =>
             {
@@ -32,6 +32,11 @@ namespace CodeGenerator.Tests
                 module.SaveModule();
 
                 string code = PortTests.Generate(project, "DAC", "r_cg_dac_c", "dac.c");
+                string csv = System.IO.Path.Combine(project.Path, "Macro.csv");
+                ReportService.OutputMacroReport(csv, ReportType.Csv, project);
+                string[] report = System.IO.File.ReadAllLines(csv);
+                int dac0 = System.Array.FindIndex(report, l => l.StartsWith(",DAC0,"));
+                Assert.Equal(",,,Operation,Enable|,,,Mode,Realtime", report[dac0 + 1] + "|" + report[dac0 + 2]);
                 Assert.Equal("DAMD0 = 1U;|DACS0 = 0x80U;", string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("DAMD") || l.StartsWith("DACS0 = 0x"))));
             });
         }
