@@ -1,5 +1,37 @@
 [!module PublicModule alwaysaction]
 [!endm]
+[!module subcode]
+[!module TMRDChannel]
+[!module Channel1Init]
+[!if TMRD1_COUNT_CONTINUES_MODE]
+    [!regset TRDPR11]
+
+    [!regset TRDPR01]
+
+    [!regset TRDDF1]
+
+    [!regset TRDCR1]
+
+    [!regset TRDIORA1]
+
+    [!regset TRDIORC1]
+
+    [!regset TRDIER1]
+
+    [!regset TRDPOCR1]
+
+    [!regset TRDGRA1]
+
+    [!regset TRDGRB1]
+
+    [!regset TRDGRC1]
+
+    [!regset TRDGRD1]
+
+[!endif]
+[!endm]
+[!endm]
+[!endm]
 [!module Include]
 #include "r_cg_macrodriver.h"
 #include "r_cg_tmrd.h"
@@ -45,6 +77,7 @@
 
     [!regset TRDGRD0]
 
+[!subcode Channel1Init]
 }
 [!endif]
 [!if TMM0_Start]

@@ -74,6 +74,25 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void TimerRDComplementaryPwmWritesTheChannel1RegistersOfItsScreen()
+        {
+            // with the pins confirmed the idle creator builds the screens of the greyed TMRD1 unit too: they keep out
+            Isolated.Run(() =>
+            {
+                IProject project = GenerateTests.NewProject();
+                PiorService.SetProjectPiorFixed(true, project);
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_TMRD").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroPart unit = (MacroPart)module.AllMacroControls[0];
+                ((RadioButton)unit.Controls.Find("rdoComplementaryPWM", true).Single()).Checked = true;
+                ((RadioButton)unit.Controls.Find("rdofHOCO", true).Single()).Checked = true;
+                module.SaveModule();
+                CodeService.Generate(project);
+                Assert.Contains("TRDIER1 = 0x13U;", System.IO.File.ReadAllText(System.IO.Path.Combine(project.Path, "cg_src", "r_cg_tmrd.c")));
+            });
+        }
+
+        [Fact]
         public void TimerRGContainerOpensThePwmScreenInPwmMode()
         {
             Isolated.Run(new[] { "TMRG", "rdoPwm", "r_cg_tmrg_c", "TRGMR", "TmrgPwm|TRGMR = 0x01U;" }, a => Assert.Equal(a[4], Generate(a)));

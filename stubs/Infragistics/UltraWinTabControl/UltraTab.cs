@@ -57,7 +57,8 @@ namespace Infragistics.Win.UltraWinTabControl
         }
 
         /// <summary>
-        /// A disabled tab's header cannot be clicked; the code can still select it.
+        /// A disabled tab's header cannot be clicked and its page (with the controls on it) is
+        /// disabled; the code can still select it.
         /// </summary>
         public bool Enabled
         {
@@ -69,6 +70,10 @@ namespace Infragistics.Win.UltraWinTabControl
             set
             {
                 this.enabled = value;
+                if (this.tabPage != null)
+                {
+                    this.tabPage.Enabled = value;
+                }
                 this.Changed();
             }
         }
