@@ -12,6 +12,20 @@ namespace CodeGenerator.Tests
     /// </summary>
     public class TauTests
     {
+        private static MacroAdvance OpenTau(ModuleControl module)
+        {
+            module.CreateAllMacroControls();
+            Form form = new Form();
+            form.Controls.Add(module);
+            form.Show();
+            return (MacroAdvance)module.AllMacroControls.Single();
+        }
+
+        private static void Function(MacroAdvance tau, string channel, string function)
+        {
+            ((ContentCombox)tau.MacroControls.Single(m => m.Channel == channel).Controls.Find("cmbFunction", false).Single()).SelectedAttach = function;
+        }
+
         [Fact]
         public void AnIntervalTimerOnChannel0GivesItsRegisterSettings()
         {
@@ -19,13 +33,8 @@ namespace CodeGenerator.Tests
             {
                 IProject project = GenerateTests.NewProject();
                 ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
-                module.CreateAllMacroControls();
-                MacroAdvance tau = (MacroAdvance)module.AllMacroControls.Single();
-                Form form = new Form();
-                form.Controls.Add(module);
-                form.Show();
-                MacroControl channel0 = tau.MacroControls.Single(m => m.Channel == "0");
-                ((ContentCombox)channel0.Controls.Find("cmbFunction", false).Single()).SelectedAttach = "Interval";
+                MacroAdvance tau = OpenTau(module);
+                Function(tau, "0", "Interval");
                 ((UltraTabControl)tau.Controls.Find("tabTAU", false).Single()).Tabs["Channel0"].Selected = true;
                 tau.Controls.Find("txtlValue16bits", true).Single().Text = "250";
                 module.CheckInput(true);
@@ -45,14 +54,10 @@ namespace CodeGenerator.Tests
             {
                 IProject project = GenerateTests.NewProject();
                 ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
-                module.CreateAllMacroControls();
-                MacroAdvance tau = (MacroAdvance)module.AllMacroControls.Single();
-                Form form = new Form();
-                form.Controls.Add(module);
-                form.Show();
-                ((ContentCombox)tau.MacroControls.Single(m => m.Channel == "3").Controls.Find("cmbFunction", false).Single()).SelectedAttach = "Square";
-                ((ContentCombox)tau.MacroControls.Single(m => m.Channel == "1").Controls.Find("cmbFunction", false).Single()).SelectedAttach = "LowHighMeasure";
-                ((ContentCombox)tau.MacroControls.Single(m => m.Channel == "0").Controls.Find("cmbFunction", false).Single()).SelectedAttach = "FreDivider";
+                MacroAdvance tau = OpenTau(module);
+                Function(tau, "3", "Square");
+                Function(tau, "1", "LowHighMeasure");
+                Function(tau, "0", "FreDivider");
                 module.CheckInput(true);
                 module.SaveModule();
 
