@@ -244,18 +244,23 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                 {
                     // A click checks a button with AutoCheck off too where the toolkit toggles it
                     // (Mono): a sibling that still holds the check keeps it.
-                    if (rdo.Parent == null || !rdo.Parent.Controls.OfType<RadioButton>().Any(r => r != rdo && r.Checked))
+                    if (!SiblingChecked(rdo))
                     {
                         SetOtherRdoChecked(rdo);//设置其他RDO选中,使单选按钮组里始终有RDO选中
                     }
 
                     // The check has moved once a sibling holds it.
-                    if (rdo.Parent != null && rdo.Parent.Controls.OfType<RadioButton>().Any(r => r != rdo && r.Checked))
+                    if (SiblingChecked(rdo))
                     {
                         rdo.Checked = false;
                     }
                 }
             }
+        }
+
+        private static bool SiblingChecked(RadioButton rdo)
+        {
+            return rdo.Parent != null && rdo.Parent.Controls.OfType<RadioButton>().Any(r => r != rdo && r.Checked);
         }
 
         /// <summary>
