@@ -40,7 +40,7 @@ namespace CodeGenerator.Tests
                 {
                     return;
                 }
-                string dir = Path.Combine(Path.GetTempPath(), "cg-eng3-" + Guid.NewGuid().ToString("N"));
+                string dir = Path.Combine(Path.GetTempPath(), "cg-addintree-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
                 List<string> files = new List<string>();
                 foreach (string name in new[] { "AddinTreeTests.addin", "Broken.addin" })

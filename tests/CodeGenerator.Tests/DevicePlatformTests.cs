@@ -28,7 +28,7 @@ namespace CodeGenerator.Tests
         {
             Isolated.Run(() =>
             {
-                string dir = Path.Combine(Path.GetTempPath(), "cg-dev8-" + Guid.NewGuid().ToString("N"));
+                string dir = Path.Combine(Path.GetTempPath(), "cg-device-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
                 string bin = AppDomain.CurrentDomain.BaseDirectory;
                 CoreStart core = new CoreStart { ApplicationRootPath = dir, ApplicationConfigePath = dir, ApplicationName = "Test" };

@@ -18,7 +18,7 @@ namespace CodeGenerator.Tests
     /// </summary>
     public class DtcTests
     {
-        public class Probe : MarshalByRefObject
+        public class Probe
         {
             public string Run()
             {
@@ -57,17 +57,8 @@ namespace CodeGenerator.Tests
         [Fact]
         public void ChannelSettingsGiveItsControlDataAndAnUnalignedBaseIsRejected()
         {
-            AppDomain domain = AppDomain.CreateDomain("dtc", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                Probe probe = (Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName);
-                Assert.Equal("True||DTCBAR = (uint8_t)(_DTC_BASE_ADDRESS >> 8U);|DMACR2 = 0x01U;|DMACT2 = 0x0010U;|DMSAR2 = 0xFF10U;"
-                    + "|void DMAD2_Start(void)|void DMAD2_Stop(void)", probe.Run());
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            Isolated.Run(() => Assert.Equal("True||DTCBAR = (uint8_t)(_DTC_BASE_ADDRESS >> 8U);|DMACR2 = 0x01U;|DMACT2 = 0x0010U;|DMSAR2 = 0xFF10U;"
+                + "|void DMAD2_Start(void)|void DMAD2_Stop(void)", new Probe().Run()));
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace CodeGenerator.Tests
             }
         }
 
-        public class Probe : MarshalByRefObject
+        public class Probe
         {
             /// <summary>
             /// A project for the chip, made by the real creator with the device add-in and the services of the test data.
@@ -103,17 +103,8 @@ namespace CodeGenerator.Tests
         [Fact]
         public void LinkedRowsGiveTheirRegistersAndASourceIsLinkedOnce()
         {
-            AppDomain domain = AppDomain.CreateDomain("elc", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                Probe probe = (Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName);
-                Assert.Equal("INTP0|The event source INTP3 is already linked to TAU00.|"
-                    + "ELSELR00 = 0x01U;    /* INTP0 -> AD */|ELSELR03 = 0x02U;    /* INTP3 -> TAU00 */", probe.Run());
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            Isolated.Run(() => Assert.Equal("INTP0|The event source INTP3 is already linked to TAU00.|"
+                + "ELSELR00 = 0x01U;    /* INTP0 -> AD */|ELSELR03 = 0x02U;    /* INTP3 -> TAU00 */", new Probe().Run()));
         }
     }
 }

@@ -18,7 +18,7 @@ namespace CodeGenerator.Tests
     {
         internal static IProject NewProject()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "cg-gen9-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "cg-generate-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Program.StartWorkBench(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns"), dir);
             Func<PlatformCategory, System.Collections.Generic.IEnumerable<PlatformDescriptor>> all = null;

@@ -13,11 +13,10 @@ namespace CodeGenerator.Tests
 {
     /// <summary>
     /// Device data, macro settings and pin conflicts, on the test chip T5TEST of MacroFrameworkData/.
-    /// The device tests run in a domain of their own, as the add-in tree and the services are static.
     /// </summary>
     public class MacroFrameworkTests
     {
-        public class Probe : MarshalByRefObject
+        public static class Probe
         {
             /// <summary>
             /// A project on T5TEST whose device data went through DeviceInitializer.
@@ -32,7 +31,7 @@ namespace CodeGenerator.Tests
                 return project;
             }
 
-            public string LoadAndSetRegisters(string data)
+            public static string LoadAndSetRegisters(string data)
             {
                 IProject project = NewProject(data);
                 DeviceInformation device = DeviceService.GetDeviceInformation(project);
@@ -50,7 +49,7 @@ namespace CodeGenerator.Tests
                 return loaded + "|" + (int)adm0[7] + (int)adm0[4] + (int)adm0[0] + "," + RegisterService.IsRegisterDefaultValue("ADM0", project);
             }
 
-            public string PinConflict(string data)
+            public static string PinConflict(string data)
             {
                 IProject project = NewProject(data);
                 // P20 and ANI0 are two functions of pin 1.
@@ -63,18 +62,9 @@ namespace CodeGenerator.Tests
             }
         }
 
-        private static string RunProbe(Func<Probe, string, string> scenario, [CallerFilePath] string file = "")
+        private static string Data([CallerFilePath] string file = "")
         {
-            AppDomain domain = AppDomain.CreateDomain("macroframework", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                Probe probe = (Probe)domain.CreateInstanceAndUnwrap(typeof(Probe).Assembly.FullName, typeof(Probe).FullName);
-                return scenario(probe, Path.Combine(Path.GetDirectoryName(file), "MacroFrameworkData"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            return Path.Combine(Path.GetDirectoryName(file), "MacroFrameworkData");
         }
 
         public class PinMacro : MacroControl
@@ -111,7 +101,7 @@ namespace CodeGenerator.Tests
         [Fact]
         public void DeviceDataLoadsAndRegisterBitsTakeTheSetValues()
         {
-            Assert.Equal("2,2,1|110,False", RunProbe((probe, data) => probe.LoadAndSetRegisters(data)));
+            Isolated.Run(Data(), data => Assert.Equal("2,2,1|110,False", Probe.LoadAndSetRegisters(data)));
         }
 
         [Fact]
@@ -132,7 +122,7 @@ namespace CodeGenerator.Tests
         [Fact]
         public void PinUsedByTwoMacrosIsAConflict()
         {
-            Assert.Equal("[]True", RunProbe((probe, data) => probe.PinConflict(data)));
+            Isolated.Run(Data(), data => Assert.Equal("[]True", Probe.PinConflict(data)));
         }
     }
 }

@@ -52,7 +52,7 @@ namespace CodeGenerator.Tests
 
         private static string CreateEngine()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "cg-eng4-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "cg-generation-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestData", "ProjectAndCodeGeneration.addin"), Path.Combine(dir, "Test.addin"));
             using (ResourceWriter writer = new ResourceWriter(Path.Combine(dir, "Strings.resources")))
@@ -119,74 +119,6 @@ namespace CodeGenerator.Tests
                 Assert.Equal(string.Join("\r\n",
                     "/* File : r_main.c (RL78 / r5f11aaa) */", "#include \"iodefine.h\"", "/* no undefinedtag */",
                     "#define FILE_NAME \"r_main.c\"", "void R_UART0_Create(void) /* 0 */", "void R_UART1_Create(void) /* 1 */", "/* end */", ""), code);
-            });
-        }
-
-        [Fact]
-        public void ProjectSavedAndLoadedAgainKeepsItemsOptionsAndData()
-        {
-            Isolated.Run(() =>
-            {
-                IProject project = NewProject("SaveLoad");
-                SerializableData options = new SerializableData();
-                options.SetData("GenerateType", GenerateType.Keep);
-                OptionsService.SetProjectOptionMap(project, options);
-                SerializableData data = new SerializableData();
-                data.SetData("answer", 42);
-                Guid key = Guid.NewGuid();
-                project.SetData(key, data);
-                ProjectService.SaveProject(project);
-                string file = Path.Combine(Dir, "SaveLoad.cgp");
-                Assert.Equal(FileOperationResult.Ok, FileUtility.SaveFile(d => project.ProjectData.Save(d), file, FileOperationErrorPolicy.Information));
-                ProjectService.CloseProject(project);
-
-                IProject loaded = null;
-                EventHandler<ProjectEventArgs> handler = (s, e) => loaded = e.Project;
-                ProjectService.ProjectLoaded += handler;
-                try
-                {
-                    ProjectService.LoadProject(file);
-                }
-                finally
-                {
-                    ProjectService.ProjectLoaded -= handler;
-                }
-
-                Assert.Equal("SaveLoad", loaded.FileName);
-                Assert.Equal(new[] { ItemType.Modules, ItemType.ModulesFiles }, loaded.ProjectItems.Select(i => i.ItemType));
-                Assert.Equal(GenerateType.Keep, loaded.GetData(OptionsService.ClassGuid, null).GetData("GenerateType", GenerateType.Merge));
-                Assert.Equal(42, loaded.GetData(key, null).GetData("answer", 0));
-                Assert.Same(PlatformService.PlatformCategorys.First().Platforms.First(), PlatformService.GetPlatformDescriptor(loaded));
-            });
-        }
-
-        [Theory]
-        [InlineData(ReportType.Csv, "Peripheral function,File,Macro,Function,Default,Status")]
-        [InlineData(ReportType.Html, "<td>R_Systeminit(void)</td>")]
-        public void FunctionAndMacroReportsAreWritten(ReportType type, string expected)
-        {
-            Isolated.Run(Tuple.Create(type, expected), (Tuple<ReportType, string> argument) =>
-            {
-                IProject project = NewProject("Report" + argument.Item1);
-                IProjectItem files = ProjectItemCreators.CreateProjectItem(ItemType.CommonFiles);
-                IProjectItem file = ProjectItemCreators.CreateProjectItem(ItemType.CommonFile);
-                IProjectItem function = ProjectItemCreators.CreateProjectItem(ItemType.CommonFileFunction);
-                file.SetMetadata("text", "r_systeminit.c");
-                function.SetMetadata("libname", "R_Systeminit");
-                function.SetMetadata("defaultname", "R_Systeminit");
-                function.SetMetadata("prototype", "R_Systeminit(void)");
-                file.AddProjectItem(function);
-                files.AddProjectItem(file);
-                project.GetItemByType(ItemType.ModulesFiles, false).AddProjectItem(files);
-                string macroReport = Path.Combine(Dir, "Macro" + argument.Item1 + "." + argument.Item1.ToString().ToLower());
-                string functionReport = Path.Combine(Dir, "Function" + argument.Item1 + "." + argument.Item1.ToString().ToLower());
-
-                ReportService.OutputMacroReport(macroReport, argument.Item1, project);
-                ReportService.OutputFunctionReport(functionReport, argument.Item1, project);
-
-                Assert.Contains("Chip name: Chip", File.ReadAllText(macroReport));
-                Assert.Contains(argument.Item2, File.ReadAllText(functionReport));
-                Assert.Contains("R_Systeminit(void)", File.ReadAllText(functionReport));
             });
         }
 

@@ -25,7 +25,7 @@ namespace CodeGenerator.Tests
         /// </summary>
         internal static IProject NewProject()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "cg-proj7-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "cg-project-" + Guid.NewGuid().ToString("N"));
             Form form = (Form)Program.StartWorkBench(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns"), Path.Combine(dir, "config"));
             form.Show();
             new ShowStartAmbienceCommand().Execute();

@@ -27,23 +27,27 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
-        public void AnIntervalTimerOnChannel0GivesItsRegisterSettings()
+        public void IntervalTimersGiveTheirRegisterSettingsAndEachChannelItsOwnFunctions()
         {
             Isolated.Run(() =>
             {
                 IProject project = GenerateTests.NewProject();
                 ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
                 MacroAdvance tau = OpenTau(module);
-                Function(tau, "0", "Interval");
-                ((UltraTabControl)tau.Controls.Find("tabTAU", false).Single()).Tabs["Channel0"].Selected = true;
-                tau.Controls.Find("txtlValue16bits", true).Single().Text = "250";
+                foreach (string channel in new[] { "0", "2" })
+                {
+                    Function(tau, channel, "Interval");
+                    ((UltraTabControl)tau.Controls.Find("tabTAU", false).Single()).Tabs["Channel" + channel].Selected = true;
+                    tau.Controls.Find("txtlValue16bits", true).Last().Text = "250";
+                }
                 module.CheckInput(true);
                 module.SaveModule();
 
-                string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
-                // 250 us at fCLK 32 MHz (CK00 = fCLK): 8000 counts, TDR00 = 7999.
-                Assert.Equal("TPS0 = 0x0000U;|TMR00 = 0x0000U;|TDR00 = 0x1F3FU;|void TAU0_Channel0_Start(void)", string.Join("|", code.Split('\n')
-                    .Select(l => l.Trim()).Where(l => l.StartsWith("TPS0") || l.StartsWith("TMR00") || l.StartsWith("TDR00") || l.StartsWith("void TAU0_Channel0_Start"))));
+                string code = PortTests.Generate(project, "TAU", "r_cg_tau_c", "tau.c");
+                // 250 us at fCLK 32 MHz (CK00 = fCLK): 8000 counts, TDR00 = 7999; a template writes each channel's functions once.
+                Assert.Equal("void TAU0_Init(void)|TPS0 = 0x0000U;|TMR00 = 0x0000U;|TDR00 = 0x1F3FU;|void TAU0_Channel0_Start(void)|void TAU0_Channel0_Stop(void)"
+                    + "|void TAU0_Channel2_Start(void)|void TAU0_Channel2_Stop(void)", string.Join("|", code.Split('\n')
+                    .Select(l => l.Trim()).Where(l => l.StartsWith("TPS0") || l.StartsWith("TMR00") || l.StartsWith("TDR00") || l.StartsWith("void "))));
             });
         }
 

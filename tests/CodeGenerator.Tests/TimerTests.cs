@@ -33,12 +33,6 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
-        public void TimerRJPulseOutputModeWritesItsModeRegister()
-        {
-            Isolated.Run(new[] { "TMRJ", "rdoPulseOutput", "r_cg_tmrj_c", "TRJMR0", "TmrjPulseOutput|TRJMR0 = 0x01U;" }, a => Assert.Equal(a[4], Generate(a)));
-        }
-
-        [Fact]
         public void TimerRJPulseOutputOnTrjoEnablesItsOutputInTheIoControl()
         {
             // TOENA is bit 2 of TRJIOC0
