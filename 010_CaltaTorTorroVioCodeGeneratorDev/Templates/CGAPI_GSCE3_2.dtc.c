@@ -35,6 +35,9 @@
 [!module Init]
 [!if not MacroNotUse]
     /* Control data [!Channel] at 0x[!DTC_SECTION_ADDRESS] */
+[!if DTC_SOURCE_NO]
+    *(volatile uint8_t __near *)(_DTC_VECTOR_TABLE_ADDRESS + [!DTC_SOURCE_NO]U) = 0x[!DTC_VECTOR_VALUE]U;    /* vector of activation source [!DTC_SOURCE_NO] */
+[!endif]
     [!regset DMACR[#n1]]
 
     [!regset DMBLS[#n1]]
@@ -49,12 +52,13 @@
 [!endm]
 [!endm]
 [!endm]
-[!module Code]
+[!module Include]
 #include "r_cg_macrodriver.h"
 #include "r_cg_dtc.h"
 #include "r_cg_userdefine.h"
+[!endm]
+[!module Code]
 [!if DMA_Init]
-
 /***********************************************************************************************************************
 * Function Name: [!DMA_Init]
 * Description  : This function initializes the DTC module.

@@ -9,12 +9,13 @@
 [!endm]
 [!endm]
 [!endm]
-[!module Code]
+[!module Include]
 #include "r_cg_macrodriver.h"
 #include "r_cg_elc.h"
 #include "r_cg_userdefine.h"
+[!endm]
+[!module Code]
 [!if ELC_Init]
-
 /***********************************************************************************************************************
 * Function Name: [!ELC_Init]
 * Description  : This function links the event sources to their destinations.

@@ -1,6 +1,6 @@
 [!module PublicModule alwaysaction]
 [!endm]
-[!module Code]
+[!module Defines]
 /* Event link destination values of the ELSELRn registers */
 #define _00_ELC_EVENT_LINK_OFF      (0x00U) /* link disabled */
 #define _01_ELC_EVENT_LINK_AD       (0x01U) /* A/D converter */
@@ -13,7 +13,8 @@
 #define _08_ELC_EVENT_LINK_DA0      (0x08U) /* D/A converter channel 0 */
 #define _09_ELC_EVENT_LINK_DA1      (0x09U) /* D/A converter channel 1 */
 #define _0A_ELC_EVENT_LINK_PWMOP    (0x0AU) /* PWM option unit */
-
+[!endm]
+[!module Prototypes]
 [!if ELC_Init]
 [!ELC_Init_prototype];
 [!endif]

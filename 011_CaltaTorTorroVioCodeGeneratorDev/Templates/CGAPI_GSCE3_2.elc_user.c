@@ -1,6 +1,6 @@
 [!module PublicModule alwaysaction]
 [!endm]
-[!module Code]
+[!module Include]
 #include "r_cg_macrodriver.h"
 #include "r_cg_elc.h"
 #include "r_cg_userdefine.h"

@@ -6,7 +6,7 @@ using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {
-    public partial class ELC : MacroAdvance, IMutexSourceContainer
+    public partial class ELC : MacroAdvance, IMutexSourceContainer, ICustomMacroReport
     {
         private int attachlength=0;
 
@@ -84,6 +84,21 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // Sorted first so the base report lists rows in MacroControlsComparer order.
             SortMacroControlsForReport();
             return base.GetReportCore();
+        }
+
+        public void CustomReport(MacroReportInfoItemCollection reportitems, ReportType reporttype)
+        {
+            // Each link row is named by the register it sets rather than by its row index.
+            foreach (MacroReportInfoItem item in reportitems)
+            {
+                foreach (ELSELR row in this.MacroControls)
+                {
+                    if (item.SubMacroName == row.MacroName)
+                    {
+                        item.SubMacroName = row.RegisterName;
+                    }
+                }
+            }
         }
 
         protected override TagCollection GetInuseExtendTag()

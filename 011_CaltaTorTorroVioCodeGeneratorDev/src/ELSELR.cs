@@ -88,7 +88,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             return report;
         }
 
-        private string RegisterName
+        internal string RegisterName
         {
             get { return "ELSELR" + this.SelectedSourceIndex.ToString("D2", CultureInfo.InvariantCulture); }
         }

@@ -45,7 +45,7 @@ namespace CodeGenerator.Tests
 
                 string code = ElcTests.Probe.Preview(project, "r_cg_dtc_c");
                 return (rejected != string.Empty) + "|" + baseAddress.ErrorProviderManager.GetError(txtBase) + "|"
-                    + string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("DTCBAR") || l.StartsWith("DMACR") || l.StartsWith("DMACT") || l.StartsWith("DMSAR") || l.StartsWith("void DMAD")));
+                    + string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("DTCBAR") || l.StartsWith("*(volatile") || l.StartsWith("DMACR") || l.StartsWith("DMACT") || l.StartsWith("DMSAR") || l.StartsWith("void DMAD")));
             }
 
             internal static T Find<T>(Control macro, string name) where T : Control
@@ -55,9 +55,10 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
-        public void ChannelSettingsGiveItsControlDataAndAnUnalignedBaseIsRejected()
+        public void ChannelSettingsGiveItsControlDataAndVectorEntryAndAnUnalignedBaseIsRejected()
         {
-            Isolated.Run(() => Assert.Equal("True||DTCBAR = (uint8_t)(_DTC_BASE_ADDRESS >> 8U);|DMACR2 = 0x01U;|DMACT2 = 0x0010U;|DMSAR2 = 0xFF10U;"
+            Isolated.Run(() => Assert.Equal("True||DTCBAR = (uint8_t)(_DTC_BASE_ADDRESS >> 8U);"
+                + "|*(volatile uint8_t __near *)(_DTC_VECTOR_TABLE_ADDRESS + 3U) = 0x02U;    /* vector of activation source 3 */|DMACR2 = 0x01U;|DMACT2 = 0x0010U;|DMSAR2 = 0xFF10U;"
                 + "|void DMAD2_Start(void)|void DMAD2_Stop(void)", new Probe().Run()));
         }
 
