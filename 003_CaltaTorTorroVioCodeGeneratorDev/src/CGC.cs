@@ -193,7 +193,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 {
                     // The RTC frequency is fIH or fMX in kHz divided by the item's ratio, to three
                     // decimals. For example, fIH 32 with "fIH976" gives 32000 / 976 = "32.787".
-                    return (GetfIH() * 1000 / 2464).ToString("f3", CultureService.Service.InvariantCulture);
+                    return (GetfIH() * 1000 / 1464).ToString("f3", CultureService.Service.InvariantCulture);
                 }
                 else if (this.cmbRTCclock.SelectedAttach.ToString().Equals("fIH976"))
                 {
@@ -209,7 +209,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 }
                 else if (this.cmbRTCclock.SelectedAttach.ToString().Equals("fMX1464"))
                 {
-                    return (GetfMX() * 1000 / 2464).ToString("f3", CultureService.Service.InvariantCulture);
+                    return (GetfMX() * 1000 / 1464).ToString("f3", CultureService.Service.InvariantCulture);
                 }
                 else if (this.cmbRTCclock.SelectedAttach.ToString().Equals("fMX976"))
                 {
@@ -1233,7 +1233,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 //not need to check; just get fih
                 if (this.cmbRTCclock.SelectedAttach.ToString().Equals("fIH1464"))
                 {
-                    this.txtRTCclock.Text = (GetfIH() * 1000 / 2464).ToString("f3", CultureService.Service.InvariantCulture);
+                    this.txtRTCclock.Text = (GetfIH() * 1000 / 1464).ToString("f3", CultureService.Service.InvariantCulture);
                 }
                 else if (this.cmbRTCclock.SelectedAttach.ToString().Equals("fIH976"))
                 {
@@ -1249,7 +1249,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 }
                 else if (this.cmbRTCclock.SelectedAttach.ToString().Equals("fMX1464")) //not need to check; just get fmx
                 {
-                    this.txtRTCclock.Text = (GetfMX() * 1000 / 2464).ToString("f3", CultureService.Service.InvariantCulture);
+                    this.txtRTCclock.Text = (GetfMX() * 1000 / 1464).ToString("f3", CultureService.Service.InvariantCulture);
                 }
                 else if (this.cmbRTCclock.SelectedAttach.ToString().Equals("fMX976"))
                 {

@@ -56,6 +56,19 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void WithFmxAndFsubOffNoOscillatorPinIsSet()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("cgcoff");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("CGC").ModuleControl;
+                module.SaveModule();
+                string code = PortTests.Generate(project, "CGC", "r_cg_cgc_c", "cgc.c");
+                Assert.Equal("CMC = 0x00U;", code.Split('\n').Select(l => l.Trim()).Single(l => l.StartsWith("CMC")));
+            });
+        }
+
+        [Fact]
         public void MainClockFromX1GivesFclkTheClockRegistersAndTheTimersCount()
         {
             Isolated.Run(() =>
@@ -63,7 +76,7 @@ namespace CodeGenerator.Tests
                 IProject project = ElcTests.Probe.NewProject("cgc");
                 // fCLK 32 MHz (fIH) by default: 3000 us is beyond the 16-bit count; 12 MHz from X1 holds it.
                 Assert.Equal("True,Enter a valid number.,Actual value: 0.094", TimerRJ(project));
-                Assert.Equal("True|12000|CMC = 0x51U;|CSC = 0x40U;|while ((OSTC & _FF_CGC_OSCSTAB_STA18) != _FF_CGC_OSCSTAB_STA18)|CKC = 0x10U;",
+                Assert.Equal("True|12000|CMC = 0x41U;|CSC = 0x40U;|while ((OSTC & _FF_CGC_OSCSTAB_STA18) != _FF_CGC_OSCSTAB_STA18)|CKC = 0x10U;",
                     Run(project));
                 Assert.Equal("False,Actual value: 3000,Actual value: 0.084", TimerRJ(project));
             });
