@@ -43,6 +43,27 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void ViewClosedFromItsWindowShowsAgain()
+        {
+            Isolated.Run(() =>
+            {
+                Form form = Start(Path.Combine(Path.GetTempPath(), "cg-reshow-" + Guid.NewGuid().ToString("N")));
+                IWorkBench workBench = (IWorkBench)form;
+                ViewDescriptor properties = workBench.ViewCollection.First(view => view.Id == "PropertyView");
+                workBench.WorkBenchLayout.ShowView(properties);
+                Application.DoEvents();
+                form.ActiveMdiChild.Close();
+                Application.DoEvents();
+
+                workBench.WorkBenchLayout.ShowView(properties);
+                Application.DoEvents();
+                Assert.False(properties.View.Control.IsDisposed);
+                Assert.Same(form.ActiveMdiChild, properties.View.Control.Parent);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void SecondStartBringsBackBoundsAndLayout()
         {
             string configDirectory = Path.Combine(Path.GetTempPath(), "cg-restart-" + Guid.NewGuid().ToString("N"));

@@ -43,6 +43,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 			e.Cancel = CloseForm();
 		}
 
+		protected override void OnClosed(EventArgs e)
+		{
+			// The view's control outlives the form: it is taken off before the form is disposed,
+			// which Mono does while raising Closed, before FormClosed.
+			this.Controls.Clear();
+			base.OnClosed(e);
+		}
+
 		private bool CloseForm()
         {
 		    if (viewDescriptor.View.IsDirty)

@@ -11,8 +11,9 @@ namespace Infragistics.Win.UltraWinDock
     /// A dock area. Once added to a manager that has a HostControl it is a Panel docked against
     /// the host's edge with a Splitter on its inner side (a floating area is a tool window
     /// instead). With ChildPaneStyle.TabGroup its open panes are the tabs of a TabControl;
-    /// with the split styles they share the panel side by side or one above the other. The
-    /// area is hidden while it is Closed or has no open pane.
+    /// with the split styles they share the panel side by side or one above the other. A close
+    /// button, beside the tabs or on each pane's caption, closes the pane as if Closed were set.
+    /// The area is hidden while it is Closed or has no open pane.
     /// </summary>
     public class DockAreaPane : DockablePaneBase
     {
@@ -409,13 +410,19 @@ namespace Infragistics.Win.UltraWinDock
 
             if (this.childPaneStyle == ChildPaneStyle.TabGroup)
             {
+                // The tabs get the area's size before the panes go in, so no pane's control is
+                // laid out at a default size first.
+                Panel group = new Panel();
+                group.Dock = DockStyle.Fill;
+                group.Size = this.areaPanel.ClientSize;
                 this.tabControl = new TabControl();
                 this.tabControl.Dock = DockStyle.Fill;
+                group.Controls.Add(this.tabControl);
                 foreach (DockableControlPane pane in open)
                 {
                     TabPage page = new TabPage(pane.Text);
-                    page.Controls.Add(pane.Host);
                     this.tabControl.TabPages.Add(page);
+                    page.Controls.Add(pane.Host);
                 }
                 TabControl tabs = this.tabControl;
                 tabs.SelectedIndexChanged += delegate
@@ -425,7 +432,11 @@ namespace Infragistics.Win.UltraWinDock
                         this.selectedTabIndex = tabs.SelectedIndex;
                     }
                 };
-                this.content = this.tabControl;
+                Button close = this.CreateCloseButton(delegate { return this.shownPanes[tabs.SelectedIndex]; });
+                group.Layout += delegate { close.Location = new Point(group.ClientSize.Width - close.Width - 2, 0); };
+                group.Controls.Add(close);
+                close.BringToFront();
+                this.content = group;
             }
             else
             {
@@ -462,6 +473,9 @@ namespace Infragistics.Win.UltraWinDock
                     caption.Height = caption.PreferredHeight + 2;
                     caption.BackColor = SystemColors.ActiveCaption;
                     caption.ForeColor = SystemColors.ActiveCaptionText;
+                    Button close = this.CreateCloseButton(delegate { return pane; });
+                    close.Dock = DockStyle.Right;
+                    caption.Controls.Add(close);
                     cell.Controls.Add(pane.Host);
                     cell.Controls.Add(caption);
                     table.Controls.Add(cell, sideBySide ? i : 0, sideBySide ? 0 : i);
@@ -475,6 +489,22 @@ namespace Infragistics.Win.UltraWinDock
             this.areaPanel.Controls.Add(this.content);
             this.ApplySelectedTab();
             this.areaPanel.ResumeLayout(true);
+        }
+
+        /// <summary>
+        /// A small close button; a click closes the pane the function gives at that moment.
+        /// </summary>
+        private Button CreateCloseButton(Func<DockableControlPane> pane)
+        {
+            Button button = new Button();
+            button.Text = "\u00D7";
+            button.Font = new Font(button.Font.FontFamily, 7f);
+            button.Size = new Size(20, 20);
+            button.FlatStyle = FlatStyle.Flat;
+            button.FlatAppearance.BorderSize = 0;
+            button.TabStop = false;
+            button.Click += delegate { pane().Close(); };
+            return button;
         }
 
         /// <summary>
