@@ -221,7 +221,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.rdoNone.Checked = true;
             // The remaining defaults set the timing controls before the conversion-time text, and
             // the limits to the full 8-bit range 0 to 255.
-            this.cmbChargeTime.SelectedAttach = "1ADCLK";
+            this.cmbChargeTime.SelectedAttach = "2ADCLK";
             this.cmbConvTimeMode.SelectedAttach = "HighSpeed";
             this.cmbFAD.SelectedAttach = "fCLK32";
             this.txtConvertionTime.Text = "45";

@@ -1764,7 +1764,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 			// 
 			// contentItem197
 			// 
-			this.contentItem197.Attach = "2ADCLK";
+			this.contentItem197.Attach = "3ADCLK";
 			this.contentItem197.AttachData = null;
 			this.contentItem197.OnwerContentCombox = this.cmbChargeTime;
 			this.contentItem197.RegisterBitsString = "Name=ADNDIS,bit0=1,bit1=1,bit2=0,bit3=0";

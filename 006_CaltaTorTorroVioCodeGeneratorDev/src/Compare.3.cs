@@ -356,6 +356,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // made while it is off leave the label unchanged.
             if (this.chkInternalVol0.Checked)
             {
+                this.TextBoxManager.RangeChecker.RangeTextBox_TextChanged(sender, e);
                 this.RefreshRefVoltage0ActualValue();
             }
         }

@@ -40,5 +40,27 @@ namespace CodeGenerator.Tests
                     + string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("C0RVM"))));
             });
         }
+
+        [Fact]
+        public void ReportListsTheInternalReferenceValueOfAComparator()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("compreport");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_COMPPGA").ModuleControl;
+                Form form = new Form();
+                form.Controls.Add(module);
+                form.Show();
+                MacroControl comp = module.AllMacroControls.Single();
+                ((RadioButton)comp.Controls.Find("rdoUsed", true)[0]).Checked = true;
+                ((CheckBox)comp.Controls.Find("chkComparator0", true)[0]).Checked = true;
+                comp.Controls.Find("txtInterReferValue0", true)[0].Text = "30";
+                module.SaveModule();
+
+                string csv = System.IO.Path.Combine(project.Path, "Macro.csv");
+                ReportService.OutputMacroReport(csv, ReportType.Csv, project);
+                Assert.Contains(",,,Comparator0 Reference voltage,30%Actual value: 29.4", System.IO.File.ReadAllLines(csv));
+            });
+        }
     }
 }
