@@ -99,6 +99,26 @@ namespace CodeGenerator.Tests
         }
 
         /// <summary>
+        /// The watchdog is in use by default: with every module's control made before generation (as the Generate command
+        /// and the idle creator do) but its screen never opened, its files and init call are still generated.
+        /// </summary>
+        [Fact]
+        public void AModuleInUseByDefaultIsGeneratedThoughItsScreenWasNeverOpened()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = NewProject();
+                foreach (ModuleDescriptor module in ModuleDescriptorService.GetModules(project).Values)
+                {
+                    ((ModuleControl)module.ModuleControl).CreateAllMacroControls();
+                }
+                CodeService.Generate(project);
+                Assert.True(File.Exists(Path.Combine(project.Path, "cg_src", "r_cg_wdt.c")));
+                Assert.Contains("WDT_Init();", File.ReadAllText(Path.Combine(project.Path, "r_systeminit.c")));
+            });
+        }
+
+        /// <summary>
         /// With the A/D converter in use (ANI14 on P77/INTP11), Generate builds every module's screens first, so the port
         /// pins count as supported even for modules the idle creator has only begun (their control made, no screens yet).
         /// </summary>

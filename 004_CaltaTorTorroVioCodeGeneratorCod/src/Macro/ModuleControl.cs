@@ -134,7 +134,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
             ProjectService.UpdateProjectItem(relateditem.Project, relateditem);
         }
 
-        private bool CanTriggerMacroLeave
+        internal bool CanTriggerMacroLeave
         {
             get
             {

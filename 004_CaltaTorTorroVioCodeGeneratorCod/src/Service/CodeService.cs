@@ -198,14 +198,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             foreach (ModuleDescriptor module in ModuleDescriptorService.GetModules(project).Values)
             {
                 //avoid not add module control to tool
-                bool hasCreated = module.IsModuleCreated;
                 ModuleControl control = module.ModuleControl as ModuleControl;
 
                 control.CreateAllMacroControls();
 
-                // Modules whose controls did not exist before this call are saved once after their
-                // macro controls are created.
-                if (!hasCreated)
+                // Modules with macro controls never left (screens never opened, or made by the idle
+                // creator) are saved once after their macro controls are created.
+                if (control.CanTriggerMacroLeave)
                 {
                     control.SaveModule(); //save module infomation
                 }
