@@ -30,6 +30,18 @@
 
 [!endif]
 [!endm]
+[!module Channel1Start]
+[!if TMRD1_COUNT_CONTINUES_MODE and tmm1_interrupt]
+    TRDIF1 = 0U;    /* clear INTTRD1 interrupt flag */
+    TRDMK1 = 0U;    /* enable INTTRD1 interrupt */
+[!endif]
+[!endm]
+[!module Channel1Stop]
+[!if TMRD1_COUNT_CONTINUES_MODE and tmm1_interrupt]
+    TRDMK1 = 1U;    /* disable INTTRD1 interrupt */
+    TRDIF1 = 0U;    /* clear INTTRD1 interrupt flag */
+[!endif]
+[!endm]
 [!endm]
 [!endm]
 [!module Include]
@@ -89,6 +101,7 @@
 {
     TRDIF0 = 0U;    /* clear INTTRD0 interrupt flag */
     TRDMK0 = 0U;    /* enable INTTRD0 interrupt */
+[!subcode Channel1Start]
     TRDSTR |= _01_TMRD_TRD0_COUNT_START;    /* start the count */
 }
 [!endif]
@@ -102,6 +115,7 @@
     TRDSTR &= (uint8_t)~_01_TMRD_TRD0_COUNT_START;    /* stop the count */
     TRDMK0 = 1U;    /* disable INTTRD0 interrupt */
     TRDIF0 = 0U;    /* clear INTTRD0 interrupt flag */
+[!subcode Channel1Stop]
 }
 [!endif]
 [!if TMM0_Get_PulseWidth]

@@ -44,14 +44,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             IProjectItem[] array = itemByType;
             foreach (IProjectItem moduleFilesItem in array)
             {
-                // Function tags come only from the "TMRD" module's "cg_tmm_c" file.
+                // Function tags come from the "TMRD" module's driver file and its user file.
                 if (moduleFilesItem.ItemId.Equals("TMRD"))
                 {
                     IProjectItem[] items = moduleFilesItem.GetItems("inuse", "Locked", true).ToArray();
                     IProjectItem[] array2 = items;
                     foreach (IProjectItem fileItem in array2)
                     {
-                        if (fileItem.ItemId.Equals("cg_tmm_c"))
+                        if (fileItem.ItemId.Equals("cg_tmm_c") || fileItem.ItemId.Equals("r_cg_tmrd_user_c"))
                         {
                             IProjectItem[] functionItems = fileItem.GetItemsByType(ItemType.ModuleFileFunction, false).ToArray();
                             IProjectItem[] array3 = functionItems;

@@ -87,6 +87,24 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void TimerRDResetSynchronousPwmGeneratesTheHandlersOfItsInterruptsInTheUserFile()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = GenerateTests.NewProject();
+                PiorService.SetProjectPiorFixed(true, project);
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_TMRD").ModuleControl;
+                module.CreateAllMacroControls();
+                ((RadioButton)((MacroPart)module.AllMacroControls[0]).Controls.Find("rdoResetSynPWM", true).Single()).Checked = true;
+                module.SaveModule();
+                CodeService.Generate(project);
+                string user = System.IO.File.ReadAllText(System.IO.Path.Combine(project.Path, "cg_src", "r_cg_tmrd_user.c"));
+                Assert.Contains("#pragma interrupt tmm1_interrupt(vect=INTTRD1)", user);
+                Assert.Contains("static void __near tmm0_interrupt(void)", user);
+            });
+        }
+
+        [Fact]
         public void TimerRGContainerOpensThePwmScreenInPwmMode()
         {
             Isolated.Run(new[] { "TMRG", "rdoPwm", "r_cg_tmrg_c", "TRGMR", "TmrgPwm|TRGMR = 0x01U;" }, a => Assert.Equal(a[4], Generate(a)));
