@@ -98,7 +98,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             reportInfos.Add(chkTRJIOFilter.Text, chkTRJIOFilter.Checked ? GeneralMessageService.GetGeneralMessage("StrUsed") : GeneralMessageService.GetGeneralMessage("StrUnused"));
             if (chkTRJIOFilter.Checked)
             {
-                reportInfos.Add(lblTRJIOFilter.Text, cmbTRJIOFilter.Text + lblFilterSampleFreq.Text);
+                reportInfos.Add(lblTRJIOFilter.Text, cmbTRJIOFilter.Text + ", " + txtFilterSampleFreq.Text + " " + lblFilterSampleFreq.Text);
             }
 
             // Indexes 0, 1 and 2 follow the item order always, INTP4 and PWM. Only PWM adds the

@@ -155,7 +155,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 			{
 				// The filter line joins the divisor item text, the derived sample frequency and
 				// its unit label; it is only listed while the filter is enabled.
-				info.Add(lblTRJIOFilter.Text, cmbTRJIOFilter.Text + txtFilterSampleFreq.Text + lblFilterScale.Text);
+				info.Add(lblTRJIOFilter.Text, cmbTRJIOFilter.Text + ", " + txtFilterSampleFreq.Text + " " + lblFilterScale.Text);
 			}
 			//タイマTRJi
 			info.Add(lblTRAValue.Text, txtTRJValue.Text);

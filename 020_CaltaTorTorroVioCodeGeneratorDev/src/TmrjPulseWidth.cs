@@ -155,7 +155,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 // The filter line joins the sample setting, the computed frequency and its unit
                 // label.
-                report.Add(this.lblTRJIOFilter.Text, this.cmbTRJIOFilter.Text + this.txtFilterSampleFreq.Text + this.lblFilterScale.Text);
+                report.Add(this.lblTRJIOFilter.Text, this.cmbTRJIOFilter.Text + ", " + this.txtFilterSampleFreq.Text + " " + this.lblFilterScale.Text);
             }
             report.Add(this.lblTRAValue.Text, this.txtTRJValue.Text);
             report.Add(this.chkINT.Text, this.chkINT.Checked ? GeneralMessageService.GetGeneralMessage("StrUsed") : GeneralMessageService.GetGeneralMessage("StrUnused"));
