@@ -140,7 +140,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             }
 
             //cycle
-            infos.Add(this.lblValue.Text, this.txtValue.Text + this.cmbScale.Text + " " + this.lblCurValue.Text);
+            infos.Add(this.lblValue.Text, this.txtValue.Text + this.cmbScale.Text + this.lblCurValue.Text);
 
             //Output
 

@@ -186,7 +186,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
             // This reports the entered value, its unit and the actual-value label joined into one
             // string.
-            infoCollection.Add(lblValue.Text, txtValue.Text + cmbScale.Text + " " + lblCurValue.Text);
+            infoCollection.Add(lblValue.Text, txtValue.Text + cmbScale.Text + lblCurValue.Text);
             infoCollection.Add(chkINT.Text, chkINT.Checked ? GeneralMessageService.GetGeneralMessage("StrUsed") : GeneralMessageService.GetGeneralMessage("StrUnused"));
             if (chkINT.Checked)
             {

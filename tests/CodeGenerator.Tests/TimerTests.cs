@@ -68,7 +68,7 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
-        public void TimerRDComplementaryPwmWritesTheChannel1RegistersOfItsScreen()
+        public void TimerRDComplementaryPwmWritesTheChannel1RegistersOfItsScreenAndTheHandlersOfItsInterrupts()
         {
             // with the pins confirmed the idle creator builds the screens of the greyed TMRD1 unit too: they keep out
             Isolated.Run(() =>
@@ -83,21 +83,6 @@ namespace CodeGenerator.Tests
                 module.SaveModule();
                 CodeService.Generate(project);
                 Assert.Contains("TRDIER1 = 0x13U;", System.IO.File.ReadAllText(System.IO.Path.Combine(project.Path, "cg_src", "r_cg_tmrd.c")));
-            });
-        }
-
-        [Fact]
-        public void TimerRDResetSynchronousPwmGeneratesTheHandlersOfItsInterruptsInTheUserFile()
-        {
-            Isolated.Run(() =>
-            {
-                IProject project = GenerateTests.NewProject();
-                PiorService.SetProjectPiorFixed(true, project);
-                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_TMRD").ModuleControl;
-                module.CreateAllMacroControls();
-                ((RadioButton)((MacroPart)module.AllMacroControls[0]).Controls.Find("rdoResetSynPWM", true).Single()).Checked = true;
-                module.SaveModule();
-                CodeService.Generate(project);
                 string user = System.IO.File.ReadAllText(System.IO.Path.Combine(project.Path, "cg_src", "r_cg_tmrd_user.c"));
                 Assert.Contains("#pragma interrupt tmm1_interrupt(vect=INTTRD1)", user);
                 Assert.Contains("static void __near tmm0_interrupt(void)", user);
