@@ -34,7 +34,17 @@
 [!if TAU_TDR_VALUE_HIGH8BITS]
     TDR0[!channel]H = 0x[!TAU_TDR_VALUE_HIGH8BITS]U;
 [!endif]
+[!subcode SubChannelInit]
 [!endif]
+[!endm]
+[!module SubChannelInit]
+[!subcode SubChannelInit]
+[!endm]
+[!module SubChannelStart]
+[!subcode SubChannelStart]
+[!endm]
+[!module SubChannelStop]
+[!subcode SubChannelStop]
 [!endm]
 [!module ChannelFunctions]
 [!if not MacroNotUse]
@@ -103,23 +113,33 @@
 ***********************************************************************************************************************/
 [!TAU0_Channel_Start_prototype]
 {
+[!if CHANNEL_COMBINATION_START_TAG]
+[!subcode SubChannelStart]
+    TS0 |= [!CHANNEL_COMBINATION_START_TAG];    /* start channel [!channel] and its slave channels together */
+[!else]
     TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
 [!if TAU_INTTM0_USE]
     TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
 [!endif]
     TS0 |= (uint16_t)(1U << [!channel]U);    /* start channel [!channel] */
+[!endif]
 }
 [!endif]
 [!if TAU0_Channel_Stop]
 /***********************************************************************************************************************
 * Function Name: [!TAU0_Channel_Stop]
-* Description  : This function stops TAU0 channel [!channel].
+* Description  : This function stops TAU0 channel [!channel] and the slave channels it leads.
 ***********************************************************************************************************************/
 [!TAU0_Channel_Stop_prototype]
 {
+[!if CHANNEL_COMBINATION_STOP_TAG]
+    TT0 |= [!CHANNEL_COMBINATION_STOP_TAG];    /* stop channel [!channel] and its slave channels together */
+[!subcode SubChannelStop]
+[!else]
     TT0 |= (uint16_t)(1U << [!channel]U);    /* stop channel [!channel] */
     TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
     TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!endif]
 }
 [!endif]
 [!if TAU0_Channel_Get_PulseWidth]
@@ -152,6 +172,132 @@
 [!endif]
 [!endif]
 [!endif]
+[!endif]
+[!endm]
+[!endm]
+[!module PWMMaster]
+[!module SubChannelInit]
+[!if not MacroNotUse]
+[!if TAU_Mst_INT]
+    /* Set INTTM0[!channel] priority */
+    [!regbitset TMPR10[!channel]]
+
+    [!regbitset TMPR00[!channel]]
+
+[!endif]
+    TDR0[!channel] = 0x[!TAU_TDR_VALUE]U;
+[!endif]
+[!endm]
+[!module SubChannelStart]
+[!if not MacroNotUse]
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!if TAU_Mst_INT]
+    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
+[!endif]
+[!endif]
+[!endm]
+[!module SubChannelStop]
+[!if not MacroNotUse]
+    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!endif]
+[!endm]
+[!endm]
+[!module PWMSlave]
+[!module SubChannelInit]
+[!if not MacroNotUse]
+    /* Channel [!channel] */
+    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!if TAU_SLV_INT]
+    /* Set INTTM0[!channel] priority */
+    [!regbitset TMPR10[!channel]]
+
+    [!regbitset TMPR00[!channel]]
+
+[!endif]
+    [!regset TMR0[!channel]]
+
+    TDR0[!channel] = 0x[!TAU_TDR_VALUE]U;
+[!endif]
+[!endm]
+[!module SubChannelStart]
+[!if not MacroNotUse]
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!if TAU_SLV_INT]
+    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
+[!endif]
+    TOE0 |= (uint16_t)(1U << [!channel]U);    /* enable the output of channel [!channel] */
+[!endif]
+[!endm]
+[!module SubChannelStop]
+[!if not MacroNotUse]
+    TOE0 &= (uint16_t)~(1U << [!channel]U);    /* disable the output of channel [!channel] */
+    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!endif]
+[!endm]
+[!endm]
+[!module OneShotMaster]
+[!module SubChannelInit]
+[!if not MacroNotUse]
+[!if TAU_Mst_INT]
+    /* Set INTTM0[!channel] priority */
+    [!regbitset TMPR10[!channel]]
+
+    [!regbitset TMPR00[!channel]]
+
+[!endif]
+    TDR0[!channel] = 0x[!TAU_TDR_VALUE]U;
+[!endif]
+[!endm]
+[!module SubChannelStart]
+[!if not MacroNotUse]
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!if TAU_Mst_INT]
+    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
+[!endif]
+[!endif]
+[!endm]
+[!module SubChannelStop]
+[!if not MacroNotUse]
+    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!endif]
+[!endm]
+[!endm]
+[!module OneShotSlave]
+[!module SubChannelInit]
+[!if not MacroNotUse]
+    /* Channel [!channel] */
+    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!if TAU_SLV_INT]
+    /* Set INTTM0[!channel] priority */
+    [!regbitset TMPR10[!channel]]
+
+    [!regbitset TMPR00[!channel]]
+
+[!endif]
+    [!regset TMR0[!channel]]
+
+    TDR0[!channel] = 0x[!TAU_TDR_VALUE]U;
+[!endif]
+[!endm]
+[!module SubChannelStart]
+[!if not MacroNotUse]
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
+[!if TAU_SLV_INT]
+    TMMK0[!channel] = 0U;    /* enable INTTM0[!channel] interrupt */
+[!endif]
+    TOE0 |= (uint16_t)(1U << [!channel]U);    /* enable the output of channel [!channel] */
+[!endif]
+[!endm]
+[!module SubChannelStop]
+[!if not MacroNotUse]
+    TOE0 &= (uint16_t)~(1U << [!channel]U);    /* disable the output of channel [!channel] */
+    TMMK0[!channel] = 1U;    /* disable INTTM0[!channel] interrupt */
+    TMIF0[!channel] = 0U;    /* clear INTTM0[!channel] interrupt flag */
 [!endif]
 [!endm]
 [!endm]

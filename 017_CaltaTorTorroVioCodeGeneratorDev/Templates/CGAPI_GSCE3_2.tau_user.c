@@ -13,6 +13,10 @@
 #pragma interrupt [!tm40_channel_higher8bits_interrupt](vect=INTTM0[!channel]H)
 [!endif]
 [!endif]
+[!subcode SubChannelPragma]
+[!endm]
+[!module SubChannelPragma]
+[!subcode SubChannelPragma]
 [!endm]
 [!module ChannelInterrupts]
 [!if TAU_INTTM0_USE]
@@ -33,6 +37,106 @@
 * Description  : This function is the INTTM0[!channel]H interrupt service routine of TAU0 channel [!channel].
 ***********************************************************************************************************************/
 [!tm40_channel_higher8bits_interrupt_prototype]
+{
+}
+[!endif]
+[!endif]
+[!subcode SubChannelInterrupts]
+[!endm]
+[!module SubChannelInterrupts]
+[!subcode SubChannelInterrupts]
+[!endm]
+[!endm]
+[!module PWMMaster]
+[!module SubChannelPragma]
+[!if not MacroNotUse]
+[!if TAU_Mst_INT]
+[!if tm40_channel_interrupt]
+#pragma interrupt [!tm40_channel_interrupt](vect=INTTM0[!channel])
+[!endif]
+[!endif]
+[!endif]
+[!endm]
+[!module SubChannelInterrupts]
+[!if not MacroNotUse]
+[!if TAU_Mst_INT]
+[!if tm40_channel_interrupt]
+/***********************************************************************************************************************
+* Function Name: [!tm40_channel_interrupt]
+* Description  : This function is the INTTM0[!channel] interrupt service routine of TAU0 channel [!channel], the master channel.
+***********************************************************************************************************************/
+[!tm40_channel_interrupt_prototype]
+{
+}
+[!endif]
+[!endif]
+[!endif]
+[!endm]
+[!endm]
+[!module PWMSlave]
+[!module SubChannelPragma]
+[!if not MacroNotUse]
+[!if TAU_SLV_INT]
+#pragma interrupt tm40_channel[!channel]_interrupt(vect=INTTM0[!channel])
+[!endif]
+[!endif]
+[!endm]
+[!module SubChannelInterrupts]
+[!if not MacroNotUse]
+[!if TAU_SLV_INT]
+/***********************************************************************************************************************
+* Function Name: tm40_channel[!channel]_interrupt
+* Description  : This function is the INTTM0[!channel] interrupt service routine of TAU0 channel [!channel], a slave channel.
+***********************************************************************************************************************/
+static void __near tm40_channel[!channel]_interrupt(void)
+{
+}
+[!endif]
+[!endif]
+[!endm]
+[!endm]
+[!module OneShotMaster]
+[!module SubChannelPragma]
+[!if not MacroNotUse]
+[!if TAU_Mst_INT]
+[!if tm40_channel_interrupt]
+#pragma interrupt [!tm40_channel_interrupt](vect=INTTM0[!channel])
+[!endif]
+[!endif]
+[!endif]
+[!endm]
+[!module SubChannelInterrupts]
+[!if not MacroNotUse]
+[!if TAU_Mst_INT]
+[!if tm40_channel_interrupt]
+/***********************************************************************************************************************
+* Function Name: [!tm40_channel_interrupt]
+* Description  : This function is the INTTM0[!channel] interrupt service routine of TAU0 channel [!channel], the master channel.
+***********************************************************************************************************************/
+[!tm40_channel_interrupt_prototype]
+{
+}
+[!endif]
+[!endif]
+[!endif]
+[!endm]
+[!endm]
+[!module OneShotSlave]
+[!module SubChannelPragma]
+[!if not MacroNotUse]
+[!if TAU_SLV_INT]
+#pragma interrupt tm40_channel[!channel]_interrupt(vect=INTTM0[!channel])
+[!endif]
+[!endif]
+[!endm]
+[!module SubChannelInterrupts]
+[!if not MacroNotUse]
+[!if TAU_SLV_INT]
+/***********************************************************************************************************************
+* Function Name: tm40_channel[!channel]_interrupt
+* Description  : This function is the INTTM0[!channel] interrupt service routine of TAU0 channel [!channel], a slave channel.
+***********************************************************************************************************************/
+static void __near tm40_channel[!channel]_interrupt(void)
 {
 }
 [!endif]

@@ -1,5 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui;
+using CaltaTor.TorroVio.CodeGenerator.Applilet.Service;
+using CaltaTor.TorroVio.CodeGenerator.Applilet.Command;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using Infragistics.Win.UltraWinTabControl;
@@ -69,6 +74,58 @@ namespace CodeGenerator.Tests
                 Assert.Equal("TOE0 = 0x0009U;|void TAU0_Channel0_Start(void)|void TAU0_Channel1_Start(void)|void TAU0_Channel1_Get_PulseWidth(uint32_t * const width)|void TAU0_Channel3_Start(void)",
                     string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("TOE0") || l.StartsWith("void TAU0_Channel0_Start") || l.StartsWith("void TAU0_Channel1_Start")
                     || l.StartsWith("void TAU0_Channel1_Get") || l.StartsWith("void TAU0_Channel3_Start"))));
+            });
+        }
+
+        [Fact]
+        public void PwmMasterAndSlaveWriteBothChannelsAndStartAndStopThemTogether()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = GenerateTests.NewProject();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
+                MacroAdvance tau = OpenTau(module);
+                Function(tau, "0", "PWM");
+                Function(tau, "1", "TAUSlave");
+                module.CheckInput(true);
+                module.SaveModule();
+
+                string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
+                // 100 us period at fCLK 32 MHz: TDR00 = 3199; 50 % duty: TDR01 = 1600; the slave's interrupt set up, enabled and disabled
+                Assert.Equal("TMR00 = 0x0801U;|TDR00 = 0x0C7FU;|TMMK01 = 1U;|TMR01 = 0x0409U;|TDR01 = 0x0640U;|TMMK01 = 0U;"
+                    + "|TS0 |= _0001_TAU_CH0_START_TRG_ON | _0002_TAU_CH1_START_TRG_ON;|TT0 |= _0001_TAU_CH0_STOP_TRG_ON | _0002_TAU_CH1_STOP_TRG_ON;|TMMK01 = 1U;",
+                    string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("TMR0") || l.StartsWith("TDR0") || l.StartsWith("TMMK01")
+                    || l.StartsWith("TS0 |=") || l.StartsWith("TT0 |=")).Select(l => l.Substring(0, l.IndexOf(';') + 1))));
+            });
+        }
+
+        [Fact]
+        public void ASavedTauProjectReopensAndGeneratesWithoutError()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ProjectTests.NewProject();
+                new SaveProjectCommand().Execute();
+                // PIOR confirmed as a click does it (Click, then MouseUp); the program then reloads the project
+                Button pior = (Button)((ModuleControl)ModuleDescriptorService.GetModules(project).ActiveModule.ModuleControl).AllMacroControls.Single().Controls.Find("btnPIOR", true).Single();
+                pior.PerformClick();
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pior, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                project = ProjectServiceAdapter.CurrentProject;
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
+                Function(OpenTau(module), "0", "Interval");
+                module.CheckInput(true);
+                module.SaveModule();
+                string file = ProjectTests.FileOf(project);
+                new SaveProjectCommand().Execute();
+                new CloseProjectCommand().Execute();
+                new LoadProjectCommand(file).Execute();
+                ((ModuleNode)ProjectBrowserPad.Instance.GetNode(((ModuleControl)ModuleDescriptorService.GetModules(ProjectServiceAdapter.CurrentProject).GetModule("TAU").ModuleControl).RelatedProjectItem)).ActiveTreeNode();
+
+                List<string> messages = new List<string>();
+                MessageService.Service.SendMessage += (sender, e) => messages.Add(e.MessagePiece.Message);
+                new GenerateAllFilesCommand().Execute();
+                Assert.Contains("M0409001:Code generation finished successfully.", messages);
+                Assert.False(ProjectServiceAdapter.CurrentProject.IsDirty);
             });
         }
     }

@@ -343,7 +343,18 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
             // Boxes that cannot take focus, such as hidden or disabled ones, take the new value
             // (e.g. one restored on a hidden tab) without a message; a hidden enabled box's marker
             // follows the value, a disabled box keeps none (see RangeTextBox_EnabledChanged).
-            if (textbox.CanSelect == false) { if (textbox.Enabled) { RefreshTextValue(textbox, false); } else { CheckTextRangeValid(textbox); } return; }
+            if (textbox.CanSelect == false)
+            {
+                if (textbox.Enabled)
+                {
+                    RefreshTextValue(textbox, false);
+                }
+                else
+                {
+                    CheckTextRangeValid(textbox);
+                }
+                return;
+            }
 
             if (textboxinfomap.ContainsKey(textbox))
             {
