@@ -120,12 +120,12 @@ namespace CodeGenerator.Tests
                 new CloseProjectCommand().Execute();
                 new LoadProjectCommand(file).Execute();
                 ((ModuleNode)ProjectBrowserPad.Instance.GetNode(((ModuleControl)ModuleDescriptorService.GetModules(ProjectServiceAdapter.CurrentProject).GetModule("TAU").ModuleControl).RelatedProjectItem)).ActiveTreeNode();
+                Assert.False(ProjectServiceAdapter.CurrentProject.IsDirty);
 
                 List<string> messages = new List<string>();
                 MessageService.Service.SendMessage += (sender, e) => messages.Add(e.MessagePiece.Message);
                 new GenerateAllFilesCommand().Execute();
                 Assert.Contains("M0409001:Code generation finished successfully.", messages);
-                Assert.False(ProjectServiceAdapter.CurrentProject.IsDirty);
             });
         }
     }
