@@ -178,7 +178,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.cmbFunction.AddContentItem(new ContentItem("PWM output (master)", string.Empty, "PWM"));
             this.cmbFunction.AddContentItem(new ContentItem("One-shot pulse output, software trigger (master)", "TAU_ONESHOT_SOFTWARE_TRIGGER", "OneShotSoft"));
             this.cmbFunction.AddContentItem(new ContentItem("One-shot pulse output, external trigger (master)", string.Empty, "OneShotExternal"));
-            this.cmbFunction.AddContentItem(new ContentItem("Slave channel of the master below", string.Empty, SLAVE));
+            this.cmbFunction.AddContentItem(new ContentItem("Slave channel of the master above", string.Empty, SLAVE));
             this.cmbFunction.SelectedIndexChanged += new EventHandler(this.cmbFunction_SelectedIndexChanged);
             this.Controls.Add(this.cmbFunction);
             this.Controls.Add(this.lblChannel);

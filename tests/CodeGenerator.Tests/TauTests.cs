@@ -100,6 +100,25 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void AnExternalEventCounterWithASlaveBesideItCountsItsDefault()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = GenerateTests.NewProject();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
+                MacroAdvance tau = OpenTau(module);
+                Function(tau, "0", "ExtCount");
+                Function(tau, "1", "TAUSlave");
+                module.CheckInput(true);
+                module.SaveModule();
+
+                string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
+                // a count of 100 edges: TDR00 = 99
+                Assert.Contains("TDR00 = 0x0063U;", code);
+            });
+        }
+
+        [Fact]
         public void ASavedTauProjectReopensAndGeneratesWithoutError()
         {
             Isolated.Run(() =>
