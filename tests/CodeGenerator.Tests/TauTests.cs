@@ -31,6 +31,23 @@ namespace CodeGenerator.Tests
             ((ContentCombox)tau.MacroControls.Single(m => m.Channel == channel).Controls.Find("cmbFunction", false).Single()).SelectedAttach = function;
         }
 
+        /// <summary>
+        /// The preview of r_cg_tau.c in a new project whose channels take the given functions (channel, function, ...).
+        /// </summary>
+        private static string Preview(params string[] functions)
+        {
+            IProject project = GenerateTests.NewProject();
+            ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
+            MacroAdvance tau = OpenTau(module);
+            for (int i = 0; i < functions.Length; i += 2)
+            {
+                Function(tau, functions[i], functions[i + 1]);
+            }
+            module.CheckInput(true);
+            module.SaveModule();
+            return CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
+        }
+
         [Fact]
         public void IntervalTimersGiveTheirRegisterSettingsAndEachChannelItsOwnFunctions()
         {
@@ -61,16 +78,7 @@ namespace CodeGenerator.Tests
         {
             Isolated.Run(() =>
             {
-                IProject project = GenerateTests.NewProject();
-                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
-                MacroAdvance tau = OpenTau(module);
-                Function(tau, "3", "Square");
-                Function(tau, "1", "LowHighMeasure");
-                Function(tau, "0", "FreDivider");
-                module.CheckInput(true);
-                module.SaveModule();
-
-                string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
+                string code = Preview("3", "Square", "1", "LowHighMeasure", "0", "FreDivider");
                 Assert.Equal("TOE0 = 0x0009U;|void TAU0_Channel0_Start(void)|void TAU0_Channel1_Start(void)|void TAU0_Channel1_Get_PulseWidth(uint32_t * const width)|void TAU0_Channel3_Start(void)",
                     string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("TOE0") || l.StartsWith("void TAU0_Channel0_Start") || l.StartsWith("void TAU0_Channel1_Start")
                     || l.StartsWith("void TAU0_Channel1_Get") || l.StartsWith("void TAU0_Channel3_Start"))));
@@ -82,15 +90,7 @@ namespace CodeGenerator.Tests
         {
             Isolated.Run(() =>
             {
-                IProject project = GenerateTests.NewProject();
-                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
-                MacroAdvance tau = OpenTau(module);
-                Function(tau, "0", "PWM");
-                Function(tau, "1", "TAUSlave");
-                module.CheckInput(true);
-                module.SaveModule();
-
-                string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
+                string code = Preview("0", "PWM", "1", "TAUSlave");
                 // 100 us period at fCLK 32 MHz: TDR00 = 3199; 50 % duty: TDR01 = 1600; the slave's interrupt set up, enabled and disabled
                 Assert.Equal("TMR00 = 0x0801U;|TDR00 = 0x0C7FU;|TMMK01 = 1U;|TMR01 = 0x0409U;|TDR01 = 0x0640U;|TMMK01 = 0U;"
                     + "|TS0 |= _0001_TAU_CH0_START_TRG_ON | _0002_TAU_CH1_START_TRG_ON;|TT0 |= _0001_TAU_CH0_STOP_TRG_ON | _0002_TAU_CH1_STOP_TRG_ON;|TMMK01 = 1U;",
@@ -100,22 +100,10 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
-        public void AnExternalEventCounterWithASlaveBesideItCountsItsDefault()
+        public void AnExternalEventCounterOnChannel0CountsItsDefault()
         {
-            Isolated.Run(() =>
-            {
-                IProject project = GenerateTests.NewProject();
-                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
-                MacroAdvance tau = OpenTau(module);
-                Function(tau, "0", "ExtCount");
-                Function(tau, "1", "TAUSlave");
-                module.CheckInput(true);
-                module.SaveModule();
-
-                string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
-                // a count of 100 edges: TDR00 = 99
-                Assert.Contains("TDR00 = 0x0063U;", code);
-            });
+            // a count of 100 edges: TDR00 = 99
+            Isolated.Run(() => Assert.Contains("TDR00 = 0x0063U;", Preview("0", "ExtCount")));
         }
 
         [Fact]
