@@ -403,6 +403,9 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
             this.strip.Visible = this.strip.Items.Count > 0;
             this.strip.ResumeLayout();
+            // Mono's ResumeLayout keeps the buttons' text-only widths; laying out again makes
+            // room for each form's icon beside its text.
+            this.strip.PerformLayout();
         }
 
         /// <summary>
