@@ -90,6 +90,26 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void TimerRJValueInMillisecondsKeepsItsDecimalsAndTheAutoClockFitsIt()
+        {
+            // 2.5 ms overflows the 16 bits of TRJ0 at fCLK (32 MHz): Auto takes fCLK/2 (TCK 011) with 40000 counts
+            Isolated.Run(() =>
+            {
+                IProject project = GenerateTests.NewProject();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TMRJ").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroPart unit = (MacroPart)module.AllMacroControls[0];
+                ((RadioButton)unit.Controls.Find("rdoTimer", true).Single()).Checked = true;
+                unit.ActiveMacro.Controls.Find("txtValue", true).Single().Text = "2.5";
+                ((ComboBox)unit.ActiveMacro.Controls.Find("cmbScale", true).Single()).SelectedIndex = 0;
+                module.SaveModule();
+                string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tmrj_c", true)).ToString();
+                Assert.Contains("TRJMR0 = 0x30U;", code);
+                Assert.Contains("TRJ0 = 0x9C3FU;", code);
+            });
+        }
+
+        [Fact]
         public void TimerRGContainerOpensThePwmScreenInPwmMode()
         {
             Isolated.Run(new[] { "TMRG", "rdoPwm", "r_cg_tmrg_c", "TRGMR", "TmrgPwm|TRGMR = 0x01U;" }, a => Assert.Equal(a[4], Generate(a)));

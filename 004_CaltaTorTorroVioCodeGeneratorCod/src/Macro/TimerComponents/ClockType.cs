@@ -12,9 +12,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
         Outside,
         Auto,
         Radio = Inner,
-        InternalClockDivide = Inner,
-        MainOscillaton = Inner,
-        OscillationNoClock = Inner,
         External = Outside,
         EXTERNAL = Outside,
         ExternalClock = Outside,
@@ -22,7 +19,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
         OutOfDevice = Outside,
         AUTO = Auto,
         AutoCount = Auto,
-        AutoMode = Auto
+        AutoMode = Auto,
+        InternalClockDivide = Auto,
+        MainOscillaton = Auto,
+        OscillationNoClock = Auto
     }
 
 }

@@ -424,9 +424,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
 
         private void UnitSelectedChanged(object sender, EventArgs e)
         {
-            // Changing the unit changes the input kind: milliseconds accept only integers and
-            // every other unit accepts decimals. The switch is made before the refresh so the text
-            // is rechecked with the new type.
+            // Changing the unit changes the input kind: the Ms unit accepts only integers and
+            // every other unit, the unit list's ms included, accepts decimals. The switch is made
+            // before the refresh so the text is rechecked with the new type.
             TextBoxInputProvider texin = Element.Input as TextBoxInputProvider;
             if(texin != null)
             {

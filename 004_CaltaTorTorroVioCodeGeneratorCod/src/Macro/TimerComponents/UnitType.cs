@@ -14,7 +14,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
         Tick,
         Second,
         Ratio,
-        Ms = MilliSecond,
+        Ms,
         Millisecond = MilliSecond,
         Microsecond = USecond,
         Percent = Percentage,
