@@ -280,9 +280,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         /// </summary>
         protected override void ShowDefaultCore()
         {
-            // Checking rdoDisable runs rdo_CheckedChanged, which disables the mode and value
-            // groups. On a new screen both buttons are already checked and no handler runs, so
-            // the form's resources give the groups and the ELC note their start states.
+            // Checking rdoDisable runs rdo_CheckedChanged, which sets InUse to false and disables
+            // the mode and value groups.
+            // On a new screen both buttons are already checked and no handler runs, so the form's
+            // resources give the groups and the ELC note their start states.
             rdoDisable.Checked = true;
             rdoNormal.Checked = true;
             txtValue.Text = "0";

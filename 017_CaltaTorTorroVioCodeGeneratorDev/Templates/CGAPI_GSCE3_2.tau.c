@@ -109,7 +109,7 @@
 [!if TAU0_Channel_Start]
 /***********************************************************************************************************************
 * Function Name: [!TAU0_Channel_Start]
-* Description  : This function starts TAU0 channel [!channel] and the slave channels it leads.
+* Description  : This function starts TAU0 channel [!channel][!if CHANNEL_COMBINATION_START_TAG] and the slave channels it leads[!endif].
 ***********************************************************************************************************************/
 [!TAU0_Channel_Start_prototype]
 {
@@ -128,7 +128,7 @@
 [!if TAU0_Channel_Stop]
 /***********************************************************************************************************************
 * Function Name: [!TAU0_Channel_Stop]
-* Description  : This function stops TAU0 channel [!channel] and the slave channels it leads.
+* Description  : This function stops TAU0 channel [!channel][!if CHANNEL_COMBINATION_STOP_TAG] and the slave channels it leads[!endif].
 ***********************************************************************************************************************/
 [!TAU0_Channel_Stop_prototype]
 {

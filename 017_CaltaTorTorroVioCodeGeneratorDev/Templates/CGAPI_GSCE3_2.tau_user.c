@@ -77,7 +77,7 @@
 [!module SubChannelPragma]
 [!if not MacroNotUse]
 [!if TAU_SLV_INT]
-#pragma interrupt tm40_channel[!channel]_interrupt(vect=INTTM0[!channel])
+#pragma interrupt [!tm40_channel_interrupt](vect=INTTM0[!channel])
 [!endif]
 [!endif]
 [!endm]
@@ -85,10 +85,10 @@
 [!if not MacroNotUse]
 [!if TAU_SLV_INT]
 /***********************************************************************************************************************
-* Function Name: tm40_channel[!channel]_interrupt
+* Function Name: [!tm40_channel_interrupt]
 * Description  : This function is the INTTM0[!channel] interrupt service routine of TAU0 channel [!channel], a slave channel.
 ***********************************************************************************************************************/
-static void __near tm40_channel[!channel]_interrupt(void)
+[!tm40_channel_interrupt_prototype]
 {
 }
 [!endif]
@@ -125,7 +125,7 @@ static void __near tm40_channel[!channel]_interrupt(void)
 [!module SubChannelPragma]
 [!if not MacroNotUse]
 [!if TAU_SLV_INT]
-#pragma interrupt tm40_channel[!channel]_interrupt(vect=INTTM0[!channel])
+#pragma interrupt [!tm40_channel_interrupt](vect=INTTM0[!channel])
 [!endif]
 [!endif]
 [!endm]
@@ -133,10 +133,10 @@ static void __near tm40_channel[!channel]_interrupt(void)
 [!if not MacroNotUse]
 [!if TAU_SLV_INT]
 /***********************************************************************************************************************
-* Function Name: tm40_channel[!channel]_interrupt
+* Function Name: [!tm40_channel_interrupt]
 * Description  : This function is the INTTM0[!channel] interrupt service routine of TAU0 channel [!channel], a slave channel.
 ***********************************************************************************************************************/
-static void __near tm40_channel[!channel]_interrupt(void)
+[!tm40_channel_interrupt_prototype]
 {
 }
 [!endif]

@@ -12,7 +12,7 @@ using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility;
 
 namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 {
-    public partial class TauOneShotSlave : TauFun, IOneShotSlaveChannel
+    public partial class TauOneShotSlave : TauFun, IOneShotSlaveChannel, ITagCustomer
     {
         /// <summary>
         /// 时钟参数选择类
@@ -311,6 +311,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             return result;
         }
 
+
+        /// <summary>
+        /// The function tags of the slave's own channel, so its interrupt handler is written under
+        /// its own name, not the master's that the channel's tags would give.
+        /// </summary>
+        public void CustomTag(TagDictionary macroTag)
+        {
+            TagService.GetMacroFuctionTag(this.RelatedProject, "Channel" + this.Channel, macroTag);
+        }
 
         /// <summary>
         /// Gets the inuse extend tag.

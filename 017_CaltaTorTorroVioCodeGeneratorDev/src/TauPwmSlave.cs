@@ -20,7 +20,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
     /// <summary>
     /// Timer array unit PWM slave channel macro.
     /// </summary>
-    public class TauPwmSlave : TauFun, IPwmSlaveChannel
+    public class TauPwmSlave : TauFun, IPwmSlaveChannel, ITagCustomer
     {
         #region private filed
         /// <summary>
@@ -316,6 +316,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             res.Add(modeCtrledReg, 0, RegisterBitValue.Set);
 
             return res;
+        }
+
+        /// <summary>
+        /// The function tags of the slave's own channel, so its interrupt handler is written under
+        /// its own name, not the master's that the channel's tags would give.
+        /// </summary>
+        public void CustomTag(TagDictionary macroTag)
+        {
+            TagService.GetMacroFuctionTag(this.RelatedProject, "Channel" + this.Channel, macroTag);
         }
 
         /// <summary>

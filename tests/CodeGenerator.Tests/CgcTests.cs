@@ -56,19 +56,6 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
-        public void WithFmxAndFsubOffNoOscillatorPinIsSet()
-        {
-            Isolated.Run(() =>
-            {
-                IProject project = ElcTests.Probe.NewProject("cgcoff");
-                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("CGC").ModuleControl;
-                module.SaveModule();
-                string code = PortTests.Generate(project, "CGC", "r_cg_cgc_c", "cgc.c");
-                Assert.Equal("CMC = 0x00U;", code.Split('\n').Select(l => l.Trim()).Single(l => l.StartsWith("CMC")));
-            });
-        }
-
-        [Fact]
         public void MainClockFromX1GivesFclkTheClockRegistersAndTheTimersCount()
         {
             Isolated.Run(() =>

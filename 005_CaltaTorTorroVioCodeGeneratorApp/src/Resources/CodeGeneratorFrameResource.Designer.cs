@@ -2939,7 +2939,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Keep the codefile and generate to another folder.
+        ///   Looks up a localized string similar to Keep each existing codefile and generate only the missing ones in the same folder.
         /// </summary>
         internal static string Applilet_ProjectProperty_GenerateType_Value_Keep {
             get {
