@@ -96,9 +96,11 @@ namespace CodeGenerator.Tests
                     + "|TS0 |= _0001_TAU_CH0_START_TRG_ON | _0002_TAU_CH1_START_TRG_ON;|TT0 |= _0001_TAU_CH0_STOP_TRG_ON | _0002_TAU_CH1_STOP_TRG_ON;|TMMK01 = 1U;",
                     string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("TMR0") || l.StartsWith("TDR0") || l.StartsWith("TMMK01")
                     || l.StartsWith("TS0 |=") || l.StartsWith("TT0 |=")).Select(l => l.Substring(0, l.IndexOf(';') + 1))));
-                // the slave's handler renamed in the project browser is written under its new name
+                // the slave's handler, shown in the project browser and renamed there, is written under its new name
                 IProject project = ProjectServiceAdapter.CurrentProject;
-                ((FileFunctionItem)project.GetItem("defaultname", "tm40_channel1_interrupt", true)).Rename("pwm_slave_end");
+                IProjectItem handler = project.GetItem("defaultname", "tm40_channel1_interrupt", true);
+                Assert.NotNull(ProjectBrowserPad.Instance.GetNode(handler).TreeView);
+                ((FileFunctionItem)handler).Rename("pwm_slave_end");
                 string user = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_user_c", true)).ToString();
                 Assert.Equal("#pragma interrupt pwm_slave_end(vect=INTTM01)|static void __near pwm_slave_end(void)",
                     string.Join("|", user.Split('\n').Select(l => l.Trim()).Where(l => l.Contains("pwm_slave_end") && !l.StartsWith("*"))));
