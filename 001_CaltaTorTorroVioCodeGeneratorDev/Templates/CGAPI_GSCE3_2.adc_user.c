@@ -10,13 +10,14 @@
 [!endif]
 [!endm]
 [!module Functions]
-[!if adc_interrupt]
+[!module adc_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!adc_interrupt]
 * Description  : This function is the INTAD interrupt service routine (end of A/D conversion).
 ***********************************************************************************************************************/
 [!adc_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endm]

@@ -13,22 +13,24 @@
 [!endif]
 [!endm]
 [!module Functions]
-[!if comp0_interrupt]
+[!module comp0_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!comp0_interrupt]
 * Description  : This function is the INTCMP0 interrupt service routine of the comparator 0.
 ***********************************************************************************************************************/
 [!comp0_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
-[!if comp1_interrupt]
+[!endm]
+[!module comp1_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!comp1_interrupt]
 * Description  : This function is the INTCMP1 interrupt service routine of the comparator 1.
 ***********************************************************************************************************************/
 [!comp1_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endm]

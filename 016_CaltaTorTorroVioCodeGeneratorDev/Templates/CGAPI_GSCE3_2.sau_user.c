@@ -24,7 +24,7 @@ extern volatile uint8_t * gp_uart[!channel]_rx_address;
 extern volatile uint16_t  g_uart[!channel]_rx_count;
 extern volatile uint16_t  g_uart[!channel]_rx_length;
 
-[!if uartn_interrupt_send]
+[!module uartn_interrupt_send]
 /***********************************************************************************************************************
 * Function Name: [!uartn_interrupt_send]
 * Description  : This function is INTST[!channel] interrupt service routine: it sends the next byte.
@@ -37,9 +37,10 @@ extern volatile uint16_t  g_uart[!channel]_rx_length;
         gp_uart[!channel]_tx_address++;
         g_uart[!channel]_tx_count--;
     }
+[!usercode code]
 }
-[!endif]
-[!if uartn_interrupt_receive]
+[!endm]
+[!module uartn_interrupt_receive]
 /***********************************************************************************************************************
 * Function Name: [!uartn_interrupt_receive]
 * Description  : This function is INTSR[!channel] interrupt service routine: it stores the received byte.
@@ -55,9 +56,10 @@ extern volatile uint16_t  g_uart[!channel]_rx_length;
         gp_uart[!channel]_rx_address++;
         g_uart[!channel]_rx_count++;
     }
+[!usercode code]
 }
-[!endif]
-[!if uartn_interrupt_error]
+[!endm]
+[!module uartn_interrupt_error]
 /***********************************************************************************************************************
 * Function Name: [!uartn_interrupt_error]
 * Description  : This function is INTSRE[!channel] interrupt service routine: it reads the data and clears the errors.
@@ -68,8 +70,9 @@ extern volatile uint16_t  g_uart[!channel]_rx_length;
 
     rx_data = RXD[!channel];
     SIR[!UART_RX] = (uint16_t)(SSR[!UART_RX] & 0x0007U);    /* clear the framing, parity and overrun errors */
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endif]
 [!endm]
 [!endm]
@@ -83,7 +86,7 @@ extern volatile uint8_t * gp_sspi[!channel]_tx_address;
 extern volatile uint16_t  g_sspi[!channel]_tx_count;
 extern volatile uint8_t * gp_sspi[!channel]_rx_address;
 
-[!if sspin_interrupt]
+[!module sspin_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!sspin_interrupt]
 * Description  : This function is INTCSI[!channel] interrupt service routine: it stores the received byte and sends the next.
@@ -109,8 +112,9 @@ extern volatile uint8_t * gp_sspi[!channel]_rx_address;
         }
         g_sspi[!channel]_tx_count--;
     }
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endif]
 [!endm]
 [!endm]
@@ -127,7 +131,7 @@ extern volatile uint8_t * gp_iic[!channel]_rx_address;
 extern volatile uint16_t  g_iic[!channel]_rx_count;
 extern volatile uint16_t  g_iic[!channel]_rx_length;
 
-[!if iicn_interrupt]
+[!module iicn_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!iicn_interrupt]
 * Description  : This function is INTIIC[!channel] interrupt service routine: it sends or receives the next byte and
@@ -175,8 +179,9 @@ extern volatile uint16_t  g_iic[!channel]_rx_length;
             SIO[!channel] = 0xFFU;
         }
     }
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endif]
 [!endm]
 [!endm]

@@ -20,26 +20,28 @@
 [!endm]
 [!module ChannelInterrupts]
 [!if TAU_INTTM0_USE]
-[!if tm40_channel_interrupt]
+[!module tm40_channel_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tm40_channel_interrupt]
 * Description  : This function is the INTTM0[!channel] interrupt service routine of TAU0 channel [!channel].
 ***********************************************************************************************************************/
 [!tm40_channel_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endif]
 [!if TAU_INTTM0H_USE]
-[!if tm40_channel_higher8bits_interrupt]
+[!module tm40_channel_higher8bits_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tm40_channel_higher8bits_interrupt]
 * Description  : This function is the INTTM0[!channel]H interrupt service routine of TAU0 channel [!channel].
 ***********************************************************************************************************************/
 [!tm40_channel_higher8bits_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endif]
 [!subcode SubChannelInterrupts]
 [!endm]
@@ -60,15 +62,16 @@
 [!module SubChannelInterrupts]
 [!if not MacroNotUse]
 [!if TAU_Mst_INT]
-[!if tm40_channel_interrupt]
+[!module tm40_channel_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tm40_channel_interrupt]
 * Description  : This function is the INTTM0[!channel] interrupt service routine of TAU0 channel [!channel], the master channel.
 ***********************************************************************************************************************/
 [!tm40_channel_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endif]
 [!endif]
 [!endm]
@@ -84,13 +87,16 @@
 [!module SubChannelInterrupts]
 [!if not MacroNotUse]
 [!if TAU_SLV_INT]
+[!module tm40_channel_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tm40_channel_interrupt]
 * Description  : This function is the INTTM0[!channel] interrupt service routine of TAU0 channel [!channel], a slave channel.
 ***********************************************************************************************************************/
 [!tm40_channel_interrupt_prototype]
 {
+[!usercode code]
 }
+[!endm]
 [!endif]
 [!endif]
 [!endm]
@@ -108,15 +114,16 @@
 [!module SubChannelInterrupts]
 [!if not MacroNotUse]
 [!if TAU_Mst_INT]
-[!if tm40_channel_interrupt]
+[!module tm40_channel_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tm40_channel_interrupt]
 * Description  : This function is the INTTM0[!channel] interrupt service routine of TAU0 channel [!channel], the master channel.
 ***********************************************************************************************************************/
 [!tm40_channel_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endif]
 [!endif]
 [!endm]
@@ -132,13 +139,16 @@
 [!module SubChannelInterrupts]
 [!if not MacroNotUse]
 [!if TAU_SLV_INT]
+[!module tm40_channel_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tm40_channel_interrupt]
 * Description  : This function is the INTTM0[!channel] interrupt service routine of TAU0 channel [!channel], a slave channel.
 ***********************************************************************************************************************/
 [!tm40_channel_interrupt_prototype]
 {
+[!usercode code]
 }
+[!endm]
 [!endif]
 [!endif]
 [!endm]

@@ -13,22 +13,24 @@
 [!endif]
 [!endm]
 [!module Functions]
-[!if tmm0_interrupt]
+[!module tmm0_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tmm0_interrupt]
 * Description  : This function is the INTTRD0 interrupt service routine of the timer RD0.
 ***********************************************************************************************************************/
 [!tmm0_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
-[!if tmm1_interrupt]
+[!endm]
+[!module tmm1_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tmm1_interrupt]
 * Description  : This function is the INTTRD1 interrupt service routine of the timer RD1.
 ***********************************************************************************************************************/
 [!tmm1_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endm]

@@ -10,13 +10,14 @@
 [!endif]
 [!endm]
 [!module Functions]
-[!if tmb0_interrupt]
+[!module tmb0_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tmb0_interrupt]
 * Description  : This function is the INTTRG interrupt service routine of the timer RG.
 ***********************************************************************************************************************/
 [!tmb0_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endm]

@@ -10,13 +10,14 @@
 [!endif]
 [!endm]
 [!module Functions]
-[!if tma0_interrupt]
+[!module tma0_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tma0_interrupt]
 * Description  : This function is the INTTRJ0 interrupt service routine of the timer RJ[!channel].
 ***********************************************************************************************************************/
 [!tma0_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endm]

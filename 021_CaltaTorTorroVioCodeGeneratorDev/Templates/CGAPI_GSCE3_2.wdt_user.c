@@ -10,13 +10,14 @@
 [!endif]
 [!endm]
 [!module Functions]
-[!if wdt_interrupt]
+[!module wdt_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!wdt_interrupt]
 * Description  : This function is the INTWDTI interrupt service routine (watchdog interval interrupt).
 ***********************************************************************************************************************/
 [!wdt_interrupt_prototype]
 {
+[!usercode code]
 }
-[!endif]
+[!endm]
 [!endm]

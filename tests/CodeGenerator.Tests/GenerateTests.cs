@@ -81,6 +81,34 @@ namespace CodeGenerator.Tests
             });
         }
 
+        /// <summary>
+        /// The watchdog's interval interrupt handler keeps the code of its user block when a Merge generation follows a
+        /// changed priority.
+        /// </summary>
+        [Fact]
+        public void MergeKeepsTheCodeInAnInterruptHandlersBlock()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = NewProject();
+                ModuleControl wdt = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("WDT").ModuleControl;
+                wdt.CreateAllMacroControls();
+                System.Windows.Forms.ComboBox priority = (System.Windows.Forms.ComboBox)wdt.AllMacroControls[0].Controls.Find("cmbPriority", true)[0];
+                priority.SelectedIndex = 1;
+                wdt.SaveModule();
+                CodeService.Generate(project);
+                string file = Path.Combine(project.Path, "cg_src", "r_cg_wdt_user.c");
+                string start = "/* Start user code. Do not edit comment generated here */";
+                File.WriteAllText(file, File.ReadAllText(file).Replace(start, start + "\r\n    g_ticks++;"));
+
+                priority.SelectedIndex = 2;
+                wdt.SaveModule();
+                CodeService.Generate(project);
+                Assert.Contains("WDTIPR1 = 1U;", File.ReadAllText(Path.Combine(project.Path, "cg_src", "r_cg_wdt.c")));
+                Assert.Contains("wdt_interrupt(void)\r\n{\r\n    " + start + "\r\n    g_ticks++;", File.ReadAllText(file));
+            });
+        }
+
         [Fact]
         public void GenerateIsRefusedWhileAScreenIsInError()
         {
