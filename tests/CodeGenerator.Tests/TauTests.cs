@@ -32,9 +32,9 @@ namespace CodeGenerator.Tests
         }
 
         /// <summary>
-        /// The preview of r_cg_tau.c in a new project whose channels take the given functions (channel, function, ...).
+        /// The TAU screen of a new project whose channels take the given functions (channel, function, ...).
         /// </summary>
-        private static string Preview(params string[] functions)
+        private static ModuleControl NewTau(params string[] functions)
         {
             IProject project = GenerateTests.NewProject();
             ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
@@ -43,9 +43,18 @@ namespace CodeGenerator.Tests
             {
                 Function(tau, functions[i], functions[i + 1]);
             }
+            return module;
+        }
+
+        /// <summary>
+        /// The preview of r_cg_tau.c in a new project whose channels take the given functions (channel, function, ...).
+        /// </summary>
+        private static string Preview(params string[] functions)
+        {
+            ModuleControl module = NewTau(functions);
             module.CheckInput(true);
             module.SaveModule();
-            return CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
+            return CodeService.PreivewFile((FileItem)module.RelatedProjectItem.Project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_c", true)).ToString();
         }
 
         [Fact]
@@ -104,6 +113,23 @@ namespace CodeGenerator.Tests
                 string user = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_user_c", true)).ToString();
                 Assert.Equal("#pragma interrupt pwm_slave_end(vect=INTTM01)|static void __near pwm_slave_end(void)",
                     string.Join("|", user.Split('\n').Select(l => l.Trim()).Where(l => l.Contains("pwm_slave_end") && !l.StartsWith("*"))));
+            });
+        }
+
+        [Fact]
+        public void AOneShotSlavePulseWidthOutOfRangeIsMarkedAndRefused()
+        {
+            Isolated.Run(() =>
+            {
+                ModuleControl module = NewTau("0", "OneShotSoft", "1", "TAUSlave");
+                MacroControl slave = module.Controls.Find("TauOneShotSlave", true).Cast<MacroControl>().Single(m => m.Channel == "1");
+                TextBox pulse = (TextBox)slave.Controls.Find("txtPulse", true).Single();
+                // at fCLK 32 MHz the slave takes 0.032 to 2047.968 us
+                pulse.Text = "100000";
+                ErrorProviderType type;
+                Assert.NotEmpty(slave.ErrorProviderManager.GetError(pulse, out type));
+                Assert.Equal(ErrorProviderType.TextRange, type);
+                Assert.False(module.CheckInput(true));
             });
         }
 

@@ -30,7 +30,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         UnitTimeError = TextRange,
         UnitError = NotValidItem,
         Unit = NotValidItem,
-        M = TextRange,
+        M = Warning,
         ClockSetting = Normal,
         ClockConflictError = Warning,
         BindingError = Warning,

@@ -21,8 +21,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
         NormalLowLevel = OutputLowLevel,
         HighValid = OutputHighLevel,
         NormalHighLevel = OutputHighLevel,
-        InvertByActiveHigh = OutputInvertLevel,
-        InvertByActiveLow = OutputInvertLevel,
+        InvertByActiveHigh = OutputHighLevel,
+        InvertByActiveLow = OutputLowLevel,
 
     }
 }
