@@ -68,5 +68,30 @@ namespace CodeGenerator.Tests
                 Assert.Equal("False,Actual value: 3000,Actual value: 0.084", TimerRJ(project));
             });
         }
+
+        [Fact]
+        public void X1AndX2HeldByPortsMarkTheMainSystemClockInsteadOfItsRadios()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("cgcpins");
+                ModuleControl port = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("PORT").ModuleControl;
+                port.CreateAllMacroControls();
+                new Form { Controls = { port } }.Show();
+                foreach (MacroControl pin in port.AllMacroControls.OfType<MacroAdvance>().SelectMany(m => m.MacroControls).Where(m => m.MacroName == "P121" || m.MacroName == "P122"))
+                {
+                    ((RadioButton)pin.Controls.Find("rdoIn", true).Single()).Checked = true;
+                }
+                port.SaveModule();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("CGC").ModuleControl;
+                new Form { Controls = { module } }.Show();
+                MacroControl cgc = module.AllMacroControls[0];
+                cgc.MacroEnter();
+                Func<string, string> error = name => cgc.ErrorProviderManager.GetError(cgc.Controls.Find(name, true).Single(), ErrorProviderType.Pin);
+                Assert.Equal("||True|X1 is already used by P121. X2 is already used by P122. EXCLK is already used by P122.",
+                    error("rdoSystemX1") + "|" + error("rdoSystemExternal") + "|" + ((RadioButton)cgc.Controls.Find("rdoSystemX1", true).Single()).Checked
+                    + "|" + string.Join(" ", error("chkHighSystem").Split('\n').Skip(1).Select(l => l.Trim())));
+            });
+        }
     }
 }

@@ -45,7 +45,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         UpdateModel = Normal,
         ERRORPROVIDERCUSTOM = Warning,
         Others = Warning,
-        Devices = TextRange,
+        Devices = Pin,
         Synchronized = TextRange,
         Ups = TextRange,
         Purple = Normal,
