@@ -188,5 +188,30 @@ namespace CodeGenerator.Tests
                 Assert.DoesNotContain(unsupported.Cast<string>().GroupBy(n => PinService.GetPinInformation(n, project).PinNumber), g => g.Count() > 1);
             });
         }
+
+        /// <summary>
+        /// API output type InitMode: the used TAU's file holds only its init function, which R_Systeminit calls; its
+        /// channel's Start is left out and its user file is not written.
+        /// </summary>
+        [Fact]
+        public void InitModeWritesAUsedModulesInitFunctionAndLeavesItsStartOut()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = NewProject();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
+                TauTests.Function(TauTests.OpenTau(module), "0", "Interval");
+                module.CheckInput(true);
+                module.SaveModule();
+                OptionsService.GetOptions(project).SetData("APIOutputType", ApiOutputType.InitMode);
+                CodeService.Generate(project);
+
+                string tau = File.ReadAllText(Path.Combine(project.Path, "cg_src", "r_cg_tau.c"));
+                Assert.Contains("void TAU0_Init(void)", tau);
+                Assert.DoesNotContain("TAU0_Channel0_Start", tau);
+                Assert.Contains("TAU0_Init();", File.ReadAllText(Path.Combine(project.Path, "r_systeminit.c")));
+                Assert.False(File.Exists(Path.Combine(project.Path, "cg_src", "r_cg_tau_user.c")));
+            });
+        }
     }
 }

@@ -17,7 +17,7 @@ namespace CodeGenerator.Tests
     /// </summary>
     public class TauTests
     {
-        private static MacroAdvance OpenTau(ModuleControl module)
+        internal static MacroAdvance OpenTau(ModuleControl module)
         {
             module.CreateAllMacroControls();
             Form form = new Form();
@@ -26,7 +26,7 @@ namespace CodeGenerator.Tests
             return (MacroAdvance)module.AllMacroControls.Single();
         }
 
-        private static void Function(MacroAdvance tau, string channel, string function)
+        internal static void Function(MacroAdvance tau, string channel, string function)
         {
             ((ContentCombox)tau.MacroControls.Single(m => m.Channel == channel).Controls.Find("cmbFunction", false).Single()).SelectedAttach = function;
         }
