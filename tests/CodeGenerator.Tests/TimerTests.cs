@@ -68,6 +68,31 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void TimerRDPwm3DelayBoxSetsTheDelayRegisters()
+        {
+            // fHOCO 64 MHz, period 1000 us, TRDIOB0 active 50 us (3200 counts): TRDGRB1 = delay - 1, TRDGRB0 = active + delay - 1
+            Isolated.Run(() =>
+            {
+                IProject project = GenerateTests.NewProject();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_TMRD").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroPart unit = (MacroPart)module.AllMacroControls[0];
+                ((RadioButton)unit.Controls.Find("rdoPWM3", true).Single()).Checked = true;
+                ((RadioButton)unit.Controls.Find("rdofHOCO", true).Single()).Checked = true;
+                unit.ActiveMacro.Controls.Find("txtPeriod", true).Single().Text = "1000";
+                string lines = "";
+                foreach (string delay in new[] { "50", "200" })
+                {
+                    unit.ActiveMacro.Controls.Find("txtDelay", true).Single().Text = delay;
+                    module.SaveModule();
+                    string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "cg_tmm_c", true)).ToString();
+                    lines += string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("TRDGRB")).Distinct()) + "|";
+                }
+                Assert.Equal("TRDGRB0 = 0x18FFU;|TRDGRB1 = 0x0C7FU;|TRDGRB0 = 0x3E7FU;|TRDGRB1 = 0x31FFU;|", lines);
+            });
+        }
+
+        [Fact]
         public void TimerRDComplementaryPwmWritesTheChannel1RegistersOfItsScreenAndTheHandlersOfItsInterrupts()
         {
             // with the pins confirmed the idle creator builds the screens of the greyed TMRD1 unit too: they keep out

@@ -12,7 +12,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
         DeadTime,
         DUTY = Duty,
         DutyCircleType = Duty,
-        Duty2 = Duty,
+        Duty2 = DelayDuty,
         DutyAtKHz = Duty,
         dutyAndTimeAndUnit = Duty,
         CounterNum = Duty,
