@@ -12,10 +12,6 @@
 
     [!regset TRDCR1]
 
-    [!regset TRDIORA1]
-
-    [!regset TRDIORC1]
-
     [!regset TRDIER1]
 
     [!regset TRDPOCR1]
