@@ -198,9 +198,8 @@ namespace CodeGenerator.Tests
         {
             Isolated.Run(() =>
             {
-                IProject project = NewProject();
-                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
-                TauTests.Function(TauTests.OpenTau(module), "0", "Interval");
+                ModuleControl module = TauTests.NewTau("0", "Interval");
+                IProject project = module.RelatedProjectItem.Project;
                 module.CheckInput(true);
                 module.SaveModule();
                 OptionsService.GetOptions(project).SetData("APIOutputType", ApiOutputType.InitMode);

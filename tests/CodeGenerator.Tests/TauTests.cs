@@ -17,7 +17,7 @@ namespace CodeGenerator.Tests
     /// </summary>
     public class TauTests
     {
-        internal static MacroAdvance OpenTau(ModuleControl module)
+        private static MacroAdvance OpenTau(ModuleControl module)
         {
             module.CreateAllMacroControls();
             Form form = new Form();
@@ -26,7 +26,7 @@ namespace CodeGenerator.Tests
             return (MacroAdvance)module.AllMacroControls.Single();
         }
 
-        internal static void Function(MacroAdvance tau, string channel, string function)
+        private static void Function(MacroAdvance tau, string channel, string function)
         {
             ((ContentCombox)tau.MacroControls.Single(m => m.Channel == channel).Controls.Find("cmbFunction", false).Single()).SelectedAttach = function;
         }
@@ -34,7 +34,7 @@ namespace CodeGenerator.Tests
         /// <summary>
         /// The TAU screen of a new project whose channels take the given functions (channel, function, ...).
         /// </summary>
-        private static ModuleControl NewTau(params string[] functions)
+        internal static ModuleControl NewTau(params string[] functions)
         {
             IProject project = GenerateTests.NewProject();
             ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TAU").ModuleControl;
