@@ -1606,7 +1606,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.contentItem25.Attach = "x16";
             this.contentItem25.AttachData = null;
             this.contentItem25.OnwerContentCombox = this.cmbPga0Amplification;
-            this.contentItem25.RegisterBitsString = "Name=PGA0VG2,bitvalue=1 | PGA0VG1,bitvalue=0 | Name=PGA0VG0,bitvalue=1";
+            this.contentItem25.RegisterBitsString = "Name=PGA0VG2,bitvalue=1 | Name=PGA0VG1,bitvalue=0 | Name=PGA0VG0,bitvalue=1";
             this.contentItem25.Tag = "pga0Amp = _05_PGA_AMPLIFICATION_X16";
             resources.ApplyResources(this.contentItem25, "contentItem25");
             // 
