@@ -1,8 +1,8 @@
 [!module PublicModule alwaysaction]
 [!endm]
 [!module Include]
-#include "r_cg_macrodriver.h"
-#include "r_cg_adc.h"
+#include "[!cg_macrodriver_h]"
+#include "[!r_cg_adc_h]"
 [!endm]
 [!module Pragma]
 [!if adc_interrupt]

@@ -1,9 +1,9 @@
 [!module PublicModule alwaysaction]
 [!endm]
 [!module Include]
-#include "r_cg_macrodriver.h"
-#include "r_cg_cgc.h"
-#include "r_cg_userdefine.h"
+#include "[!cg_macrodriver_h]"
+#include "[!r_cg_cgc_h]"
+#include "[!cg_userdefine_h]"
 [!endm]
 [!module Functions]
 [!if CLK_Init]

@@ -1,8 +1,8 @@
 [!module PublicModule alwaysaction]
 [!endm]
 [!module Include]
-#include "r_cg_macrodriver.h"
-#include "r_cg_comp.h"
+#include "[!cg_macrodriver_h]"
+#include "[!r_cg_comp_h]"
 [!endm]
 [!module Functions]
 [!if COMPPGA_Init]

@@ -1,9 +1,9 @@
 [!module PublicModule alwaysaction]
 [!endm]
 [!module Include]
-#include "r_cg_macrodriver.h"
+#include "[!cg_macrodriver_h]"
 [!common include]
-#include "r_cg_userdefine.h"
+#include "[!cg_userdefine_h]"
 [!endm]
 [!module Global]
 [!if R_MAIN_UserInit]

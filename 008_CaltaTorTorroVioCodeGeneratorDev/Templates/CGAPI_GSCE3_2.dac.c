@@ -1,8 +1,8 @@
 [!module PublicModule alwaysaction]
 [!endm]
 [!module Include moduleonce]
-#include "r_cg_macrodriver.h"
-#include "r_cg_dac.h"
+#include "[!cg_macrodriver_h]"
+#include "[!r_cg_dac_h]"
 [!endm]
 [!module Functions]
 [!if not MacroNotUse]

@@ -53,9 +53,9 @@
 [!endm]
 [!endm]
 [!module Include]
-#include "r_cg_macrodriver.h"
-#include "r_cg_dtc.h"
-#include "r_cg_userdefine.h"
+#include "[!cg_macrodriver_h]"
+#include "[!r_cg_dtc_h]"
+#include "[!cg_userdefine_h]"
 [!endm]
 [!module Code]
 [!if DMA_Init]

@@ -10,9 +10,9 @@
 [!endm]
 [!endm]
 [!module Include]
-#include "r_cg_macrodriver.h"
-#include "r_cg_elc.h"
-#include "r_cg_userdefine.h"
+#include "[!cg_macrodriver_h]"
+#include "[!r_cg_elc_h]"
+#include "[!cg_userdefine_h]"
 [!endm]
 [!module Code]
 [!if ELC_Init]

@@ -1,9 +1,9 @@
 [!module PublicModule alwaysaction]
 [!endm]
 [!module Include moduleonce]
-#include "r_cg_macrodriver.h"
-#include "r_cg_port.h"
-#include "r_cg_userdefine.h"
+#include "[!cg_macrodriver_h]"
+#include "[!r_cg_port_h]"
+#include "[!cg_userdefine_h]"
 [!endm]
 [!module Functions moduleonce]
 [!if PORT_Init]

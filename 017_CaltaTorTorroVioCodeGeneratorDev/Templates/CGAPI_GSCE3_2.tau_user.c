@@ -155,8 +155,8 @@
 [!endm]
 [!endm]
 [!module Include]
-#include "r_cg_macrodriver.h"
-#include "r_cg_tau.h"
+#include "[!cg_macrodriver_h]"
+#include "[!r_cg_tau_h]"
 [!endm]
 [!module Pragma]
 [!subcode ChannelPragma]

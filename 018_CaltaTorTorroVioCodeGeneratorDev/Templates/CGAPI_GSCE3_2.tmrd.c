@@ -41,8 +41,8 @@
 [!endm]
 [!endm]
 [!module Include]
-#include "r_cg_macrodriver.h"
-#include "r_cg_tmrd.h"
+#include "[!cg_macrodriver_h]"
+#include "[!r_cg_tmrd_h]"
 [!endm]
 [!module Functions]
 [!if TMM0_Init]

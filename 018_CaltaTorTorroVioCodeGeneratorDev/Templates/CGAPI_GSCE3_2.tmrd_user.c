@@ -1,8 +1,8 @@
 [!module PublicModule alwaysaction]
 [!endm]
 [!module Include]
-#include "r_cg_macrodriver.h"
-#include "r_cg_tmrd.h"
+#include "[!cg_macrodriver_h]"
+#include "[!r_cg_tmrd_h]"
 [!endm]
 [!module Pragma]
 [!if tmm0_interrupt]

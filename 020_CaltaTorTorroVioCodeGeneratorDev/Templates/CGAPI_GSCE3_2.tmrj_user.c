@@ -1,8 +1,8 @@
 [!module PublicModule alwaysaction]
 [!endm]
 [!module Include]
-#include "r_cg_macrodriver.h"
-#include "r_cg_tmrj.h"
+#include "[!cg_macrodriver_h]"
+#include "[!r_cg_tmrj_h]"
 [!endm]
 [!module Pragma]
 [!if tma0_interrupt]

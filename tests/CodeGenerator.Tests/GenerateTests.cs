@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Collections.Generic;
 using CaltaTor.TorroVio.CodeGenerator.Applilet;
+using CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui;
 using CaltaTor.TorroVio.CodeGenerator.Applilet.Command;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
@@ -210,6 +211,31 @@ namespace CodeGenerator.Tests
                 Assert.DoesNotContain("TAU0_Channel0_Start", tau);
                 Assert.Contains("TAU0_Init();", File.ReadAllText(Path.Combine(project.Path, "r_systeminit.c")));
                 Assert.False(File.Exists(Path.Combine(project.Path, "cg_src", "r_cg_tau_user.c")));
+            });
+        }
+
+        /// <summary>
+        /// The TAU header renamed in the Files pad (the command its label edit runs) is included under its new name by
+        /// the TAU's own files, and the renamed file is the one written.
+        /// </summary>
+        [Fact]
+        public void ARenamedHeaderIsIncludedUnderItsNewNameByItsModulesOwnFiles()
+        {
+            Isolated.Run(() =>
+            {
+                ModuleControl module = TauTests.NewTau("0", "Interval");
+                IProject project = module.RelatedProjectItem.Project;
+                module.CheckInput(true);
+                module.SaveModule();
+                FileItem header = (FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_h", true);
+                FileNode.PreviewFile(header);
+                new AfterRenameContextCommand(ProjectBrowserPad.Instance.GetNode(header), "r_timer.h").Execute();
+                CodeService.Generate(project);
+
+                string src = Path.Combine(project.Path, "cg_src");
+                Assert.True(File.Exists(Path.Combine(src, "r_timer.h")));
+                Assert.Contains("#include \"r_timer.h\"", File.ReadAllText(Path.Combine(src, "r_cg_tau.c")));
+                Assert.Contains("#include \"r_timer.h\"", File.ReadAllText(Path.Combine(src, "r_cg_tau_user.c")));
             });
         }
     }

@@ -123,6 +123,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             // The common function tags are collected so the file template can reach them through
             // its macro tag.
             TagService.GetCommonFunctionTag(this.Project, functionTagDictionary);
+            // The common file tags too: the file template includes the headers under their current names.
+            TagService.GetCommonFileTag(this.Project, fileTemplate.TagStrategy.MacroTag);
 
             // The tag set of function.
             fileTemplate.TagStrategy.MacroTag.AddSubDictionary("fucntions", functionTagDictionary);

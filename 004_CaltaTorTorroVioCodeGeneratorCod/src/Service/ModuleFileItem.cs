@@ -22,6 +22,16 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
         public override Template GetTemplate()
         {
             var templates = TemplateService.GetModuleTemplate(Project,ParentItem.GetMetadata("moduleguid", (string)null), GetMetadata("template", (string)null));
+            // Each module template reaches the file tags (item id, current name) through its macro tag, so its
+            // include lines name the headers as they are written.
+            foreach (Template moduleTemplate in templates)
+            {
+                TagService.GetCommonFileTag(Project, moduleTemplate.TagStrategy.MacroTag);
+                foreach (IProjectItem item in ParentItem.GetItemsByType(ItemType.ModuleFile, true))
+                {
+                    moduleTemplate.TagStrategy.MacroTag.AddTag(item.ItemId, item.Display);
+                }
+            }
             // The "stdtemplate" metadata, when present, replaces the real extension when the
             // general template is chosen.
             var extension = this.GetMetadata<string>("stdtemplate", Extension);
