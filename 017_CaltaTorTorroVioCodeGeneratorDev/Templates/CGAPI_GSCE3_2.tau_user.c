@@ -80,13 +80,16 @@
 [!module SubChannelPragma]
 [!if not MacroNotUse]
 [!if TAU_SLV_INT]
+[!if TAU_SLV_INT_HANDLER]
 #pragma interrupt [!tm40_channel_interrupt](vect=INTTM0[!channel])
+[!endif]
 [!endif]
 [!endif]
 [!endm]
 [!module SubChannelInterrupts]
 [!if not MacroNotUse]
 [!if TAU_SLV_INT]
+[!if TAU_SLV_INT_HANDLER]
 [!module tm40_channel_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tm40_channel_interrupt]
@@ -97,6 +100,7 @@
 [!usercode code]
 }
 [!endm]
+[!endif]
 [!endif]
 [!endif]
 [!endm]
@@ -132,13 +136,16 @@
 [!module SubChannelPragma]
 [!if not MacroNotUse]
 [!if TAU_SLV_INT]
+[!if TAU_SLV_INT_HANDLER]
 #pragma interrupt [!tm40_channel_interrupt](vect=INTTM0[!channel])
+[!endif]
 [!endif]
 [!endif]
 [!endm]
 [!module SubChannelInterrupts]
 [!if not MacroNotUse]
 [!if TAU_SLV_INT]
+[!if TAU_SLV_INT_HANDLER]
 [!module tm40_channel_interrupt]
 /***********************************************************************************************************************
 * Function Name: [!tm40_channel_interrupt]
@@ -149,6 +156,7 @@
 [!usercode code]
 }
 [!endm]
+[!endif]
 [!endif]
 [!endif]
 [!endm]

@@ -320,11 +320,17 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
         /// <summary>
         /// The function tags of the slave's own channel, so its interrupt handler is written under
-        /// its own name, not the master's that the channel's tags would give.
+        /// its own name, not the master's that the channel's tags would give; and TAU_SLV_INT_HANDLER
+        /// when that handler is generated (one set to Do Not Generate gives no tag here, and the
+        /// master's would be found in its place).
         /// </summary>
         public void CustomTag(TagDictionary macroTag)
         {
             TagService.GetMacroFuctionTag(this.RelatedProject, "Channel" + this.Channel, macroTag);
+            if (macroTag.ContainsTag("tm40_channel_interrupt", false))
+            {
+                macroTag.AddTag("TAU_SLV_INT_HANDLER", string.Empty);
+            }
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -113,6 +114,12 @@ namespace CodeGenerator.Tests
                 string user = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tau_user_c", true)).ToString();
                 Assert.Equal("#pragma interrupt pwm_slave_end(vect=INTTM01)|static void __near pwm_slave_end(void)",
                     string.Join("|", user.Split('\n').Select(l => l.Trim()).Where(l => l.Contains("pwm_slave_end") && !l.StartsWith("*"))));
+                // set to Do Not Generate, the slave's handler leaves neither its function nor its pragma; the master's stay
+                ((FileFunctionItem)handler).NotGenerateCode();
+                CodeService.Generate(project);
+                user = File.ReadAllText(Path.Combine(project.Path, "cg_src", "r_cg_tau_user.c"));
+                Assert.Equal("#pragma interrupt tm40_channel0_interrupt(vect=INTTM00)|static void __near tm40_channel0_interrupt(void)",
+                    string.Join("|", user.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("#pragma") || l.StartsWith("static"))));
             });
         }
 
