@@ -53,6 +53,25 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void TimerRDChannel1InputCaptureSetsItsOwnCaptureBitsAndLeavesChannel0OutputCompare()
+        {
+            // IOA2/IOB2 (TRDIORAn) and IOC2/IOD2 (TRDIORCn) stand in both channels' registers: channel 1's page sets
+            // its own, and channel 0's output compare lines stay as with channel 1 unused
+            Isolated.Run(() =>
+            {
+                IProject project = GenerateTests.NewProject();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_TMRD").ModuleControl;
+                module.CreateAllMacroControls();
+                ((RadioButton)module.AllMacroControls[0].Controls.Find("rdoOutPutCompare", true).Single()).Checked = true;
+                ((RadioButton)module.AllMacroControls[1].Controls.Find("rdoInputCapture", true).Single()).Checked = true;
+                module.SaveModule();
+                string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "cg_tmm_c", true)).ToString();
+                Assert.Equal("TRDIORA0 = 0x11U;|TRDIORC0 = 0x99U;|TRDIORA1 = 0x44U;|TRDIORC1 = 0x44U;",
+                    string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("TRDIOR"))));
+            });
+        }
+
+        [Fact]
         public void TimerRDPwm3ModeWithTheFhocoClockPassesItsInputCheck()
         {
             // the clock marks of the screen (no clock / fIH 48/64) are notes, not errors that keep the node from being left
