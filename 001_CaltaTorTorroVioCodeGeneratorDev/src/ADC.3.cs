@@ -387,6 +387,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 rdoRecharge.Enabled = true;
                 rdoDischarge.Enabled = true;
             }
+            RefreshConvertionTime();
         }
 
         private void ctcmbConvTiMode_SelectedIndexChanged(object sender, EventArgs e)

@@ -56,5 +56,30 @@ namespace CodeGenerator.Tests
                 Assert.Contains("ADTRG = 0xC0U;", PortTests.Generate(project, "ADC", "r_cg_adc_c", "adc.c"));
             });
         }
+
+        /// <summary>
+        /// The temperature sensor needs a longer conversion time than a pin channel: switching to it rechecks the time.
+        /// </summary>
+        [Fact]
+        public void SwitchingToTheTemperatureSensorRechecksTheConversionTime()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("adctime");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("ADC").ModuleControl;
+                Form form = new Form();
+                form.Controls.Add(module);
+                form.Show();
+                MacroControl adc = module.AllMacroControls[0];
+                Func<string, Control> find = name => adc.Controls.Find(name, true).Single();
+                ((RadioButton)find("rdoUse")).Checked = true;
+                ((ContentCombox)find("cmbFAD")).SelectedAttach = "fCLK1";
+                ((ContentCombox)find("cmbADChannel")).SelectedAttach = "ANI0";
+                find("txtConvertionTime").Text = "45";
+                bool pin = adc.CheckInput(false);
+                ((ContentCombox)find("cmbADChannel")).SelectedAttach = "tempersensor";
+                Assert.Equal("tempersensor|True|False", ((ContentCombox)find("cmbADChannel")).SelectedAttach + "|" + pin + "|" + adc.CheckInput(false));
+            });
+        }
     }
 }
