@@ -62,7 +62,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AbstractGui
 
         public string Id {
             get {
-                return extension.Id;
+                return extension != null ? extension.Id : TypeClass;
             }
         }
 
