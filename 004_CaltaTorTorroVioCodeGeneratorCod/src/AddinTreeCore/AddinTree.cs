@@ -31,6 +31,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore
             addinList = new List<Addin>();
             foreach (String addin in addins)
             {
+                if (disabledAddins != null && disabledAddins.Contains(addin))
+                {
+                    continue;
+                }
                 Addin info = null;
                 try
                 {
