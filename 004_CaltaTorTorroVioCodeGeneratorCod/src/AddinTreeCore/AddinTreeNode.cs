@@ -119,6 +119,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore
             private List<Extension> extensions;
             private Dictionary<Extension, Boolean> visited;
             private List<Extension> sortedExtensions;
+            private HashSet<Extension> visiting = new HashSet<Extension>();
 
             public NodeSorter(List<Extension> extensions)
             {
@@ -173,13 +174,17 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore
 
             /// <summary>
             /// The visited flag is set only after the dependencies are emitted. A cycle of
-            /// InsertAfter rules therefore keeps recursing and ends in a stack overflow.
+            /// InsertAfter rules is reported as a RunCoreException.
             /// </summary>
             private void Visit(Extension extension)
             {
                 if (this.visited[extension])
                 {
                     return;
+                }
+                if (!this.visiting.Add(extension))
+                {
+                    throw new RunCoreException("Cyclic ordering rules at extension: " + extension.Id);
                 }
 
                 // InsertAfter must be non-null here; empty segments from "" or "a||b" are skipped.
