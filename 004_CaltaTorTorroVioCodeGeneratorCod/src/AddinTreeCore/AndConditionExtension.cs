@@ -119,6 +119,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore
         static List<IConditionExtension> ReadConditions(Addin addin, XmlTextReader xmlReader, string endElement)
         {
             List<IConditionExtension> conditions = new List<IConditionExtension>();
+            if (xmlReader.IsEmptyElement)
+                return conditions;
 
             while (xmlReader.Read())
             {
