@@ -140,8 +140,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         {
             get
             {
-                // The macrotype argument of the constructor is not stored, so this reads empty
-                // until set through this property.
+                // The macrotype argument of the constructor is stored here, and can also be
+                // changed through this property.
                 return GetMetadata<String>("macrotype", string.Empty);
             }
             set
@@ -159,6 +159,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         public ClassChannelProjectItem(String macroclass, String macrotype, String macrochannel)
         {
             SetMetadata<String>("class", macroclass);
+            SetMetadata<String>("macrotype", macrotype);
             SetMetadata<String>("channel", macrochannel);
         }
     }
