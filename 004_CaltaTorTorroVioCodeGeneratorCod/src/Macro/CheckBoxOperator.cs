@@ -101,9 +101,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         public bool InPinConflict(Control ctrl, MacroControl macro)
         {
             CheckBox checkbox = ctrl as CheckBox;
-            // SetControlState turns AutoCheck off while an error shows, yet this returns true
-            // while AutoCheck is on, the state with no error.
-            return (checkbox != null) && checkbox.AutoCheck;
+            // SetControlState turns AutoCheck off while an error shows, so this returns true
+            // while AutoCheck is off.
+            return (checkbox != null) && !checkbox.AutoCheck;
         }
         #endregion
         #region IFunctionCollectHandler
