@@ -198,6 +198,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                             {
                                 if (item.Site !=null && item.Site.Name  == siename)
                                 {
+                                    if (!contentcb.Items.Contains(item))
+                                    {
+                                        contentcb.LastItem = (ContentItem)item;
+                                        contentcb.RefreshContentItems(true);
+                                    }
+
                                     contentcb.SelectedItem = item;
                                     break;
                                 }
