@@ -61,6 +61,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
             // RegisterValues are set, since both setters use it.
             countdrawer = CreateCounterDrawer();
 
+            this.outputcount = outputcount;
             RefreshOutputCount(outputcount);
            
             RegisterDrawerProvider(countdrawer);
@@ -402,6 +403,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
             foreach (WaveFormDrawer drawer in waveformcollection.WaveFormDrawers)
             {
                 drawer.CanDraw = true;
+            }
+
+            for (int i = 1; i <= outputcount && i <= waveformcollection.Count; i++)
+            {
+                WaveFormState existingstate = GetWaveDrawerStateByConut(i);
+                if (existingstate != null)
+                {
+                    existingstate.CanOutput = true;
+                }
             }
 
             if (waveformcollection.Count < outputcount)
@@ -786,9 +796,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
                     istotologicalrefresh = true;
                 }
 
-                // Only the clear type and index are copied into the stored clear settings.
+                // The clear type, index and invert-on-clear flag are copied into the stored clear settings.
                 CounterClearInfo.ClearType = clearinfo.ClearType;
                 CounterClearInfo.ClearCount = clearinfo.ClearCount;
+                CounterClearInfo.OutpuIinvertWhenClear = clearinfo.OutpuIinvertWhenClear;
             }
 
             if (!customrefresh)
