@@ -87,14 +87,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
         public void ScaleZoomOut(int times)
         {
             this.widthunit /= times;
-            // The height unit is set from the already-divided width, so it is scaled twice
-            // relative to the width.
-            this.heightunit = this.widthunit / times;
+            this.heightunit /= times;
         }
         public void ScaleZoomIn(int times)
         {
             this.widthunit *= times;
-            this.heightunit = this.widthunit * times;
+            this.heightunit *= times;
         }
         public void ResetScale()
         {
