@@ -88,7 +88,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
                 }
                 // Height of the register level. It is the value's width scaled by the slope, which
                 // equals value/Cycle of the counter height.
-                return (width * GradePercent / 100);
+                return CoordinateSystemInstance == null ? 0 : (width * GradePercent / 100);
             }
             // -1 means no register exists at that position. Callers treat results at or below 0 as
             // "draw nothing".
