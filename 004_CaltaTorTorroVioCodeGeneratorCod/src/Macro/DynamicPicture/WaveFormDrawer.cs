@@ -71,12 +71,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
         {
             GraphicsContent gc = new GraphicsContent();
             // A zero low part means the signal is high for the whole cycle, so one flat line is
-            // drawn at Height. This branch and the next use Cycle without TranslateWidth.
+            // drawn at Height. This branch and the next scale Cycle with TranslateWidth.
             if (this.LowLevelLength == 0)
             {
                 GraphicsPath highlevelpath = new GraphicsPath();
                 PointF point1 = new PointF(0, (float)this.Height);
-                PointF point2 = new PointF((float)this.Cycle, (float)Height);
+                PointF point2 = new PointF((float)coordinatesystem.TranslateWidth(this.Cycle), (float)Height);
                 highlevelpath.AddLine(point1, point2);
                 gc.AddGraphicsPath(highlevelpath);
             }
@@ -84,7 +84,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.DynamicPictu
             {
                 GraphicsPath lowpath = new GraphicsPath();
                 PointF point1 = new PointF(0, 0);
-                PointF point2 = new PointF((float)this.Cycle, 0);
+                PointF point2 = new PointF((float)coordinatesystem.TranslateWidth(this.Cycle), 0);
                 lowpath.AddLine(point1, point2);
                 gc.AddGraphicsPath(lowpath);
             }
