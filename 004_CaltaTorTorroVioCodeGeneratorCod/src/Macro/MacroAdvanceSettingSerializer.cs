@@ -37,10 +37,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
 
                         if (childHelper != null && childSerializer.DoBeforeGetSetting(macro, childHelper))
                         {
-                            // DoAfterGetSetting receives the container's data, not the child's own
-                            // data, as its data argument.
-                            mainMacroData.SetData(macro.MacroName, childSerializer.DoGetSetting(macro, childHelper));
-                            childSerializer.DoAfterGetSetting(macro, mainMacroData, childHelper);
+                            // DoAfterGetSetting receives the child's own data as its data argument.
+                            SerializableData childData = childSerializer.DoGetSetting(macro, childHelper);
+                            childSerializer.DoAfterGetSetting(macro, childData, childHelper);
+                            mainMacroData.SetData(macro.MacroName, childData);
                         }
                     }
                 }
