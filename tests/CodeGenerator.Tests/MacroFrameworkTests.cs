@@ -60,6 +60,16 @@ namespace CodeGenerator.Tests
                 return "[" + first.ErrorProviderManager.GetError(first.Check, ErrorProviderType.Pin) + "]"
                     + (second.ErrorProviderManager.GetError(second.Check, ErrorProviderType.Pin) != string.Empty);
             }
+
+            public static string IntConflict(string data)
+            {
+                IProject project = NewProject(data);
+                // INTAD and INTCMP0 share one vector, and another setting holds INTCMP0.
+                InterruptService.SetInterruptInuse("INTCMP0", true, project);
+                IntMacro macro = new IntMacro(project);
+                macro.Choose(1);
+                return macro.Combo.SelectedContentItem.Text + "," + (macro.Sent != null);
+            }
         }
 
         private static string Data([CallerFilePath] string file = "")
@@ -98,6 +108,32 @@ namespace CodeGenerator.Tests
             }
         }
 
+        public class IntMacro : MacroControl
+        {
+            public readonly ContentCombox Combo;
+            public string Sent;
+
+            public IntMacro(IProject project)
+            {
+                this.Combo = new ContentCombox() { Name = "cmbEnd", ContainerMacro = this };
+                this.Combo.Items.AddRange(new object[] { new ContentItem("Free", (object)"F"), new ContentItem("Busy", (object)"B") { Int = "INTAD", MutexType = MutexType.IntMutex } });
+                this.Controls.Add(this.Combo);
+                this.RelatedProject = project;
+                this.InUse = true;
+            }
+
+            public void Choose(int index)
+            {
+                this.Combo.SelectedIndex = index;
+                this.ConflictCtrl_EventHandler(this.Combo, EventArgs.Empty);
+            }
+
+            public override void SendMessage(string message, MessageAttachData data)
+            {
+                this.Sent = message;
+            }
+        }
+
         [Fact]
         public void DeviceDataLoadsAndRegisterBitsTakeTheSetValues()
         {
@@ -123,6 +159,12 @@ namespace CodeGenerator.Tests
         public void PinUsedByTwoMacrosIsAConflict()
         {
             Isolated.Run(Data(), data => Assert.Equal("[]True", Probe.PinConflict(data)));
+        }
+
+        [Fact]
+        public void ComboItemWhoseInterruptIsHeldElsewhereIsLeft()
+        {
+            Isolated.Run(Data(), data => Assert.Equal("Free,True", Probe.IntConflict(data)));
         }
     }
 }

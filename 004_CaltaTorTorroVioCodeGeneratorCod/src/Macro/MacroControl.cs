@@ -1403,8 +1403,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                     }
                     else if ((citem.MutexType & MutexType.IntMutex) == MutexType.IntMutex)
                     {
-                        // The interrupt list for the item is read from its Pin value.
-                        message = this.GetAllIntConflictString(this.GetIntConflictCollection(citem.Pin));
+                        // The interrupt list for the item is read from its Int value.
+                        message = this.GetAllIntConflictString(this.GetIntConflictCollection(citem.Int));
                     }
                     else if ((citem.MutexType & MutexType.CustomerMutex) == MutexType.CustomerMutex)
                     {
@@ -2037,7 +2037,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                     IRegisterSetCollectHandler handler = ControlOperatorManager.GetControlOperator(info.Control) as IRegisterSetCollectHandler;
                     if (handler != null)
                     {
-                        regset.AddRange(handler.GetMustDisplayRegisterBits(info.Control, FormatInfo(info.ResourceInfo.Pin), type, this));
+                        regset.AddRange(handler.GetMustDisplayRegisterBits(info.Control, FormatInfo(info.ResourceInfo.RegisterBitsString), type, this));
                     }
                 }
                 if (InUse)
@@ -2528,7 +2528,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                         }
                         else if (internalmsg.InternalMacroDestinationType == InternalMacroMessageDestinationType.All)
                         {
-                            foreach (MacroControl macro in GetAllSubMacros(topmacro))
+                            foreach (MacroControl macro in GetAllSubMacros(this.TopMacro))
                             {
                                 if (macro.InUse)
                                 {
