@@ -277,15 +277,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
             {
                 get
                 {
-                    // When the base collection exists, the three verbs are appended to it on every
-                    // read of this property.
+                    // When the base collection exists, each of the three verbs is appended to it
+                    // only if it is not already present.
                     if (base.Verbs == null)
                         return new DesignerVerbCollection() { this.macrocontroldesigner.LanguageDefaultVerb, this.macrocontroldesigner.LanguageJapaneseVerb, this.macrocontroldesigner.TabOrderVerb };
                     else
                     {
-                        base.Verbs.Add(this.macrocontroldesigner.LanguageDefaultVerb);
-                        base.Verbs.Add(this.macrocontroldesigner.LanguageJapaneseVerb);
-                        base.Verbs.Add(this.macrocontroldesigner.TabOrderVerb);
+                        if (!base.Verbs.Contains(this.macrocontroldesigner.LanguageDefaultVerb)) base.Verbs.Add(this.macrocontroldesigner.LanguageDefaultVerb);
+                        if (!base.Verbs.Contains(this.macrocontroldesigner.LanguageJapaneseVerb)) base.Verbs.Add(this.macrocontroldesigner.LanguageJapaneseVerb);
+                        if (!base.Verbs.Contains(this.macrocontroldesigner.TabOrderVerb)) base.Verbs.Add(this.macrocontroldesigner.TabOrderVerb);
                         return base.Verbs;
                     }
                 }
