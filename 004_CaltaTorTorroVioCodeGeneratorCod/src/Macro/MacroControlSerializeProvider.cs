@@ -50,9 +50,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
 
         public static ControlOperator GetControlOperator(Type type)
         {
-            // Stops the climb at direct subclasses of Control, returning null; DataGridView is
-            // exempt so that its registered operator can still be found.
-            if (type.BaseType == typeof(Control) && type != typeof(DataGridView))
+            // Stops the climb at direct subclasses of Control, returning null; registered types
+            // such as DataGridView are exempt so that their operators can still be found.
+            if (type.BaseType == typeof(Control) && type != typeof(DataGridView) && !operators.ContainsKey(type))
             {
                 return null;
             }
