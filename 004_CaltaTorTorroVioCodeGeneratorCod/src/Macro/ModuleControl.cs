@@ -1182,7 +1182,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                             {
                                 MacroInstanceMessage instancemsg = new MacroInstanceMessage(msg.MacroName);
                                 macro.SendMessage(instancemsg);
-                                if (instancemsg.MsgResult != null) break;
+                                if (instancemsg.MsgResult != null)
+                                {
+                                    msg.MsgResult = instancemsg.MsgResult;
+                                    break;
+                                }
                             }
                         }
                         break;
