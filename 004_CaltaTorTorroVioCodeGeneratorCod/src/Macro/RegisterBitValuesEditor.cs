@@ -41,7 +41,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
             string edit = ret as string;
             // A register that still has the default name is only warned about. It is not removed
             // or renamed.
-            if (edit.Contains(DesignTimeRegisterBitValues.DefaultName))
+            if (edit != null && edit.Contains(DesignTimeRegisterBitValues.DefaultName))
             {
                 MessageBox.Show("You should change the empty register name");
             }
@@ -66,7 +66,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                 // and it is dropped.
                 List<object> lastitems = new List<object>(value);
                 object lastitem = lastitems[lastitems.Count - 1];
-                lastitems.Remove(lastitem);
+                lastitems.RemoveAt(lastitems.Count - 1);
                 if (lastitems.Contains(lastitem))
                 {
                     MessageBox.Show("You should change the empty register name first");
@@ -85,9 +85,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                         registervalues.Add(regvalue);
                     }
                 }
-                // With no items, the result of the base SetItems is returned instead of an empty
-                // string.
+                // With no items, an empty list is written back so that the stored text is
+                // cleared.
                 ret = DesignTimeRegisterBitValues.ConvertTo(registervalues);
+            }
+            else
+            {
+                ret = DesignTimeRegisterBitValues.ConvertTo(new List<DesignTimeRegisterBitValues>());
             }
             
             return ret;
