@@ -341,8 +341,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
         /// <summary>
         /// Assigning a name that another control already holds throws, and the stored name is left
         /// unchanged. Assigning null or empty skips the check and clears the stored name. A
-        /// control's old name stays in ctrlsettingnames, so a later attempt to use that name on
-        /// another control still throws.
+        /// control's old name is released from ctrlsettingnames, so another control can then
+        /// take it.
         /// </summary>
         [Category("CGResource")]
         public void SetSettingName(Control ctrl, string settingName)
@@ -361,6 +361,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                 {
                     ctrlsettingnames.Add(settingName, ctrl);
                 }
+            }
+            foreach (string name in ctrlsettingnames.Where(p => p.Value == ctrl && p.Key != settingName).Select(p => p.Key).ToList())
+            {
+                ctrlsettingnames.Remove(name);
             }
             GetControlResourceInfo(ctrl).SettingName = settingName;
         }
@@ -625,6 +629,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
 
         internal void RemoveControlResourceInfo(Control ctrl)
         {
+            foreach (string name in ctrlsettingnames.Where(p => p.Value == ctrl).Select(p => p.Key).ToList())
+            {
+                ctrlsettingnames.Remove(name);
+            }
             resources.Remove(ctrl);
         }
 
