@@ -37,9 +37,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
 
         public TextBoxComponent()
         {
-            // This constructor creates no checkers. RangeChecker, FunctionChecker and RegexChecker
-            // stay null, and the methods that dereference them throw.
+            // This constructor creates the checkers without adding the component to a container.
             InitializeComponent();
+            rangechecker = new TextBoxRangeChecker(this);
+            functionchecker = new TextBoxFunctionChecker(this);
+            regexchecker = new TextBoxRegexChecker(this);
         }
 
         public TextBoxComponent(IContainer container)
