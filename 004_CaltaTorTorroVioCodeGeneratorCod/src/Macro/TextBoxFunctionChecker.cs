@@ -351,12 +351,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
             //检查是否属于被监视的文本框
             if (textboxinfomap.ContainsKey(txt.Name))
             {
-                // Checks the text of the box registered under this Name, which can be a different
-                // instance than txt.
+                // Checks the text of txt itself; the entry registered under this Name only marks
+                // the Name as watched.
                 TextBox trbase = textboxinfomap[txt.Name];
                 if (trbase != null)
                 {
-                    return FunctionStringChecker.CheckFunctionValid(trbase.Text);
+                    return FunctionStringChecker.CheckFunctionValid(txt.Text);
                 }
             }
 
