@@ -166,8 +166,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
                 {
                     // The period element also keeps a direct reference to the dead-time element
                     // under the key "DeadTime", read back lazily by DeadTimePeriodTimerElement.
-                    this.SetSlaveTimerElement(periodelementui, deadtimeui);
-                    periodelementui.Element.Propertys.SetData<TimerElement>("DeadTime", deadtimeui.Element);
+                    if (periodelementui != null)
+                    {
+                        this.SetSlaveTimerElement(periodelementui, deadtimeui);
+                        periodelementui.Element.Propertys.SetData<TimerElement>("DeadTime", deadtimeui.Element);
+                    }
                     InitializeUI(deadtimeui, provider);
                 }
             }
