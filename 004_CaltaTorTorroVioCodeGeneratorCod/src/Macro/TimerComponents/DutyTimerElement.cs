@@ -14,7 +14,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
         {
             if (UnitType == Macro.TimerComponents.UnitType.Count)
             {
-                return (long)Input.ValidInput - 1;
+                return (long)Input.ValidInput;
             }
             else if (UnitType == Macro.TimerComponents.UnitType.Register)
             {
@@ -59,7 +59,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
 
             if (UnitType == Macro.TimerComponents.UnitType.Count)
             {
-                return registerValue + 1d;
+                return registerValue;
             }
             else if (UnitType == Macro.TimerComponents.UnitType.Register)
             {
