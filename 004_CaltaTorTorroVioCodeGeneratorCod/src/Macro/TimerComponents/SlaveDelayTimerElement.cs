@@ -83,7 +83,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
                         || UnitType == Macro.TimerComponents.UnitType.MilliSecond 
                         || UnitType == Macro.TimerComponents.UnitType.NanoSecond)
                     {
-                        return (periodRegValue - masterRegValue + 1d) / CurrentClock * (MaxRegisterValue + 1d);
+                        int unit = TimerElementManager.GetUnitValue(UnitType);
+                        return unit / CurrentClock * (periodRegValue - masterRegValue + 1d);
                     }
                 }
             }
