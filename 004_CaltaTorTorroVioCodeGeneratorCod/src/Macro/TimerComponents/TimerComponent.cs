@@ -216,7 +216,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
                     return Manager.AutoChooseClockProvider;
                 }
 
-                return null;
+                return CurrentClockProvider;
             }
         }
 
@@ -450,15 +450,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
 
                 #endregion
 
+                // The flag is set before the refresh. RefreshUI(bool) checks this flag, so the
+                // refresh below is not blocked while it runs.
+                this.initialized = true;
+
                 if (refreshui)
                 {
                     // 刷新UI
                     RefreshUI();
                 }
-
-                // The flag is set only at the end. RefreshUI(bool) checks this flag, so the
-                // refresh above is not blocked while it runs.
-                this.initialized = true;
             }
         }
 
@@ -636,7 +636,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
                 RefreshUIArgs args = new RefreshUIArgs(RefreshEvent.ClockChanged);
                 // If the button has no matching provider and the macro supplies none, provider is
                 // null at this point.
-                if (provider.CanSelect)
+                if (provider != null && provider.CanSelect)
                 {
                     args.CanOutPut = true;
                 }
@@ -1338,7 +1338,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
             }
 
             // 重新初始化一下
-            Initialize(true);
+            ReInitialize(true);
 
             // 刷新一下界面
             RefreshUI();
