@@ -240,7 +240,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
             {
                 // Rounding up: if formatting rounded down, one step is added. Example in us:
                 // 1.2344 formats to 1.234, then 1.234 + 0.001 gives 1.235.
-                if (minvalue - double.Parse(minvalue.ToString(formatstring , CultureInfo.InvariantCulture), CultureInfo.InvariantCulture) < 0)
+                if (minvalue - double.Parse(minvalue.ToString(formatstring , CultureInfo.InvariantCulture), CultureInfo.InvariantCulture) > 0)
                 {
                     minvalue = double.Parse((double.Parse(minvalue.ToString(formatstring, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture) + unitmin).ToString(formatstring, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
                 }
@@ -278,7 +278,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
             }
             else
             {
-                if (maxvalue - double.Parse(maxvalue.ToString(formatstring, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture) > 0)
+                if (maxvalue - double.Parse(maxvalue.ToString(formatstring, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture) < 0)
                 {
                     maxvalue = double.Parse((double.Parse(maxvalue.ToString(formatstring, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture) - unitmin).ToString(formatstring, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
                 }
