@@ -48,15 +48,21 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                 AccelerateItem item = service.GetEffectiveItem();
                 if (item != null)
                 {
-                    foreach (Delegate del in item.AcceleratorDelegate.GetInvocationList())
+                    try
                     {
-                        // Each handler is invoked separately with the item's Args. DynamicInvoke
-                        // wraps exceptions thrown by a handler in TargetInvocationException.
-                        del.DynamicInvoke(new object[] { sender, item.Args });
+                        foreach (Delegate del in item.AcceleratorDelegate.GetInvocationList())
+                        {
+                            // Each handler is invoked separately with the item's Args. DynamicInvoke
+                            // wraps exceptions thrown by a handler in TargetInvocationException.
+                            del.DynamicInvoke(new object[] { sender, item.Args });
+                        }
                     }
-                    // When the flag is false, the item stays with the service after running.
-                    if (item.RemoveAfterRun)
-                        service.RemoveItem(item.Key, item.Project);
+                    finally
+                    {
+                        // When the flag is false, the item stays with the service after running.
+                        if (item.RemoveAfterRun)
+                            service.RemoveItem(item.Key, item.Project);
+                    }
                 }
             }
         }
