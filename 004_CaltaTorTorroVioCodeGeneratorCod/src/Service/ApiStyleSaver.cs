@@ -12,6 +12,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
         public void Save(IProject project)
         {
             ApiStyleDescriptor descriptor = ApiStyleService.GetApiStyle(project);
+            if (descriptor == null) return;
             project.GetData(ApiStyleService.ClassGuid, new SerializableData()).SetData<string>("StyleGuid", descriptor.Guid);
         }
 
