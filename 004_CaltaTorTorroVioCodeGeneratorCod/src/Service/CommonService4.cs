@@ -138,10 +138,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             get
             {
                 // The merged list is built once and cached, so sub-collections added or removed
-                // later are not reflected. It also fails if macroInfos was never set.
+                // later are not reflected. If macroInfos was never set, only the sub-collections contribute.
                 if (infos == null)
                 {
-                    infos = new List<T>(this.macroInfos);
+                    infos = this.macroInfos == null ? new List<T>() : new List<T>(this.macroInfos);
                     foreach (MacroInfoCollection<T> collection in subinfos.Values)
                     {
                         // Looking up a child by its own name returns the child itself, so this
