@@ -38,7 +38,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             if (events != null)
             {
                 // Add throws if this event list is already recorded. Each component must be
-                // recovered before it is removed again, and recovering does not clear the entry.
+                // recovered before it is removed again, and recovering clears the entry.
                 eventStoparent.Add(events, component);
                 // The event list's private parent field is pointed at the no-event component, so
                 // the handlers stay attached but are not raised.
@@ -56,6 +56,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             {              
                 // Events on a component that was never removed are left as they are.
                 ReflectNoPublic.SetPrivateFiled(events, "parent", events.GetType(), eventStoparent[events]);
+                eventStoparent.Remove(events);
             }
         }
     }
