@@ -241,7 +241,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             List<int> indexlist = new List<int>();
             // Ordinal comparison keeps the match independent of the current culture.
             int index = sourcestr.IndexOf(indexstr, StringComparison.Ordinal);
-            if (index >= 0)
+            if (index >= 0 && indexstr.Length > 0)
             {
                 while (index >= 0)
                 {
