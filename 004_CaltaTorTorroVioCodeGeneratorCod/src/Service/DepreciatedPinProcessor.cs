@@ -44,20 +44,22 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
 		/// <summary>
 		/// Parses a comma-separated list of "source##name" parts and matches the last segment. For
-		/// example, with "A##P10,B##P11" and oldname "P11", the result is "B##P11" with P11
-		/// replaced by newname. Only the first match is returned, and the other comma parts are
-		/// dropped.
+		/// example, with "A##P10,B##P11" and oldname "P11", the result is "A##P10,B##P11" with P11
+		/// replaced by newname. Only the first match is replaced, and the other comma parts are
+		/// kept.
 		/// </summary>
 		private static string GetNewNameFormCombineName(string combinename, string oldname, string newname)
 		{
 			string[] names = combinename.Split(new string[] {","}, System.StringSplitOptions.None);
 			if (names.Length != 0) {
-				foreach (string str in names) {
+				for (int i = 0; i < names.Length; i++) {
+					string str = names[i];
 					// Parts without "##" are skipped because they have no name segment.
 					string[] split = str.Split(new string[] {"##"}, System.StringSplitOptions.None);
 					if (split.Length > 1) {
 						if (split[split.Length - 1] == oldname) {
-							return split[split.Length-2] + "##" + newname; 
+							names[i] = split[split.Length-2] + "##" + newname;
+							return string.Join(",", names);
 						}
 					}
 				}
