@@ -58,6 +58,7 @@ namespace CodeGenerator.Tests
                 ReportService.OutputFunctionReport(csv, ReportType.Csv, project);
                 ReportService.OutputMacroReport(html, ReportType.Html, project);
                 Assert.Contains(",r_main.c,", File.ReadAllText(csv));
+                Assert.Contains(",\"void TMM0_Get_PulseWidth(uint16_t * const active_width, uint16_t * const inactive_width)\",", File.ReadAllText(csv));
                 Assert.Contains("<td>CGC</td>", File.ReadAllText(html));
             });
         }

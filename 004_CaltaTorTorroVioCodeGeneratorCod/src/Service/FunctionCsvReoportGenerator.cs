@@ -76,19 +76,29 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
             foreach (FunctionReportInfoItem item in infoitems)
             {
-                // Fields are joined with bare commas and no quoting; a value holding a comma or
-                // newline shifts the columns of its line.
-                string infoitemformat = item.ModuleName + ',' +
-                                        item.FileName + ',' +
-                                        item.MacroName + ',' +
-                                        item.FunctionName + ',' +
-                                        item.DefaultFunctionName + ',' +
-                                        item.FunctionState;
+                // Fields are joined with commas; a value holding a comma, quote or newline is
+                // wrapped in quotes so the columns of its line stay in place.
+                string infoitemformat = CsvField(item.ModuleName) + ',' +
+                                        CsvField(item.FileName) + ',' +
+                                        CsvField(item.MacroName) + ',' +
+                                        CsvField(item.FunctionName) + ',' +
+                                        CsvField(item.DefaultFunctionName) + ',' +
+                                        CsvField(item.FunctionState);
 
                 builder.AppendLine(infoitemformat);
             }
 
             return builder.ToString();
+        }
+
+        private static string CsvField(object value)
+        {
+            string text = System.Convert.ToString(value);
+            if (text.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)
+            {
+                return text;
+            }
+            return "\"" + text.Replace("\"", "\"\"") + "\"";
         }
 
         #endregion
