@@ -142,10 +142,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
         public bool ContainMutexInttrupt(string inttruptname)
         {
-            // The argument is lowercased before the case-sensitive Contains, so this matches only
-            // split names stored in lowercase. A null argument throws.
-            inttruptname = inttruptname.Trim().ToLower(CultureService.Service.InvariantCulture);
-            if (this.inttrupts.Contains(inttruptname))
+            // The trimmed argument is compared to the split names ignoring case. A null argument
+            // throws.
+            inttruptname = inttruptname.Trim();
+            if (this.inttrupts.Any(n => string.Equals(n, inttruptname, StringComparison.OrdinalIgnoreCase)))
             {
                 return true;
             }
@@ -165,9 +165,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
         public override int GetHashCode()
         {
-            // The hash code comes from the object reference, so it can differ for entries that
+            // The hash code comes from the interrupt number, so it matches for entries that
             // Equals treats as equal.
-            return base.GetHashCode();
+            return this.inttruptnumber.GetHashCode();
         }
 
         public static InterruptInformation ReadInterruptInformation(XmlTextReader xmlReader)
