@@ -260,11 +260,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                             }
                             // Looks one character ahead; the regex guarantees a ';' at the end, so
                             // '&' or '|' is never the last character of a matched line.
-                            if (buffer[readerIndex + Offset + 1] == '=')
+                            if (buffer[readerIndex + Offset + 1] == '=' || buffer[readerIndex + Offset + 1] == buffer[readerIndex + Offset])
                             {
                                 segments.Add(new OperatorToken(segementBegin, 2, buffer, this));
-                                // Skips the '=' of "&=" or "|=" so it is not read again as its own
-                                // assignment operator.
+                                // Skips the second character of "&=", "|=", "&&" or "||" so it is not
+                                // read again as its own operator.
                                 readerIndex++;
                                 segementBegin = readerIndex + 1;
                             }
@@ -275,12 +275,23 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                             }
                             break;
                         case '=':
-                            if (readerIndex - segementBegin > 0)
+                            int operatorBegin = readerIndex;
+                            if (readerIndex - segementBegin > 0 && "<>!".IndexOf(buffer[readerIndex + Offset - 1]) >= 0)
                             {
-                                segments.Add(new WordToken(segementBegin, readerIndex - segementBegin, buffer, this));
-                                segementBegin = readerIndex;
+                                operatorBegin = readerIndex - 1;
                             }
-                            segments.Add(new OperatorToken(segementBegin, 1, buffer, this));
+                            if (operatorBegin - segementBegin > 0)
+                            {
+                                segments.Add(new WordToken(segementBegin, operatorBegin - segementBegin, buffer, this));
+                            }
+                            segementBegin = operatorBegin;
+                            int operatorLength = readerIndex - operatorBegin + 1;
+                            if (operatorLength == 1 && buffer[readerIndex + Offset + 1] == '=')
+                            {
+                                operatorLength = 2;
+                                readerIndex++;
+                            }
+                            segments.Add(new OperatorToken(segementBegin, operatorLength, buffer, this));
                             segementBegin = readerIndex + 1;
                             break;
                         case '(':
@@ -434,7 +445,26 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                 // Segment Offset is relative to the line, so the line Offset is added to reach the
                 // absolute position in the shared buffer.
                 Buffer.CopyTo(Offset + line.Offset, code, 0, Length);
+                int wordIndex = line.Segments.IndexOf(this);
+                if (wordIndex > 0 && line.Segments.ElementAt(wordIndex - 1) is WordToken)
+                {
+                    resultBuffer.Append(" ");
+                }
                 resultBuffer.Append(code);
+            }
+
+            public override int CodeLength
+            {
+                get
+                {
+                    int wordIndex = line.Segments.IndexOf(this);
+                    if (wordIndex > 0 && line.Segments.ElementAt(wordIndex - 1) is WordToken)
+                    {
+                        return Length + 1;
+                    }
+
+                    return Length;
+                }
             }
         }
         #endregion
