@@ -41,13 +41,16 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 		public override bool Equals(object obj)
 		{
 			PinIORedirection other = obj as PinIORedirection;
-			// Pin names are compared without case, but GetHashCode is the reference hash, so equal
-			// redirections can still hash differently in sets and dictionaries.
+			// Pin names are compared without case, and GetHashCode uses the same case-insensitive
+			// comparison, so equal redirections hash alike in sets and dictionaries.
 			return other != null && other.RequestRedirectPin.Equals(this.RequestRedirectPin, StringComparison.OrdinalIgnoreCase) && other.RedirectDestinationPin.Equals(this.RedirectDestinationPin, StringComparison.OrdinalIgnoreCase);
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				return (StringComparer.OrdinalIgnoreCase.GetHashCode(this.RequestRedirectPin ?? string.Empty) * 397) ^ StringComparer.OrdinalIgnoreCase.GetHashCode(this.RedirectDestinationPin ?? string.Empty);
+			}
 		}
 		#endregion
 	}
