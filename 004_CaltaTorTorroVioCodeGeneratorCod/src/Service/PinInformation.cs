@@ -378,10 +378,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 		/// <summary>
 		/// Gets the pin hash code.
 		/// </summary>
-		/// <returns>The hash code of the base object</returns>
+		/// <returns>The hash code of the pin number</returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this.pinNumber.GetHashCode();
 		}
 
 		/// <summary>
