@@ -708,8 +708,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                         {
                             PinInformation.RemovePinMutexFun(p, mutexfun);
                             string orgin = projectpininuseMap[project][p];
-                            // The match is case-insensitive substring, so "P1" also matches usage
-                            // text for "P10".
+                            // A case-insensitive substring test is only a first check; the entries
+                            // that move are picked exactly below.
                             if (orgin.ToLower().Contains(mutexfun.ToLower()) && info != null)
                             {
                                 List<string> changePart = new List<string>();
@@ -757,7 +757,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                 string item = parts[i].ToLower();
                 // Entries containing "port" are never moved, even if they also contain the
                 // function name.
-                if (!item.Contains("port") && item.Contains(mutexFun.ToLower()))
+                if (!item.Contains("port") && item.EndsWith("##" + mutexFun.ToLower()))
                 {
                     changePart.Add(parts[i]);
                 }
@@ -781,9 +781,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             string result = originalPart;
             foreach (string pinname in inusePinNames)
             {
-                // Substring test: an entry already contained inside a longer entry is treated as
-                // present and skipped.
-                if (!result.Contains(pinname))
+                // Exact entry test: an entry already present in the list is skipped.
+                if (!result.Split(new char[] { ',' }).Contains(pinname))
                 {
                     if (result == string.Empty)
                     {
