@@ -73,7 +73,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
         }
         public Boolean Equals(PinState other)
         {
-            if (this.Equals((object)other))
+            if (!Object.ReferenceEquals(other, null))
             {
                 // The raw nullables are compared, so an unset value and an explicit false differ
                 // even though the properties read the same.
@@ -291,7 +291,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     }
                     else
                     {
-                        pinnames.Add(allpins);
+                        pinnames.Add(pinname);
                     }
                 }
                 else if (firstcondition > 0)
@@ -366,8 +366,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                             // The tag is the digits standing where the bracket was; when nothing
                             // follows ']' the length works out to item.Length - firstLeftbracket.
                             // For example, with "P1[0-7]" (brackets at 2 and 6, length 7) and
-                            // "P13", the length is 3 + 7 - 1 - 2 - 6 = 1, giving "3".
-                            var tag = item.Substring(firstLeftbracket, item.Length + allpins.Length - 1 - firstLeftbracket - firstRightbracket);
+                            // "P13", the length is 3 - 7 + 1 - 2 + 6 = 1, giving "3".
+                            var tag = item.Substring(firstLeftbracket, item.Length - allpins.Length + 1 - firstLeftbracket + firstRightbracket);
                             int outvalue = -1;
                             if (int.TryParse(tag, out outvalue))
                             {
