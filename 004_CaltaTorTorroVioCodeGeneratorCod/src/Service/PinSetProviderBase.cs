@@ -67,7 +67,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     continue;
                 }
 
-                // RegisterName has no value hash code, so an equal key is looked up by Equals.
+                // An equal key already in the result is reused.
                 RegisterName name = new RegisterName(symbol, channel);
                 foreach (RegisterName key in result.Keys)
                 {

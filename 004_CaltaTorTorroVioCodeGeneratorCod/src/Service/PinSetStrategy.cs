@@ -459,7 +459,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
         /// </returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ((this.namesymbol ?? string.Empty).GetHashCode() * 31) ^ (this.channel ?? string.Empty).GetHashCode();
         }
     }
 
