@@ -363,9 +363,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                 }
                 if (!find)
                 {
-                    // As soon as a key is missing from the current set, the method returns null
-                    // (no conflict) and skips the remaining conditions.
-                    return null;
+                    // A key missing from the current set is not a conflict; the remaining
+                    // conditions are still checked.
+                    continue;
                 }
             }
             return null;
