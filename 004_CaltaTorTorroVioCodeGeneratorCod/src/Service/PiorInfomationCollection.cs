@@ -122,12 +122,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                             hasconflict = true;
                         }
                     }
-                    // The first key with no shared destination ends the whole scan, so any later
-                    // keys are never checked.
+                    // A key with no shared destination is skipped, and the scan moves on to the
+                    // next key.
                     if (!hasconflict)
                     {
                         allpper.Clear();
-                        break;
+                        continue;
                     }
                     List<string> peroithername = new List<string>();
                     foreach (string item in allpper.Keys)
