@@ -216,11 +216,10 @@ namespace  CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
         public static RegisterBitValueCollection GetRegisterBitValues(int value, ICollection<int> supportbits)
         {
             RegisterBitValueCollection values = new RegisterBitValueCollection();
-            for (int i = 0; i < supportbits.Count; i++)
+            foreach (int i in supportbits)
             {
-                // Bit i is taken from the i-th position of value, not from the bit numbers in
-                // supportbits; only the count is used. For example, value 5 with 3 supported bits
-                // gives {0:1, 1:0, 2:1}.
+                // Each supported bit number i takes its value from bit i of value. For example,
+                // value 5 with supported bits 0, 1 and 2 gives {0:1, 1:0, 2:1}.
                 if ((value >> i) % 2 == 0)
                     values.Add(i, RegisterBitValue.Value0);
                 else
