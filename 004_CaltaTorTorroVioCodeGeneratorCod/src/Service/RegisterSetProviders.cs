@@ -197,7 +197,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                                             else if (propertyname.Equals("BitValue", StringComparison.OrdinalIgnoreCase))
                                             {
                                                 var bitValue = RegisterBitValue.Value0;
-                                                if(Enum.TryParse<RegisterBitValue>(stringvalue.ToUpperInvariant(), out bitValue))
+                                                if(Enum.TryParse<RegisterBitValue>(stringvalue, true, out bitValue))
                                                 {
                                                     retvalue.SetData<RegisterBitValue>("BitValue", bitValue);
                                                 }
