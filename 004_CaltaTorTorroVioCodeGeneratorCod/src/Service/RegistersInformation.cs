@@ -215,8 +215,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             System.Collections.Generic.Dictionary<string,AddinTreeCore.PropertyDictionary> regchannelinfos)
         {
             RegisterInformationCollection allreginfos = this.reginfos;
-            // addresssindex is never incremented in the main channel loop, so every main channel
-            // in that loop takes ALLAddress[0].
+            // addresssindex follows the position of each main channel in the main channel loop.
             int addresssindex = 0;
             if (channels.Count > 0)
             {
@@ -237,7 +236,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                             //通道和副通道都没有定义时，始终使用主通道的地址值作为访问内存的地址
                             temp.AllProperty.Remove("address");
                             temp.AllProperty.Add("address",
-                                System.Linq.Enumerable.ElementAt(this.ALLAddress, addresssindex).ToString());
+                                System.Linq.Enumerable.ElementAt(this.ALLAddress,
+                                    this.ALLAddress.Count > addresssindex ? addresssindex : 0).ToString());
                         }
                         if (regchannelinfos.ContainsKey(channel))
                         {
@@ -262,6 +262,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                         temp.AllProperty.Add("Channel", channel);
                         allreginfos.Add(temp.Name, temp);
                     }
+                    addresssindex++;
                 }
 
                 if (assistantchannels.Count > 0)
