@@ -211,13 +211,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             {
                 if (!(pair.Value is SerializableData))
                 {
-                    if (pair.Value is string)
+                    if (pair.Value is string || pair.Value == null)
                     {
                         newData.SetData<object>(pair.Key, pair.Value);
                     }
                     else
                     {
-                        // A null value would throw at GetType here.
+                        // Null values are copied as they are above.
                         TypeConverter converter = System.ComponentModel.TypeDescriptor.GetConverter(pair.Value.GetType());
                         newData.SetData<string>(pair.Key, converter.ConvertToInvariantString(pair.Value));
                     }
@@ -322,8 +322,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
         public void Save(string file)
         {
             // Path.GetDirectoryName returns an empty string for a bare file name, and
-            // Directory.CreateDirectory throws on it.
-            if (!Directory.Exists(Path.GetDirectoryName(file)))
+            // then no directory is created.
+            if (!string.IsNullOrEmpty(Path.GetDirectoryName(file)) && !Directory.Exists(Path.GetDirectoryName(file)))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
             }
