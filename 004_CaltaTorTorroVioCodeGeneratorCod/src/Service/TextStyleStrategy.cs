@@ -186,6 +186,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             int index = 0;
 
             this.styledTexts.Clear();
+            this.segmentStack.Clear();
             DocumentBufferStrategy buffer = this.document.BufferStrategy;
             // Sets activeSegment and activeRuleSet from the segment stack. Outside any segment,
             // the default rule set applies.
