@@ -226,7 +226,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             }
             for (int i = 0; i < length; ++i)
             {
-                if (Char.ToUpper(this.buffer[offset + i]) != Char.ToUpper(word[i]))
+                if (Char.ToUpper(this.buffer[offset + i], CultureService.Service.InvariantCulture) != Char.ToUpper(word[i], CultureService.Service.InvariantCulture))
                 {
                     return false;
                 }

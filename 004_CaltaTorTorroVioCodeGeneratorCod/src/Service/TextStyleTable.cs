@@ -129,7 +129,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     {
                         // Buffer characters are upper-cased to reach the same slots as the keys,
                         // which were upper-cased when inserted.
-                        int ch = Char.ToUpper(buffer.GetCharAt(end + i)) % 256;
+                        int ch = Char.ToUpper(buffer.GetCharAt(end + i), CultureService.Service.InvariantCulture) % 256;
                         curNode = curNode.Leaf[ch];
                         if (curNode == null)
                         {
