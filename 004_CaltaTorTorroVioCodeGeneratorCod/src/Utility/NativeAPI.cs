@@ -20,9 +20,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility
 
         //Windows API unmanaged
         [DllImport("User32.dll", CharSet = CharSet.Auto)]
-        private static extern long GetWindowLong(IntPtr hWnd, int nIndex);
+        private static extern int GetWindowLong(IntPtr hWnd, int nIndex);
         [DllImport("User32.dll", CharSet = CharSet.Auto)]
-        private static extern long SetWindowLong(IntPtr hWnd, int nlndex, long dwNewLong);
+        private static extern int SetWindowLong(IntPtr hWnd, int nlndex, int dwNewLong);
 
 
         public static bool GetControlEnable(Control ctrl)
@@ -68,7 +68,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility
                     WindowStyle |= WS_DISABLED;
                 else
                     WindowStyle &= ~WS_DISABLED;
-                SetWindowLong(ctrl.Handle, GWL_Style, WindowStyle);
+                SetWindowLong(ctrl.Handle, GWL_Style, unchecked((int)WindowStyle));
             }
         }
 
@@ -86,7 +86,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility
                     WindowStyle |= WS_VISIBLE;
                 else
                     WindowStyle &= ~WS_VISIBLE;
-                SetWindowLong(ctrl.Handle, GWL_Style, WindowStyle);
+                SetWindowLong(ctrl.Handle, GWL_Style, unchecked((int)WindowStyle));
             }
         }
     }
