@@ -139,13 +139,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Utility
 
         public static object InvokeNonPubicMethond(object targetObj,string method,object[] paras)
         {
-            // Looks only on the runtime type. An overloaded name makes GetMethod throw
+            // Looks on the given Type, or else on the runtime type. An overloaded name makes GetMethod throw
             // AmbiguousMatchException.
-            MethodInfo m = targetObj.GetType().GetMethod(method, methodbindflags);
+            Type t = targetObj as Type;
+            MethodInfo m = (t ?? targetObj.GetType()).GetMethod(method, methodbindflags);
             object rev = null;
             if (m != null)
             {
-                rev = m.Invoke(targetObj, paras);
+                rev = m.Invoke(t != null ? null : targetObj, paras);
             }
             return rev;
         }
