@@ -251,6 +251,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             try
             {
                 this.tempPadConllection.Clear();
+                this.tempDockAreas.Clear();
                 foreach (DockAreaPaneInfo dockAreaInfo in ambienceInfo.DockAreaPaneInfos)
                 {
                     this.SetDockAreaPaneInfo(dockAreaInfo);
@@ -506,7 +507,20 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         private void SetDockAreaPaneInfo(DockAreaPaneInfo dockAreaInfo)
         {
             DockedLocation dockLocation = (DockedLocation)Enum.Parse(typeof(DockedLocation), dockAreaInfo.DockLocaction);
-            DockAreaPane dockAreaPane = this.GetDockAreaPane(dockLocation);
+            DockAreaPane dockAreaPane = null;
+            foreach (DockAreaPane dockArea in this.appliletForm.DockManager.DockAreas)
+            {
+                if (dockArea.DockedLocation == dockLocation && !this.tempDockAreas.Contains(dockArea))
+                {
+                    dockAreaPane = dockArea;
+                    break;
+                }
+            }
+            if (dockAreaPane == null)
+            {
+                dockAreaPane = this.CreateDockAreaPane(dockLocation);
+            }
+            this.tempDockAreas.Add(dockAreaPane);
             dockAreaPane.Closed = dockAreaInfo.Closed;
             dockAreaPane.FloatingLocation = dockAreaInfo.FloatingLoaction;
             dockAreaPane.ChildPaneStyle = (ChildPaneStyle)Enum.Parse(typeof(ChildPaneStyle), dockAreaInfo.ChildPaneStyle);
@@ -524,6 +538,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         }
 
         private Dictionary<PadDescriptor, DockableControlPane> tempPadConllection = new Dictionary<PadDescriptor, DockableControlPane>(); 
+
+        private List<DockAreaPane> tempDockAreas = new List<DockAreaPane>();
 
         /// <summary>
         /// Only the first pad whose TypeClass matches is placed; a saved entry that matches no
