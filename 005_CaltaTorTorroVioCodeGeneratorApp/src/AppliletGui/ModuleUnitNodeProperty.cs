@@ -29,7 +29,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 			: base()
 		{
 			// The item can be null when the node's item is not a ModuleUnitItem. Every property
-			// getter reads it directly.
+			// getter checks it before reading.
 			this.moduleUnitItem = moduleUnitItem;
 			this.moduleUnitNode = moduleUnitNode;
 		}
@@ -50,7 +50,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 			{
 				// Order values 1 to 3 arrange the grid as error state, usage state, then display
 				// name.
-				return moduleUnitItem.Display;
+				return moduleUnitItem != null ? moduleUnitItem.Display : null;
 			}
 		}
 
@@ -69,7 +69,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 			// MacroErrorConverter turns the enum into its display text in the property grid.
 			get
 			{
-				return moduleUnitItem.Error;
+				return moduleUnitItem != null ? moduleUnitItem.Error : default(MacroErrorStatus);
 			}
 		}
 
@@ -87,7 +87,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
 		{
 			get
 			{
-				return moduleUnitItem.Inuse;
+				return moduleUnitItem != null ? moduleUnitItem.Inuse : default(MacroInuseStatus);
 			}
 		}
 	}
