@@ -123,6 +123,16 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
                 }
             }
 
+            // Discard built items and remove all subitems before re-creating them.
+            foreach (ToolStripItem item in this.DropDownItems)
+            {
+                if (!subItems.Contains(item) && item is IStatusUpdate)
+                {
+                    ((IStatusUpdate)item).Discard();
+                }
+            }
+            this.DropDownItems.Clear();
+
             foreach (object item in subItems)
             {
                 if (item is ToolStripItem)
