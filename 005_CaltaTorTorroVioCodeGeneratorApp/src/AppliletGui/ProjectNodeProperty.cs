@@ -485,6 +485,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
         /// </summary>
         private void ProjectService_ProjectClosed(object sender, ProjectEventArgs e)
         {
+            if (e.Project != project)
+            {
+                return;
+            }
+
             foreach (var attribute in apiAttributes)
             {
                 attribute.Project = null;
