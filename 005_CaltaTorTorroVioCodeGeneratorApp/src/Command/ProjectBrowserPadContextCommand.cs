@@ -319,12 +319,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Command
                 IProjectItem item = CodeService.GetPreviewedFile(moduleFile.Project);
                 // A common file is always re-previewed. A module file is re-previewed only when it
                 // shares this file's parent, which means it belongs to the same module. If nothing
-                // is previewed, item is null and the ParentItem access in the else-if throws.
+                // is previewed, item is null and nothing is redrawn.
                 if (item is CommonFileItem)
                 {
                     FileNode.PreviewFile((FileItem)item);
                 }
-                else if (item.ParentItem == moduleFile.ParentItem)
+                else if (item != null && item.ParentItem == moduleFile.ParentItem)
                 {
                     FileNode.PreviewFile((FileItem)item);
                 }
@@ -357,7 +357,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Command
                         }
                         parent = parent.ParentItem;
                     }
-                    if(item.ParentItem == parent.ParentItem)
+                    if(item != null && item.ParentItem == parent.ParentItem)
                     {
                         FileNode.PreviewFile((FileItem)item);
                     }
@@ -420,7 +420,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Command
                 {
                     FileNode.PreviewFile((FileItem)item);
                 }
-                else if (item.ParentItem == moduleFile.ParentItem)
+                else if (item != null && item.ParentItem == moduleFile.ParentItem)
                 {
                     FileNode.PreviewFile((FileItem)item);
                 }
@@ -451,7 +451,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Command
                         }
                         parent = parent.ParentItem;
                     }
-                    if (item.ParentItem == parent.ParentItem)
+                    if (item != null && item.ParentItem == parent.ParentItem)
                     {
                         FileNode.PreviewFile((FileItem)item);
                     }
