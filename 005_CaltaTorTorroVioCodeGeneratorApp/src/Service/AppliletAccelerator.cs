@@ -77,12 +77,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
             }
 
             // Dictionary.Add throws ArgumentException when the key already exists in the same
-            // priority list. The same key may still sit in several different lists. A priority
-            // outside the four cases is dropped without an error.
+            // priority list; the super list accepts a repeated key and keeps the latest item. The
+            // same key may still sit in several different lists. A priority outside the four
+            // cases is dropped without an error.
             switch (item.Priority)
             {
                 case ItemPriority.Super:
-                    this.superItemList.Add(item.Key, item);
+                    this.superItemList[item.Key] = item;
                     break;
 
                 case ItemPriority.High:
