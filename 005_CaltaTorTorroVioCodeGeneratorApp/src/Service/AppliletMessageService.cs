@@ -102,7 +102,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
                             return DialogResult.Retry;
 
                         case MessageBoxDefaultButton.Button3:
-                            return DialogResult.Cancel;
+                            return DialogResult.Ignore;
 
                         default:
                             return DialogResult.Abort;
