@@ -11,6 +11,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
     public partial class Compare : MacroControl, ISupportShowTab, ISupportShowDefault, ITagCustomer, IProjectItemMacroControl, ICustomMacroReport
     {
         /// <summary>
+        /// Whether the Comparator 0 interrupt group has already been moved up.
+        /// </summary>
+        private bool grpInt0MovedUp;
+
+        /// <summary>
         /// Get the report information of the macro.
         /// </summary>
         /// <returns>
@@ -293,11 +298,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             if (this.InUse == true)
             {
                 // The module is flagged when a Comparator 1 reference or pin error is shown, when
-                // no comparator and no PGA0 is selected, or when Comparator 0 uses the IVCMP0
-                // input and that input shows an error. PGA1 alone does not prevent the "nothing
-                // selected" error.
+                // no comparator and no PGA is selected, or when Comparator 0 uses the IVCMP0
+                // input and that input shows an error.
                 if (!string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.lblVoltagePercent1)) || !string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.cmbCpm1Positive))
-                    || !string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.cmbCpm1Negitive)) || (!this.chkComparator0.Checked && !this.chkComparator1.Checked && !this.chkPGA0.Checked || (this.chkComparator0.Checked && this.rdoIVCMP0.Checked && !string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.rdoIVCMP0)))))
+                    || !string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.cmbCpm1Negitive)) || (!this.chkComparator0.Checked && !this.chkComparator1.Checked && !this.chkPGA0.Checked && !this.chkPGA1.Checked || (this.chkComparator0.Checked && this.rdoIVCMP0.Checked && !string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.rdoIVCMP0)))))
                 {
                  // The cast result is used without a null check, so a module item with this guid
                  // must exist whenever an error is raised.
@@ -622,12 +626,16 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             }
 
             // With both PIOR values "0", the output group is hidden and the interrupt group moves
-            // up 60 pixels. Each call moves it again, so repeated defaults shift it further.
+            // up 60 pixels once; later calls leave it where it is.
             if (PiorService.GetPiorValue(this.RelatedProject, "PIOR31") == "0"
                 && PiorService.GetPiorValue(this.RelatedProject, "PIOR20") == "0")
             {
                 this.grpOutput0.Visible = false;
-                this.grpInt0.Location = new System.Drawing.Point(this.grpInt0.Location.X, this.grpInt0.Location.Y - 60);
+                if (!this.grpInt0MovedUp)
+                {
+                    this.grpInt0.Location = new System.Drawing.Point(this.grpInt0.Location.X, this.grpInt0.Location.Y - 60);
+                    this.grpInt0MovedUp = true;
+                }
             }
             else
             {
