@@ -446,9 +446,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 setCollection.Add("C1RVM", 0, this.RelatedProject);
             }
-            // COMPOCR polarity bits are written only when the panel is in use and both comparators
-            // are checked. With only one comparator enabled, neither bit 2 nor bit 6 is added.
-            if (this.rdoUsed.Checked && this.chkComparator1.Checked && this.chkComparator0.Checked && this.rdoUsed.Checked)
+            // COMPOCR polarity bits are written only when the panel is in use and at least one
+            // comparator is checked. Each bit is added only for its own checked comparator.
+            if (this.rdoUsed.Checked && (this.chkComparator1.Checked || this.chkComparator0.Checked))
             {
                 if (this.chkComparator0.Checked && this.chkInternalVol0.Checked)
                 {

@@ -62,5 +62,30 @@ namespace CodeGenerator.Tests
                 Assert.Contains(",,,Comparator0 Reference voltage,30%Actual value: 29.4", System.IO.File.ReadAllLines(csv));
             });
         }
+
+        /// <summary>
+        /// The output polarity of a comparator stands in COMPOCR (C0OP, bit 2) also when it is the only comparator used.
+        /// </summary>
+        [Fact]
+        public void InvertedPolarityOfTheOnlyComparatorIsWrittenToCompocr()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("compocr");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_COMPPGA").ModuleControl;
+                Form form = new Form();
+                form.Controls.Add(module);
+                form.Show();
+                MacroControl comp = module.AllMacroControls.Single();
+                Func<string, Control> find = name => comp.Controls.Find(name, true).Single();
+                ((RadioButton)find("rdoUsed")).Checked = true;
+                ((CheckBox)find("chkComparator0")).Checked = true;
+                ((CheckBox)find("chkInternalVol0")).Checked = true;
+                ((ContentCombox)find("cmbOutputPolarity0")).SelectedAttach = "Inverted";
+                module.SaveModule();
+                string code = PortTests.Generate(project, "RL78G1F_COMPPGA", "r_cg_comp_c", "comp.c");
+                Assert.Equal("COMPOCR = 0x05U;", string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("COMPOCR"))));
+            });
+        }
     }
 }
