@@ -15,11 +15,22 @@ namespace CaltaTor.TorroVio.CodeGenerator.Compilers.CompilerCCRL
         #region ITextStyleStrategyBuilder Members
 
         /// <summary>
-        /// Every extension is reported as styleable, including ones with no entry below.
+        /// Only extensions with an entry below are reported as styleable.
         /// </summary>
         public bool CanStyled(string fileExtension)
         {
-            return true;
+            switch (fileExtension)
+            {
+                case ".c":
+                case ".h":
+                case ".dr":
+                case ".xcl":
+                case ".i":
+                case ".s":
+                    return true;
+                default:
+                    return false;
+            }
         }
 
         public TextStyleStrategy GetTextStyleStrategy(string fileExtension)
