@@ -94,14 +94,19 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 }
 
                 StringBuilder buffer = new StringBuilder();
+                // The file was generated in the project's code encoding, as CodeService writes it.
+                IEncodingProvider encodingProvider = AddinTree.BuildItem<IEncodingProvider>("/CaltaTor/TorroVio/CodeGenerator/Service/CodeService/EncodingProviders", project, false);
+                Encoding fileEncoding = encodingProvider != null ? encodingProvider.GetEncoding(project) : Encoding.Default;
                 // Read fully and closed before the file is truncated and rewritten. Opening it for
                 // reading and writing at the same time would lose the contents.
                 using (FileStream stream = new FileStream(projectFile, FileMode.Open))
                 {
-                    // ASCII is used in both directions, so characters outside ASCII become '?'.
-                    using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
+                    // The encoding found on reading (that one unless a byte order mark says
+                    // otherwise) is used again for writing.
+                    using (StreamReader reader = new StreamReader(stream, fileEncoding, true))
                     {
                         buffer.Append(reader.ReadToEnd());
+                        fileEncoding = reader.CurrentEncoding;
                     }
                 }
 
@@ -110,7 +115,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
                 using (FileStream stream = new FileStream(projectFile, FileMode.Truncate))
                 {
-                    using (StreamWriter writer = new StreamWriter(stream, Encoding.ASCII))
+                    using (StreamWriter writer = new StreamWriter(stream, fileEncoding))
                     {
                         writer.Write(content);
                     }
