@@ -521,7 +521,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                             this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
                             this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                         }
-                        if (PinService.GetMutexPin("P20", base.RelatedProject).ToString().Contains("IVCMP12") && PinService.GetMutexPin("P20", base.RelatedProject).ToString().Contains("ANI12"))
+                        if (PinService.GetMutexPin("P20", base.RelatedProject).ToString().Contains("IVCMP12") && PinService.GetMutexPin("P20", base.RelatedProject).ToString().Contains("ANI0"))
                         {
                             str = "P20" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP12" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                             this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
