@@ -533,17 +533,17 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             margins.Sort();
             foreach (MarginValue item in margins)
             {
-                // Each item is merged before the cap check, so the first range starting above
-                // maxBaudrate is still added. Setting MaxValue after merging changes the list
-                // entry only when this item was added as its own entry.
-                item.MakeUpMargins(result);
+                // The cap is checked before merging, so a range starting above maxBaudrate is not
+                // added. The cap is applied to the last list entry, which holds this item after
+                // merging.
                 if (item.MinValue > this.maxBaudrate)
                 {
                     break;
                 }
-                else if (item.MinValue <= this.maxBaudrate && item.MaxValue >= this.maxBaudrate)
+                item.MakeUpMargins(result);
+                if (item.MinValue <= this.maxBaudrate && item.MaxValue >= this.maxBaudrate)
                 {
-                    item.MaxValue = this.maxBaudrate;
+                    result[result.Count - 1].MaxValue = this.maxBaudrate;
                     break;
                 }
             }
