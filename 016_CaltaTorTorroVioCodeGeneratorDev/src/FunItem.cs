@@ -375,6 +375,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             base.ShowDefaultCore();
             this.cmbChannel.SelectedIndex = 0;
             this.chkIrDA.Checked = this.disableUART;
+            this.IrdaChecked = this.chkIrDA.Checked;
 
         }
 
