@@ -376,7 +376,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             NeedRefreshClock = false;
             // The order is: slaves hear of the master's change first, then the master hears of the
             // slave's change, and finally every listed channel refreshes its selector images.
-            List<FunItemBase> list = GetRelateFunitems(relateslavechannels);
+            List<FunItemBase> list = GetRelateFunitems(RelateSlaveChannels);
             foreach (FunItemBase funitem in list)
             {
                 funitem.DoforMasterFunItemChanged(this, funname);
