@@ -247,12 +247,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         {
             if (registervalues != null && registervalues.Length > 1)
             {
-                // Only TCRmn is refreshed here, and only when it is below Cycle; otherwise the
-                // previous width stays. Both values must be present even though just the first is
-                // read.
+                // TCRmn and TCRmp are each refreshed only when below Cycle; otherwise the
+                // previous width stays. Both values must be present.
                 if (registervalues[0] < Cycle)
                 {
                     this.mastertauwave.DownWidth = registervalues[0];
+                }
+                if (registervalues[1] < Cycle)
+                {
+                    this.slavetauwave.DownWidth = registervalues[1];
                 }
             }
         }
