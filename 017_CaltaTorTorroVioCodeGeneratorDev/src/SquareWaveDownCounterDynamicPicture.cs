@@ -197,7 +197,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
             // Inversion is needed when the level at start and the start interrupt disagree with
             // the drawer's default phase: High with a start interrupt, or Low without one.
-            // NeedInvert is only ever set to true here, never cleared.
+            // NeedInvert is set here on every redraw, to true or false.
             if (this.InitialOutputLevel == Detail.OutputLevel.High && this.generateinterrputwhenstart)
             {
                 state.NeedInvert = true;
@@ -205,6 +205,10 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             else if (this.InitialOutputLevel == Detail.OutputLevel.Low && !this.generateinterrputwhenstart)
             {
                 state.NeedInvert = true;
+            }
+            else
+            {
+                state.NeedInvert = false;
             }
 
             Detail.GraphicsContent newcontent = wavedrawer.Draw(this.CoordinateSystemInstance);
