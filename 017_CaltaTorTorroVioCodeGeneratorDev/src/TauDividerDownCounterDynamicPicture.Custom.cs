@@ -264,11 +264,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             wavedrawer.Cycle = intwave.Cycle * 2;
             wavedrawer.HighLevelLength = wavedrawer.Cycle / 2;
             // Only High with a start interrupt, or Low without one, sets inversion. The other
-            // combinations leave NeedInvert unchanged.
+            // combinations clear NeedInvert.
             if (InitialOutputLevel == OutputLevel.High && generateinterrputwhenstart)
                 state.NeedInvert = true;
             else if (InitialOutputLevel == OutputLevel.Low && !generateinterrputwhenstart)
                 state.NeedInvert = true;
+            else
+                state.NeedInvert = false;
             GraphicsContent content1 = wavedrawer.Draw(CoordinateSystemInstance);
 
             content.Clear();
