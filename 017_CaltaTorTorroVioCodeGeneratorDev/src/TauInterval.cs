@@ -1312,7 +1312,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.contentItem5.AttachData = null;
             this.contentItem5.OnwerContentCombox = this.cmbINTCR00Priority;
             this.contentItem5.RegisterBitsString = "Name=TMPR1#u#n,bitvalue=0 | Name=TMPR0#u#n,bitvalue=0";
-            this.contentItem5.Tag = "TAU_INTTM0H_PRIORITY=High,PRIORITYKEY=TAU_INTTM0H_PRIORITY";
+            this.contentItem5.Tag = "TAU_INTTM0_PRIORITY=High";
             resources.ApplyResources(this.contentItem5, "contentItem5");
             // 
             // cmbINTCR00Priority
