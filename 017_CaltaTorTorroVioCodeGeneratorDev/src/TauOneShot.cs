@@ -175,7 +175,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 if (MacroControls[i].InUse)
                 {
-                    if (i == 1)
+                    if (string.IsNullOrEmpty(slaveChannelTOETag))
                     {
                         // Slave register names are joined with "|", using channel master+i for
                         // slave entry i.
