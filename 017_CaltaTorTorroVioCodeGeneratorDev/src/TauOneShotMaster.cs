@@ -332,7 +332,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             cmbDelayScale.SelectedAttach = "us";
             chkMstINTEn.Checked = true;
             cmbMstPriority.SelectedAttach = "Low";
-            cmbInputEdge.SelectedAttach = "FallingEdge";
+            cmbInputEdge.SelectedAttach = "fallEdge";
             if (this.Channel == "0")
             {
                 this.lblInputEdge.Visible = false;
