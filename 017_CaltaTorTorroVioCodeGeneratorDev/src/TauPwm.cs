@@ -152,7 +152,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 if (this.MacroControls[i].InUse)
                 {
-                    if ( i == 1 )
+                    if ( string.IsNullOrEmpty( tag_slaveTOE ) )
                     {
                         tag_slaveTOE = tag_slaveTOE + "TOE" + this.TopMacro.Channel + (this.ChannelInt + i).ToString();
                         tag_slaveTS = tag_slaveTS + "TS" + this.TopMacro.Channel + (this.ChannelInt + i).ToString();
