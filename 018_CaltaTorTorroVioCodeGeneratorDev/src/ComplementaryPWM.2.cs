@@ -43,12 +43,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                                 // Order matters in this block. Each control moves into the slot of
                                 // its neighbour before that neighbour moves, and later lines read
                                 // Locations that earlier lines have already changed. For example,
-                                // lblTRDIOD1 takes lblTRDIOB1's new position, which was TRDIOA1's
-                                // old one. Reordering these lines changes the final layout.
+                                // lblTRDIOD1 takes lblTRDIOC1's position before lblTRDIOC1 itself
+                                // moves. Reordering these lines changes the final layout.
                                 lblTRDIOB1.Location = new System.Drawing.Point(lblTRDIOA1.Location.X, lblTRDIOA1.Location.Y);
                                 cmbTRDIOB1.Location = new System.Drawing.Point(cmbTRDIOA1.Location.X, cmbTRDIOA1.Location.Y);
-                                lblTRDIOD1.Location = new System.Drawing.Point(lblTRDIOB1.Location.X, lblTRDIOB1.Location.Y);
-                                cmbTRDIOD1.Location = new System.Drawing.Point(cmbTRDIOB1.Location.X, cmbTRDIOB1.Location.Y);
+                                lblTRDIOD1.Location = new System.Drawing.Point(lblTRDIOC1.Location.X, lblTRDIOC1.Location.Y);
+                                cmbTRDIOD1.Location = new System.Drawing.Point(cmbTRDIOC1.Location.X, cmbTRDIOC1.Location.Y);
                                 lblTRDIOA1.Location = new System.Drawing.Point(lblTRDIOB0.Location.X, lblTRDIOB0.Location.Y);
                                 cmbTRDIOA1.Location = new System.Drawing.Point(cmbTRDIOB0.Location.X, cmbTRDIOB0.Location.Y);
                                 lblTRDIOC1.Location = new System.Drawing.Point(lblTRDIOD0.Location.X, lblTRDIOD0.Location.Y);
