@@ -662,7 +662,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // 
             resources.ApplyResources(this.rdofHOCO, "rdofHOCO");
             this.rdofHOCO.Name = "rdofHOCO";
-            this.CGResource.SetRegisterBitsString(this.rdofHOCO, "Name=TRDCR#n,bit0=0,bit1=0,bit2=0");
+            this.CGResource.SetRegisterBitsString(this.rdofHOCO, "Name=TRDCR#n,bit0=0,bit1=1,bit2=1");
             this.CGResource.SetSettingName(this.rdofHOCO, "");
             this.CGResource.SetUnCheckedRegisterBitsString(this.rdofHOCO, "");
             this.rdofHOCO.UseVisualStyleBackColor = true;
@@ -1344,14 +1344,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.cmbSoftwareReleaseTiming.Name = "cmbSoftwareReleaseTiming";
             this.cmbSoftwareReleaseTiming.SelectedAttach = null;
             this.CGResource.SetSettingName(this.cmbSoftwareReleaseTiming, "");
-            this.CGResource.SetUnCheckedRegisterBitsString(this.cmbSoftwareReleaseTiming, "Name=OPCTL0,bit2=1 | Name=OPCTL0,bit2=1");
+            this.CGResource.SetUnCheckedRegisterBitsString(this.cmbSoftwareReleaseTiming, "Name=OPCTL0,bit2=0 | Name=OPCTL0,bit2=1");
             // 
             // contentItem63
             // 
             this.contentItem63.Attach = "Immediately";
             this.contentItem63.AttachData = null;
             this.contentItem63.OnwerContentCombox = this.cmbSoftwareReleaseTiming;
-            this.contentItem63.RegisterBitsString = "Name=OPCTL0,bit2=1";
+            this.contentItem63.RegisterBitsString = "Name=OPCTL0,bit2=0";
             resources.ApplyResources(this.contentItem63, "contentItem63");
             // 
             // contentItem64
