@@ -122,7 +122,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                     else if (periodRegisterValule == 0xffff)
                         return 100.0 / (periodRegisterValule + 1);
                     else
-                        return minRegisterValule * 100 / (periodRegisterValule + 1);
+                        return minRegisterValule * 100.0 / (periodRegisterValule + 1);
                 }
                 else if ((unitType == UnitType.Second) || (unitType == UnitType.Millisecond) || (unitType == UnitType.Microsecond))
                 {
