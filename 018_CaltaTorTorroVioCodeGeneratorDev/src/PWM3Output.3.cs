@@ -255,13 +255,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                     pinstate.PinInOut = PinService.GetPinDefaultState("TMIOD" + this.Channel, this.RelatedProject).PinInOut;
                 }
             }
-            // Choosing no cutoff releases the shared cutoff flag, so the other TRD channel can
-            // claim it.
+            // Choosing no cutoff releases the shared cutoff flag when this channel holds it, so
+            // the other TRD channel can claim it.
             SerializableData data = OptionsService.GetOptions(this.RelatedProject);
             //正常PWM输出时释放pwmop_inuse,避免align无法align的问题
             if (rdoNOcutoff.Checked)
             {                
-               data.SetData<string>("TMRD_CUTOFF_INUSE", "false");    
+               string cutoffOwner = data.GetData<string>("TMRD_CUTOFF_INUSE");
+               if (string.IsNullOrEmpty(cutoffOwner) || cutoffOwner == "false" || cutoffOwner == this.Channel)
+                   data.SetData<string>("TMRD_CUTOFF_INUSE", "false");    
             }
         }
         #region 需要记录的寄存器

@@ -134,6 +134,27 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void TimerRDPwm3OutputCutoffTakenOnChannel0StaysWithItWhenChannel1IsEntered()
+        {
+            // one output cutoff for both channels: channel 1's screen, entered after, keeps its own options locked
+            Isolated.Run(() =>
+            {
+                IProject project = GenerateTests.NewProject();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_TMRD").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroPart unit0 = (MacroPart)module.AllMacroControls[0];
+                MacroPart unit1 = (MacroPart)module.AllMacroControls[1];
+                ((RadioButton)unit0.Controls.Find("rdoPWM3Output", true).Single()).Checked = true;
+                ((RadioButton)unit0.ActiveMacro.Controls.Find("rdoINTP0", true).Single()).Checked = true;
+                ((RadioButton)unit1.Controls.Find("rdoPWM3Output", true).Single()).Checked = true;
+                unit1.MacroEnter();
+                module.SaveModule();
+                Assert.Equal("0", OptionsService.GetOptions(project).GetData<string>("TMRD_CUTOFF_INUSE"));
+                Assert.False(unit1.ActiveMacro.Controls.Find("rdoINTP0", true).Single().Enabled);
+            });
+        }
+
+        [Fact]
         public void TimerRJValueInMillisecondsKeepsItsDecimalsAndTheAutoClockFitsIt()
         {
             // 2.5 ms overflows the 16 bits of TRJ0 at fCLK (32 MHz): Auto takes fCLK/2 (TCK 011) with 40000 counts
