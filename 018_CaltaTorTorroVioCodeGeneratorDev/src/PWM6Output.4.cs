@@ -357,7 +357,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
             if (interruptb1 && chkTRDGRB1.Checked)
             {
-                if (string.IsNullOrEmpty(ErrorProviderManager.GetError(lblDutyB0Unit, ErrorProviderType.Invalid)))
+                if (string.IsNullOrEmpty(ErrorProviderManager.GetError(lblDutyB1Unit, ErrorProviderType.Invalid)))
                 {
                     double value = NormalTimerComponent.GetElementFromControl(txtDutyB1).GetActualValue();
                     if (value < NormalTimerComponent.GetElementFromControl(txtDutyB1).GetMinInput()) value = NormalTimerComponent.GetElementFromControl(txtDutyB1).GetMinInput();
