@@ -790,7 +790,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // 
             resources.ApplyResources(this.rdofHOCO, "rdofHOCO");
             this.rdofHOCO.Name = "rdofHOCO";
-            this.CGResource.SetRegisterBitsString(this.rdofHOCO, "Name=TRDCR#n,bit0=0,bit1=0,bit2=0 | Name=TRDCR1,bit0=0,bit1=0,bit2=0");
+            this.CGResource.SetRegisterBitsString(this.rdofHOCO, "Name=TRDCR#n,bit0=0,bit1=1,bit2=1 | Name=TRDCR1,bit0=0,bit1=1,bit2=1");
             this.CGResource.SetSettingName(this.rdofHOCO, "");
             this.CGResource.SetUnCheckedRegisterBitsString(this.rdofHOCO, "");
             this.rdofHOCO.UseVisualStyleBackColor = true;
