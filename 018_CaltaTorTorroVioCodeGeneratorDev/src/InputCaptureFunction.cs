@@ -1952,7 +1952,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // 
             resources.ApplyResources(this.rdofHOCO, "rdofHOCO");
             this.rdofHOCO.Name = "rdofHOCO";
-            this.CGResource.SetRegisterBitsString(this.rdofHOCO, "Name=TRDCR#n,bit0=0,bit1=0,bit2=0");
+            this.CGResource.SetRegisterBitsString(this.rdofHOCO, "Name=TRDCR#n,bit0=0,bit1=1,bit2=1");
             this.CGResource.SetSettingName(this.rdofHOCO, "");
             this.rdofHOCO.TabStop = true;
             this.CGResource.SetUnCheckedRegisterBitsString(this.rdofHOCO, "");

@@ -524,7 +524,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // rdofHOCO
             resources.ApplyResources(this.rdofHOCO, "rdofHOCO");
             this.rdofHOCO.Name = "rdofHOCO";
-            CGResource.SetRegisterBitsString(this.rdofHOCO, "Name=TRDCR#n,bit0=0,bit1=0,bit2=0");
+            CGResource.SetRegisterBitsString(this.rdofHOCO, "Name=TRDCR#n,bit0=0,bit1=1,bit2=1");
             CGResource.SetSettingName(this.rdofHOCO, "");
             CGResource.SetUnCheckedRegisterBitsString(this.rdofHOCO, "");
             this.rdofHOCO.UseVisualStyleBackColor = true;

@@ -87,6 +87,28 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void TimerRDFhocoClockSelectsFhocoInEveryMode()
+        {
+            // TCK (bits 0-2 of TRDCR0) is 110 for fHOCO; 000 would be fCLK
+            Isolated.Run(() =>
+            {
+                IProject project = GenerateTests.NewProject();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_TMRD").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroPart unit = (MacroPart)module.AllMacroControls[0];
+                foreach (string mode in new[] { "rdoOutPutCompare", "rdoInputCapture", "rdoPWM3", "rdoPWM3Output", "rdoResetSynPWM", "rdoComplementaryPWM", "rdoPWM6Output" })
+                {
+                    ((RadioButton)unit.Controls.Find(mode, true).Single()).Checked = true;
+                    ((RadioButton)unit.Controls.Find("rdofHOCO", true).Single()).Checked = true;
+                    module.SaveModule();
+                    string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "cg_tmm_c", true)).ToString();
+                    string line = code.Split('\n').Select(l => l.Trim()).First(l => l.StartsWith("TRDCR0 ="));
+                    Assert.Equal(mode + " 6", mode + " " + (System.Convert.ToInt32(line.Substring(11, 2), 16) & 7));
+                }
+            });
+        }
+
+        [Fact]
         public void TimerRDPwm3DelayBoxSetsTheDelayRegisters()
         {
             // fHOCO 64 MHz, period 1000 us, TRDIOB0 active 50 us (3200 counts): TRDGRB1 = delay - 1, TRDGRB0 = active + delay - 1
