@@ -102,6 +102,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         public TmrgInput(string function)
         {
             this.InitializeComponent();
+            this.chkELC.Enabled = !this.chkTRGIOBInput.Checked;
             this.MacroType = function;
             // rdoclklist holds every internal clock radio and is scanned by SetSampleClockStatus.
             // A radio left out of this list is never used for the "countsource" frequency.
@@ -273,7 +274,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 || this.chkIntOverflow.Checked)
             {
                 intCollection.Add("INTTRG");
-                InterruptService.SetInterruptFunctionDefaultName("INTTB", "tmb0_interrupt", this.RelatedProject);
+                InterruptService.SetInterruptFunctionDefaultName("INTTRG", "tmb0_interrupt", this.RelatedProject);
             }
             return intCollection;
         }

@@ -40,6 +40,25 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void TimerRGInputCaptureOffersElcOnlyWhileTheTrgiobInputIsOff()
+        {
+            // ELC and the TRGIOB input set TRGMR bit 6 the opposite ways, so each disables the other
+            Isolated.Run(() =>
+            {
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(GenerateTests.NewProject()).GetModule("TMRG").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroPart unit = (MacroPart)module.AllMacroControls[0];
+                ((RadioButton)unit.Controls.Find("rdoInput", true).Single()).Checked = true;
+                CheckBox trgiob = (CheckBox)unit.ActiveMacro.Controls.Find("chkTRGIOBInput", true).Single();
+                Control elc = unit.ActiveMacro.Controls.Find("chkELC", true).Single();
+                Assert.True(trgiob.Checked);
+                Assert.False(elc.Enabled);
+                trgiob.Checked = false;
+                Assert.True(elc.Enabled);
+            });
+        }
+
+        [Fact]
         public void TimerRGPhaseCountingWritesTheChosenCountEnables()
         {
             // CNTEN0..7 are the bits of TRGCNTC
