@@ -448,7 +448,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.contentItem9.AttachData = null;
             this.contentItem9.OnwerContentCombox = this.cmbINTPriority;
             this.contentItem9.RegisterBitsString = "Name=TRJPR00,bitvalue=0 | Name=TRJPR10,bitvalue=1";
-            this.contentItem9.Tag = "INTTMRJ_Priority=Level1";
+            this.contentItem9.Tag = "INTTMRJ_Priority=Level2";
             resources.ApplyResources(this.contentItem9, "contentItem9");
             // 
             // contentItem10
