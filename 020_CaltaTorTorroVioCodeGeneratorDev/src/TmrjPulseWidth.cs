@@ -738,6 +738,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.contentItem2.Attach = "falling";
             this.contentItem2.AttachData = null;
             this.contentItem2.OnwerContentCombox = this.cmbPolarity;
+            this.contentItem2.RegisterBitsString = "Name=TRJIOC0,bit0=1";
             resources.ApplyResources(this.contentItem2, "contentItem2");
             // 
             // lblFilterScale

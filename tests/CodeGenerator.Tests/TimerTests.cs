@@ -40,6 +40,24 @@ namespace CodeGenerator.Tests
         }
 
         [Fact]
+        public void TimerRJPulseWidthOnTheFallingPolaritySetsItsEdgeBit()
+        {
+            // TEDGSEL is bit 0 of TRJIOC0: rising 0, falling 1
+            Isolated.Run(() =>
+            {
+                IProject project = GenerateTests.NewProject();
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("TMRJ").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroPart unit = (MacroPart)module.AllMacroControls[0];
+                ((RadioButton)unit.Controls.Find("rdoPulseWidth", true).Single()).Checked = true;
+                ((ComboBox)unit.ActiveMacro.Controls.Find("cmbPolarity", true).Single()).SelectedIndex = 1;
+                module.SaveModule();
+                string code = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "r_cg_tmrj_c", true)).ToString();
+                Assert.Contains("TRJIOC0 = 0x11U;", code);
+            });
+        }
+
+        [Fact]
         public void TimerRGInputCaptureOffersElcOnlyWhileTheTrgiobInputIsOff()
         {
             // ELC and the TRGIOB input set TRGMR bit 6 the opposite ways, so each disables the other
