@@ -164,11 +164,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 returnValue += 0x60;
             }
-            else if (this.cmbWinOpen.SelectedAttach == "75")
+            else if (Convert.ToString(this.cmbWinOpen.SelectedAttach, CultureService.Service.InvariantCulture) == "75")
             {
                 returnValue += 0x40;
             }
-            else if (this.cmbWinOpen.SelectedAttach == "100")
+            else if (Convert.ToString(this.cmbWinOpen.SelectedAttach, CultureService.Service.InvariantCulture) == "100")
             {
                 returnValue += 0x60;
             }
