@@ -251,9 +251,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 				tagCollection.Add("TAU_TDR_VALUE", "0000");
 				// With no allocated line, the divisor falls back to the first clock line's M
 				// value. An empty list or a negative M becomes 0, which gives divisor 1.
-				int num = (((Tau)base.TopMacro).NowLinelist.Count <= 0) ? 0 : ((((Tau)base.TopMacro).NowLinelist[0].NowMValue >= 0) ? ((Tau)base.TopMacro).NowLinelist[0].NowMValue : 0);
-				tagCollection.Add("TAU_CHANNEL_DIVISOR", ((int)Math.Pow(2.0, num)).ToString(CultureService.Service.InvariantCulture));
-				tagCollection.Add("TAU_CHANNEL_DIVISOR_DES", GetDivisorTag(num));
+				int mValue = (((Tau)base.TopMacro).NowLinelist.Count <= 0) ? 0 : ((((Tau)base.TopMacro).NowLinelist[0].NowMValue >= 0) ? ((Tau)base.TopMacro).NowLinelist[0].NowMValue : 0);
+				tagCollection.Add("TAU_CHANNEL_DIVISOR", ((int)Math.Pow(2.0, mValue)).ToString(CultureService.Service.InvariantCulture));
+				tagCollection.Add("TAU_CHANNEL_DIVISOR_DES", GetDivisorTag(mValue));
 			}
 			if (chkStartINT.Checked)
 			{
@@ -372,22 +372,22 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 			TextBoxRangeInfo textBoxInfo = TextBoxManager.GetTextBoxInfo(txtSquareWidth);
 			// The entered width is converted to seconds using the current unit. For example, 100
 			// us gives 100 / 1000000 = 0.0001 s.
-			double num = textBoxInfo.ValidValue / scale;
-			int num2 = 65535;
+			double widthInSeconds = textBoxInfo.ValidValue / scale;
+			int maxTdrValue = 65535;
 			// The width in counts is rounded and then reduced by one, because the width produced
 			// is TDR+1 counts. For example, 0.0001 s at 8 MHz gives 800 counts, so TDR is 799.
-			int num3 = (int)(num * dividedclock + 0.5) - 1;
+			int tdrValue = (int)(widthInSeconds * dividedclock + 0.5) - 1;
 			// The result is clamped to 1..65535 so that it fits the 16-bit TDR. A width too short
 			// or too long for this clock then scores a large error instead of wrapping.
-			num3 = ((num3 >= 1) ? num3 : 1);
-			num3 = ((num3 <= num2) ? num3 : num2);
+			tdrValue = ((tdrValue >= 1) ? tdrValue : 1);
+			tdrValue = ((tdrValue <= maxTdrValue) ? tdrValue : maxTdrValue);
 			// The error is in seconds, not a percentage. It measures the gap between the achieved
 			// width (TDR+1)/clock and the requested width.
-			double num4 = Math.Abs((double)(num3 + 1) / dividedclock - num);
-			if (num4 < cs.ErrorPercent)
+			double widthError = Math.Abs((tdrValue + 1) / dividedclock - widthInSeconds);
+			if (widthError < cs.ErrorPercent)
 			{
-				cs.AllockKValue = num3;
-				cs.ErrorPercent = num4;
+				cs.AllockKValue = tdrValue;
+				cs.ErrorPercent = widthError;
 				result = true;
 			}
 			return result;
