@@ -67,7 +67,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
         protected override bool CheckInputCore(bool canoutput)
         {
-            bool flag = true;
+            bool allValid = true;
             // Every child is checked even after a failure so all errors are reported, but only the
             // first failing tab is selected. Once one fails, canoutput is passed as false to the
             // rest.
@@ -75,17 +75,17 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             {
                 if (!item.CheckInput(canoutput))
                 {
-                    if (flag)
+                    if (allValid)
                     {
                         // Tab keys are the children's macro names; a child whose name has no tab
                         // would fail here.
                         this.tbctrlPWM.Tabs[item.MacroName].Selected = true;
                     }
                     canoutput = false;
-                    flag = false;
+                    allValid = false;
                 }
             }
-            return flag;
+            return allValid;
         }
 
         protected override void InitilizeByChannelCore(string channel, IProject project)
@@ -136,12 +136,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             TagCollection tagcol1 = new TagCollection();
             // Prefix built from the channel's bit in four upper-case hex digits, e.g. channel 3
             // gives "_0008_".
-            string s = "_" + ((int)Math.Pow(2, double.Parse(this.Channel.ToString(CultureService.Service.InvariantCulture)))).ToString("X4", CultureService.Service.InvariantCulture) + "_";
+            string masterPrefix = "_" + ((int)Math.Pow(2, double.Parse(this.Channel.ToString(CultureService.Service.InvariantCulture)))).ToString("X4", CultureService.Service.InvariantCulture) + "_";
 
-            string tag_startno = s + "TAU_CH" + this.Channel.ToString(CultureService.Service.InvariantCulture) + "_START_TRG_ON";
-            string tag_stopno = s + "TAU_CH" + this.Channel.ToString(CultureService.Service.InvariantCulture) + "_STOP_TRG_ON";
-            string str4 = string.Empty;
-            string str5 = string.Empty;
+            string tag_startno = masterPrefix + "TAU_CH" + this.Channel.ToString(CultureService.Service.InvariantCulture) + "_START_TRG_ON";
+            string tag_stopno = masterPrefix + "TAU_CH" + this.Channel.ToString(CultureService.Service.InvariantCulture) + "_STOP_TRG_ON";
+            string tag_outputenable = string.Empty;
+            string tag_outputdisable = string.Empty;
             string tag_slaveTOE = string.Empty;
             string tag_slaveTS = string.Empty;
             string tag_slaveTT = string.Empty;
@@ -173,55 +173,55 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                     int j = int.Parse(this.Channel, CultureService.Service.InvariantCulture) + i + 1;
                     // Slave prefixes use lower-case hex ("x4") while the master prefix uses
                     // upper-case ("X4"), so e.g. bit 10 gives "_000a_" here.
-                    string str = "_" + ((int)Math.Pow(2, j)).ToString("x4", CultureService.Service.InvariantCulture) + "_";
-                    tag_startno = tag_startno + " | " + str + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_START_TRG_ON";
-                    tag_stopno = tag_stopno + " | " + str + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_STOP_TRG_ON";
-                    if (string.IsNullOrEmpty(str4))
+                    string slavePrefix = "_" + ((int)Math.Pow(2, j)).ToString("x4", CultureService.Service.InvariantCulture) + "_";
+                    tag_startno = tag_startno + " | " + slavePrefix + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_START_TRG_ON";
+                    tag_stopno = tag_stopno + " | " + slavePrefix + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_STOP_TRG_ON";
+                    if (string.IsNullOrEmpty(tag_outputenable))
                     {
-                        str4 = str + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_OUTPUT_ENABLE";
+                        tag_outputenable = slavePrefix + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_OUTPUT_ENABLE";
                     }
                     else
                     {
-                        str4 = str4 + " | " + str + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_OUTPUT_ENABLE";
+                        tag_outputenable = tag_outputenable + " | " + slavePrefix + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_OUTPUT_ENABLE";
                     }
-                    if (string.IsNullOrEmpty(str5))
+                    if (string.IsNullOrEmpty(tag_outputdisable))
                     {
-                        // With str5 empty the concatenation yields just "~" plus the name, so the
+                        // With tag_outputdisable empty the concatenation yields just "~" plus the name, so the
                         // first term gets no "&".
-                        str5 = str5 + "~" + str + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_OUTPUT_ENABLE";
+                        tag_outputdisable = tag_outputdisable + "~" + slavePrefix + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_OUTPUT_ENABLE";
                     }
                     else
                     {
-                        str5 = str5 + " & ~" + str + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_OUTPUT_ENABLE";
+                        tag_outputdisable = tag_outputdisable + " & ~" + slavePrefix + "TAU_CH" + j.ToString("0", CultureService.Service.InvariantCulture) + "_OUTPUT_ENABLE";
                     }
                 }
             }
             // Rebuilds the disable expression with a line break before the 4th and 7th terms so
-            // long slave lists wrap in the generated code. With no slave in use, str5 is empty and
+            // long slave lists wrap in the generated code. With no slave in use, tag_outputdisable is empty and
             // stays empty.
-            string[] strArray = str5.Split(new char[] { '&' });
-            str5 = string.Empty;
-            for (int i = 0; i < strArray.Length; i++)
+            string[] disableTerms = tag_outputdisable.Split(new char[] { '&' });
+            tag_outputdisable = string.Empty;
+            for (int i = 0; i < disableTerms.Length; i++)
             {
                 if (i == 0)
                 {
-                    str5 = strArray[i].Trim();
+                    tag_outputdisable = disableTerms[i].Trim();
                 }
                 else if ((i == 3) || (i == 6))
                 {
-                    str5 = str5 + " & " + "\r\n            " + strArray[i].Trim();
+                    tag_outputdisable = tag_outputdisable + " & " + "\r\n            " + disableTerms[i].Trim();
                 }
                 else
                 {
-                    str5 = str5 + " & " + strArray[i].Trim();
+                    tag_outputdisable = tag_outputdisable + " & " + disableTerms[i].Trim();
                 }
             }
 
             #region Channel combination tags
             tagcol1.Add("CHANNEL_COMBINATION_START_TAG", tag_startno);
             tagcol1.Add("CHANNEL_COMBINATION_STOP_TAG", tag_stopno);
-            tagcol1.Add("CHANNEL_COMBINATION_OUTPUT_ENABLE_TAG", str4);
-            tagcol1.Add("CHANNEL_COMBINATION_OUTPUT_DISABLE_TAG", str5);
+            tagcol1.Add("CHANNEL_COMBINATION_OUTPUT_ENABLE_TAG", tag_outputenable);
+            tagcol1.Add("CHANNEL_COMBINATION_OUTPUT_DISABLE_TAG", tag_outputdisable);
             tagcol1.Add("slaveChannelTOETag", tag_slaveTOE);
             tagcol1.Add("slaveChannelTSTag", tag_slaveTS);
             tagcol1.Add("slaveChannelTTTag", tag_slaveTT);
