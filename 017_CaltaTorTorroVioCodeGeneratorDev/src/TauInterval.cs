@@ -666,19 +666,19 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             // The 8-bit modes may use clock lines 2 and 3, so they are added when missing; a name
             // already in the list is never added twice. The 16-bit mode leaves the list unchanged.
             if(!this.rdo16bits.Checked){
-                bool b2=false,b3=false;
+                bool hasLine2=false,hasLine3=false;
                 foreach( ClockLine cl in clklist){
                     if(cl.LineName=="2"){
-                        b2=true;
+                        hasLine2=true;
                     }
                     if(cl.LineName=="3"){
-                        b3=true;
+                        hasLine3=true;
                     }
                 }
-                if(!b2){
+                if(!hasLine2){
                     clklist.Add(line2);
                 }
-                if(!b3){
+                if(!hasLine3){
                     clklist.Add(line3);
                 }
             }
@@ -854,8 +854,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
            ContentCombox cbx = sender as ContentCombox;
            double scale = 0;
            //get scale num
-           string num = cbx.SelectedAttach.ToString().Substring(cbx.SelectedAttach.ToString().Length - 2, 2);
-           switch (num)
+           string unit = cbx.SelectedAttach.ToString().Substring(cbx.SelectedAttach.ToString().Length - 2, 2);
+           switch (unit)
            {
                case "ms":
                    scale = 1000;
