@@ -41,21 +41,18 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                 tagDictionary.AddSubDictionary(allMacroControl.MacroName, tagDictionary2);
             }
             IProjectItem[] itemByType = base.RelatedProjectItem.Project.GetItemByType(ItemType.ModulesFiles, false).GetItemsByType(ItemType.ModuleFiles, false).ToArray();
-            IProjectItem[] array = itemByType;
-            foreach (IProjectItem moduleFilesItem in array)
+            foreach (IProjectItem moduleFilesItem in itemByType)
             {
                 // Function tags come from the "TMRD" module's driver file and its user file.
                 if (moduleFilesItem.ItemId.Equals("TMRD"))
                 {
                     IProjectItem[] items = moduleFilesItem.GetItems("inuse", "Locked", true).ToArray();
-                    IProjectItem[] array2 = items;
-                    foreach (IProjectItem fileItem in array2)
+                    foreach (IProjectItem fileItem in items)
                     {
                         if (fileItem.ItemId.Equals("cg_tmm_c") || fileItem.ItemId.Equals("r_cg_tmrd_user_c"))
                         {
                             IProjectItem[] functionItems = fileItem.GetItemsByType(ItemType.ModuleFileFunction, false).ToArray();
-                            IProjectItem[] array3 = functionItems;
-                            foreach (IProjectItem functionItem in array3)
+                            foreach (IProjectItem functionItem in functionItems)
                             {
                                 FileFunctionItem fileFunctionItem = (FileFunctionItem)functionItem;
                                 // A preview emits every function, whether or not it is in use.
