@@ -43,8 +43,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             RefreshCmbSample();
             // When PIOR10 is 1 and PIOR11 is 0, INTP4 and TO03 are hidden with a pin conflict
             // message naming TAIO.
-            bool flag = (PiorService.GetPiorValue(RelatedProject, "PIOR10") == "1") && (PiorService.GetPiorValue(RelatedProject, "PIOR11") == "0");
-            if (flag)
+            bool taioPinConflict = (PiorService.GetPiorValue(RelatedProject, "PIOR10") == "1") && (PiorService.GetPiorValue(RelatedProject, "PIOR11") == "0");
+            if (taioPinConflict)
             {
                 cmbTRJIOControl.SetItemInVisible(new string[] { "INTP4" }, GeneralMessageService.GetGeneralMessage("PinConflict") + System.Environment.NewLine + "INTP4" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "TAIO" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2"));
                 cmbPWMSel.SetItemInVisible(new string[] { "TO03" }, GeneralMessageService.GetGeneralMessage("PinConflict") + System.Environment.NewLine + "TO03" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "TAIO" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2"));
@@ -159,12 +159,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         //INTP4选择提示信息
         private void RefreshINTPControlInfo()
         {
-            bool? flag = InterruptService.GetInterruptInuse("INTP4",RelatedProject);
+            bool? intp4InUse = InterruptService.GetInterruptInuse("INTP4",RelatedProject);
             if  (cmbTRJIOControl.SelectedAttach.ToString() == "INTP4")
             {
                 // The hint appears only when INTP4 is not in use and its entry is not hidden by a
                 // pin conflict.
-                if (!(bool)flag && cmbTRJIOControl.SelectedContentItem.Visible == true)
+                if (!(bool)intp4InUse && cmbTRJIOControl.SelectedContentItem.Visible == true)
                 {
                     lblTRJIOControlInfo.Enabled = lblTRJIOControlInfo.Visible = true;
                     lblTRJIOControlInfo.Text = GeneralMessageService.GetGeneralMessage("INT_Unused_Info").Replace("xxx", "INTP4");
