@@ -341,7 +341,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             string realFile = Path.Combine(fileItem.OutputPath, fileItem.Display);
             // Whether the file already existed is checked before writing, because the message
             // below depends on it.
-            bool flag = File.Exists(realFile);
+            bool fileExisted = File.Exists(realFile);
 
             // The file is always fully rewritten, in every mode. In Merge mode the merged result
             // comes through the template's old code.
@@ -365,7 +365,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     break;
                 case GenerateType.Merge:
                 case GenerateType.Overwrite:
-                    if (flag)
+                    if (fileExisted)
                     {
                         CoreMessagePieceSysmbolProcess pieceOverWriteFile
                             = new CoreMessagePieceSysmbolProcess(ResourceService.GetString("CodeGenerator_ProductionName"),
