@@ -43,19 +43,19 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
         public void Remove(string projectFile)
         {
-            int num = 0;
+            int index = 0;
             foreach (string filename in projectList)
             {
                 // File names match without regard to case, so "A.x" and "a.x" are the same entry.
                 if (filename.Equals(projectFile, StringComparison.OrdinalIgnoreCase))
                 {
-                    projectList.RemoveAt(num);
+                    projectList.RemoveAt(index);
                     OnRecentProjectChanged();
                     // Stopping here is required because the list was modified during the foreach,
                     // and continuing would throw.
                     break;
                 }
-                num++;
+                index++;
             }
         }
 
