@@ -24,9 +24,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             if (datas != null)
             {
                 SerializableData data = new SerializableData();
-                // The counter is not used in any key, because each macro is stored under its data
-                // key.
-                int num = 1;
                 foreach (MacroProviderDataInfo info in datas)
                 {
                     SerializableData macdata = new SerializableData();
@@ -34,7 +31,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     // For example, key "A" is stored under "DataKey_A". Two entries with the same
                     // key end up as one stored value.
                     data.SetData("DataKey_" + info.MacroDataKey, macdata);
-                    num++;
                 }
                 macrodata = data;
                 // This stores the data object itself, so the "MacroData" added below still ends up
