@@ -142,21 +142,21 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
     protected override RegisterSetCollection GetInuseExtendReigsterSet()
     {
       RegisterSetCollection listRegisterSetOutput = new RegisterSetCollection();
-      byte num = 0;
+      byte trdmrValue = 0;
       listRegisterSetOutput.Add("TRDIORA" + this.Channel, 0, this.RelatedProject);
       listRegisterSetOutput.Add("TRDIORC" + this.Channel, 0, this.RelatedProject);
       // Each register set to a buffer function sets its own TRDMR bit: GRC0 is 16, GRD0 is 32,
       // GRC1 is 64 and GRD1 is 128. The lower four bits are always 0. For example, GRC0 and GRD1
       // as buffers give 16 + 128 = 144.
       if (this.cmbTRDGRC0RegFunc.SelectedAttach.ToString().Contains("buffer"))
-        num += (byte) 16;
+        trdmrValue += 16;
       if (this.cmbTRDGRD0RegFunc.SelectedAttach.ToString().Contains("buffer"))
-        num += (byte) 32;
+        trdmrValue += 32;
       if (this.cmbTRDGRC1RegFunc.SelectedAttach.ToString().Contains("buffer"))
-        num += (byte) 64;
+        trdmrValue += 64;
       if (this.cmbTRDGRD1RegFunc.SelectedAttach.ToString().Contains("buffer"))
-        num += (byte) 128;
-      listRegisterSetOutput.Add("TRDMR", (int) num, this.RelatedProject);
+        trdmrValue += 128;
+      listRegisterSetOutput.Add("TRDMR", trdmrValue, this.RelatedProject);
       // TRDCR0 bit 5 is enabled, and bits 6 and 7 are disabled, whatever the other settings are.
       listRegisterSetOutput.Add("TRDCR0", 5, RegisterBitValue.Enable);
       listRegisterSetOutput.Add("TRDCR0", 6, RegisterBitValue.Disable);
