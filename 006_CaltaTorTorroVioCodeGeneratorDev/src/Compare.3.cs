@@ -377,11 +377,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                     // 255 = 49.4. An input that maps to step 0 is shown as 0 instead of a negative
                     // value.
                     int current = (int)(this.TextBoxManager.GetTextBoxInfo(this.txtInterReferValue0).ValidValue * 255 / 100);
-                    double num = 0;
+                    double actualPercent = 0;
                     if (current != 0)
-                        num = 100 * (current - 1) / 255d;
+                        actualPercent = 100 * (current - 1) / 255d;
                     this.lblCurValue0.ForeColor = SystemColors.HotTrack;
-                    this.lblCurValue0.Text = GeneralMessageService.GetGeneralMessage("Actual_Value").Replace("xxx", num.ToString("0.#", CultureService.Service.InvariantCulture));
+                    this.lblCurValue0.Text = GeneralMessageService.GetGeneralMessage("Actual_Value").Replace("xxx", actualPercent.ToString("0.#", CultureService.Service.InvariantCulture));
                 }
                 else
                 {
@@ -421,11 +421,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                     // 255 = 49.4. An input that maps to step 0 is shown as 0 instead of a negative
                     // value.
                     int current = (int)(this.TextBoxManager.GetTextBoxInfo(this.txtInterReferValue1).ValidValue * 255 / 100);
-                    double num = 0;
+                    double actualPercent = 0;
                     if (current != 0)
-                        num = 100 * (current - 1) / 255d;
+                        actualPercent = 100 * (current - 1) / 255d;
                     this.lblCurValue1.ForeColor = SystemColors.HotTrack;
-                    this.lblCurValue1.Text = GeneralMessageService.GetGeneralMessage("Actual_Value").Replace("xxx", num.ToString("0.#", CultureService.Service.InvariantCulture));
+                    this.lblCurValue1.Text = GeneralMessageService.GetGeneralMessage("Actual_Value").Replace("xxx", actualPercent.ToString("0.#", CultureService.Service.InvariantCulture));
                 }
                 else
                 {
