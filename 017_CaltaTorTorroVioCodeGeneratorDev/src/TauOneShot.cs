@@ -488,32 +488,32 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         /// <returns>macro</returns>
         private MacroControl Getmacro(int i)
         {
-            MacroControl obj = null;
-            int index;
+            MacroControl tabMacro = null;
+            int tabChannel;
             if (i == 0)
             {
                 // The master tab key is "OneShotMaster" plus the channel, and that prefix is 13
                 // characters long, so the rest is the channel number. Renaming the prefix in
                 // CreateOneShotSubMacro without changing this offset breaks the parse.
-                index = int.Parse(this.tbctrlOneShot.Tabs[i].Key.Substring(13), CultureService.Service.InvariantCulture);
+                tabChannel = int.Parse(this.tbctrlOneShot.Tabs[i].Key.Substring(13), CultureService.Service.InvariantCulture);
             }
             else
             {
                 // Slave tab keys are "OneShotSlave" plus the channel, a 12-character prefix. The
                 // offset must match the key built in CreateOneShotSubMacro.
-                index = int.Parse(this.tbctrlOneShot.Tabs[i].Key.Substring(12), CultureService.Service.InvariantCulture);
+                tabChannel = int.Parse(this.tbctrlOneShot.Tabs[i].Key.Substring(12), CultureService.Service.InvariantCulture);
             }
             // Sub-macros are matched by parsed channel number, not by position. If two share a
             // channel, the last one wins, and null is returned when none matches.
             foreach (MacroControl scha in MacroControls)
             {
-                if (int.Parse(scha.Channel, CultureService.Service.InvariantCulture) == index)
+                if (int.Parse(scha.Channel, CultureService.Service.InvariantCulture) == tabChannel)
                 {
-                    obj = scha;
+                    tabMacro = scha;
                 }
             }
 
-            return obj;
+            return tabMacro;
         }
         #endregion             
 
