@@ -24,11 +24,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         {
           if (control.Name != "rdofHOCO")
           {
-            this.ErrorProviderManager.SetError((Control) control, ErrorMessageService.GetErrorMessage("NoClock"), ErrorProviderType.Normal);
+            this.ErrorProviderManager.SetError(control, ErrorMessageService.GetErrorMessage("NoClock"), ErrorProviderType.Normal);
             control.AutoCheck = false;
           }
         }
-        this.ErrorProviderManager.SetError((Control) this.rdofHOCO, string.Empty, ErrorProviderType.Normal);
+        this.ErrorProviderManager.SetError(this.rdofHOCO, string.Empty, ErrorProviderType.Normal);
         this.rdofHOCO.AutoCheck = true;
       }
       else
@@ -37,11 +37,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         {
           if (control.Name != "rdofHOCO")
           {
-            this.ErrorProviderManager.SetError((Control) control, string.Empty, ErrorProviderType.Normal);
+            this.ErrorProviderManager.SetError(control, string.Empty, ErrorProviderType.Normal);
             control.AutoCheck = true;
           }
         }
-        this.ErrorProviderManager.SetError((Control) this.rdofHOCO, ErrorMessageService.GetErrorMessage("ClockSourceandValue").Replace("xxx", "fIH").Replace("yyy", "48/64").Replace("zzz", this.lblFihsource.Text), ErrorProviderType.Normal);
+        this.ErrorProviderManager.SetError(this.rdofHOCO, ErrorMessageService.GetErrorMessage("ClockSourceandValue").Replace("xxx", "fIH").Replace("yyy", "48/64").Replace("zzz", this.lblFihsource.Text), ErrorProviderType.Normal);
         this.rdofHOCO.AutoCheck = false;
       }
       // The timer component is refreshed after the AutoCheck states change, so it sees the allowed
@@ -168,11 +168,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
       // The period registers take the computed value only when neither the period text nor its
       // unit shows an error. Otherwise both hold 65535, so the generated code still gets a defined
       // value.
-      if (string.IsNullOrEmpty(this.ErrorProviderManager.GetError((Control) this.txtPeriod, ErrorProviderType.Normal)) && string.IsNullOrEmpty(this.ErrorProviderManager.GetError((Control) this.cmbPeriodUnit, ErrorProviderType.Comment)))
+      if (string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.txtPeriod, ErrorProviderType.Normal)) && string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.cmbPeriodUnit, ErrorProviderType.Comment)))
       {
-        listRegisterSetOutput.Add("TRDGRA0", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod), this.RelatedProject);
+        listRegisterSetOutput.Add("TRDGRA0", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod), this.RelatedProject);
         // TRDGRC0 mirrors TRDGRA0, so the buffered period starts equal to the active period.
-        listRegisterSetOutput.Add("TRDGRC0", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod), this.RelatedProject);
+        listRegisterSetOutput.Add("TRDGRC0", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod), this.RelatedProject);
       }
       else
       {
@@ -180,36 +180,36 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         listRegisterSetOutput.Add("TRDGRC0", 65535, this.RelatedProject);
       }
       // A duty with an error on its unit label falls back to 65535 in both of its registers.
-      if (string.IsNullOrEmpty(this.ErrorProviderManager.GetError((Control) this.lblDuty1Unit, ErrorProviderType.Normal)))
+      if (string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.lblDuty1Unit, ErrorProviderType.Normal)))
       {
-        double actualValue = this.NormalTimerComponent.GetElementFromControl((Control) this.txtDuty1).GetActualValue();
+        double actualValue = this.NormalTimerComponent.GetElementFromControl(this.txtDuty1).GetActualValue();
         // Values below the allowed minimum are raised to that minimum before the 0% and 100%
         // tests. So 0% is only taken when the minimum itself is 0.
-        if (actualValue < this.NormalTimerComponent.GetElementFromControl((Control) this.txtDuty1).GetMinInput())
-          actualValue = this.NormalTimerComponent.GetElementFromControl((Control) this.txtDuty1).GetMinInput();
+        if (actualValue < this.NormalTimerComponent.GetElementFromControl(this.txtDuty1).GetMinInput())
+          actualValue = this.NormalTimerComponent.GetElementFromControl(this.txtDuty1).GetMinInput();
         if (actualValue == 0.0)
         {
           // A 0% duty writes the period register value plus one, a compare value the counter never
           // reaches within the period. For example, a period register of 999 gives 1000 here. This
           // relies on the period register being below 65535, so that the sum still fits in 16
           // bits.
-          listRegisterSetOutput.Add("TRDGRB0", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) + 1, this.RelatedProject);
-          listRegisterSetOutput.Add("TRDGRD0", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) + 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRB0", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) + 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRD0", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) + 1, this.RelatedProject);
         }
         else if (actualValue == 100.0)
         {
           // A 100% duty sets the compare value equal to the period register, so it matches at the
           // last count of each period.
-          listRegisterSetOutput.Add("TRDGRB0", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod), this.RelatedProject);
-          listRegisterSetOutput.Add("TRDGRD0", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod), this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRB0", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod), this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRD0", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod), this.RelatedProject);
         }
         else
         {
           // Between 0% and 100% the compare value counts down from the period: period register
           // minus duty register minus one. For example, a period of 999 and a duty of 249 give
           // 749. TRDGRD0 gets the same value as TRDGRB0.
-          listRegisterSetOutput.Add("TRDGRB0", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue((Control) this.txtDuty1) - 1, this.RelatedProject);
-          listRegisterSetOutput.Add("TRDGRD0", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue((Control) this.txtDuty1) - 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRB0", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue(this.txtDuty1) - 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRD0", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue(this.txtDuty1) - 1, this.RelatedProject);
         }
       }
       else
@@ -218,25 +218,25 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         listRegisterSetOutput.Add("TRDGRD0", 65535, this.RelatedProject);
       }
       // Same rule as the first duty: TRDGRA1 and TRDGRC1 follow duty 2.
-      if (string.IsNullOrEmpty(this.ErrorProviderManager.GetError((Control) this.lblDuty2Unit, ErrorProviderType.Normal)))
+      if (string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.lblDuty2Unit, ErrorProviderType.Normal)))
       {
-        double actualValue = this.NormalTimerComponent.GetElementFromControl((Control) this.txtDuty2).GetActualValue();
-        if (actualValue < this.NormalTimerComponent.GetElementFromControl((Control) this.txtDuty2).GetMinInput())
-          actualValue = this.NormalTimerComponent.GetElementFromControl((Control) this.txtDuty2).GetMinInput();
+        double actualValue = this.NormalTimerComponent.GetElementFromControl(this.txtDuty2).GetActualValue();
+        if (actualValue < this.NormalTimerComponent.GetElementFromControl(this.txtDuty2).GetMinInput())
+          actualValue = this.NormalTimerComponent.GetElementFromControl(this.txtDuty2).GetMinInput();
         if (actualValue == 0.0)
         {
-          listRegisterSetOutput.Add("TRDGRA1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) + 1, this.RelatedProject);
-          listRegisterSetOutput.Add("TRDGRC1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) + 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRA1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) + 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRC1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) + 1, this.RelatedProject);
         }
         else if (actualValue == 100.0)
         {
-          listRegisterSetOutput.Add("TRDGRA1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod), this.RelatedProject);
-          listRegisterSetOutput.Add("TRDGRC1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod), this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRA1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod), this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRC1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod), this.RelatedProject);
         }
         else
         {
-          listRegisterSetOutput.Add("TRDGRA1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue((Control) this.txtDuty2) - 1, this.RelatedProject);
-          listRegisterSetOutput.Add("TRDGRC1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue((Control) this.txtDuty2) - 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRA1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue(this.txtDuty2) - 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRC1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue(this.txtDuty2) - 1, this.RelatedProject);
         }
       }
       else
@@ -245,25 +245,25 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         listRegisterSetOutput.Add("TRDGRC1", 65535, this.RelatedProject);
       }
       // Same rule again: TRDGRB1 and TRDGRD1 follow duty 3.
-      if (string.IsNullOrEmpty(this.ErrorProviderManager.GetError((Control) this.lblDuty3Unit, ErrorProviderType.Normal)))
+      if (string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.lblDuty3Unit, ErrorProviderType.Normal)))
       {
-        double actualValue = this.NormalTimerComponent.GetElementFromControl((Control) this.txtDuty3).GetActualValue();
-        if (actualValue < this.NormalTimerComponent.GetElementFromControl((Control) this.txtDuty3).GetMinInput())
-          actualValue = this.NormalTimerComponent.GetElementFromControl((Control) this.txtDuty3).GetMinInput();
+        double actualValue = this.NormalTimerComponent.GetElementFromControl(this.txtDuty3).GetActualValue();
+        if (actualValue < this.NormalTimerComponent.GetElementFromControl(this.txtDuty3).GetMinInput())
+          actualValue = this.NormalTimerComponent.GetElementFromControl(this.txtDuty3).GetMinInput();
         if (actualValue == 0.0)
         {
-          listRegisterSetOutput.Add("TRDGRB1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) + 1, this.RelatedProject);
-          listRegisterSetOutput.Add("TRDGRD1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) + 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRB1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) + 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRD1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) + 1, this.RelatedProject);
         }
         else if (actualValue == 100.0)
         {
-          listRegisterSetOutput.Add("TRDGRB1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod), this.RelatedProject);
-          listRegisterSetOutput.Add("TRDGRD1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod), this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRB1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod), this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRD1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod), this.RelatedProject);
         }
         else
         {
-          listRegisterSetOutput.Add("TRDGRB1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue((Control) this.txtDuty3) - 1, this.RelatedProject);
-          listRegisterSetOutput.Add("TRDGRD1", this.NormalTimerComponent.GetRegisterValue((Control) this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue((Control) this.txtDuty3) - 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRB1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue(this.txtDuty3) - 1, this.RelatedProject);
+          listRegisterSetOutput.Add("TRDGRD1", this.NormalTimerComponent.GetRegisterValue(this.txtPeriod) - this.NormalTimerComponent.GetRegisterValue(this.txtDuty3) - 1, this.RelatedProject);
         }
       }
       else
@@ -340,17 +340,17 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         // With ELC as the source, the "hardware" release mode is hidden. For other sources only
         // the empty item is hidden.
         if (this.rdoELC.Checked)
-          this.cmbReleaseMode.SetItemInVisible((ICollection<object>) new object[1]
+          this.cmbReleaseMode.SetItemInVisible(new object[1]
           {
-            (object) "hardware"
+            "hardware"
           });
         else
-          this.cmbReleaseMode.SetItemInVisible((ICollection<object>) new object[1]
+          this.cmbReleaseMode.SetItemInVisible(new object[1]
           {
-            (object) string.Empty
+            string.Empty
           });
         // Release timing applies only when the selected release mode is "software".
-        this.lblSoftwareReleaseTiming.Enabled = this.cmbSoftwareReleaseTiming.Enabled = ((object) this.cmbReleaseMode.SelectedAttach).ToString() == "software";
+        this.lblSoftwareReleaseTiming.Enabled = this.cmbSoftwareReleaseTiming.Enabled = this.cmbReleaseMode.SelectedAttach.ToString() == "software";
         // The edge setting is disabled only when ELC is the source.
         this.lbledge.Enabled = this.cmbedge.Enabled = this.rdoCOMP0.Checked || this.rdoINTP0.Checked || !this.rdoELC.Checked;
         this.lblIntp0.Visible = this.rdoINTP0.Checked && this.intp0linkTMRD.HasValue && !this.intp0linkTMRD.Value;
