@@ -174,9 +174,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         /// </summary>
         protected override void ConflictCtrl_EventHandler(object sender, EventArgs e)
         {
-            String isRemainder = ErrorMessageService.GetErrorMessage("AnalogADPC").Replace("ADPC", "PMC");
+            String analogModeMessage = ErrorMessageService.GetErrorMessage("AnalogADPC").Replace("ADPC", "PMC");
             ErrorProviderType errorProviderType;
-            string str = string.Empty;
+            string pinUseText = string.Empty;
             MessageAttachData messageAttachData = new MessageAttachData();
             messageAttachData.Add("errorcontrol", sender);
             string error = string.Empty;
@@ -198,71 +198,71 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                     // These port/channel to ANI pairs repeat the ones SetExtendInfo tests, so a
                     // change to one table needs the same change in the other. Port 1 channel n
                     // maps to ANI2n (P13 → ANI23), and port 2 channels above 3 map to ANIn (P25 →
-                    // ANI5). A pin with no pair here leaves str empty, and the message then ends
+                    // ANI5). A pin with no pair here leaves pinUseText empty, and the message then ends
                     // with a bare indented line.
                     if (base.TopMacro.Channel == "0")
                     {
                         if (base.Channel == "2")
                         {
-                            str = "P02" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI17" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P02" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI17" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else if (base.Channel == "3")
                         {
-                            str = "P03" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI16" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P03" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI16" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else if (base.Channel == "0")
                         {
-                            str = "P00" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI17" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P00" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI17" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else if (base.Channel == "1")
                         {
-                            str = "P01" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI16" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P01" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI16" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                     }
                     else if (base.TopMacro.Channel == "1")
                     {
-                        str = "P1" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI2" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                        pinUseText = "P1" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI2" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                     }
                     else if (base.TopMacro.Channel == "2")
                     {
                         if (base.Channel == "0")
                         {
-                            str = "P20" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P20" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else if (base.Channel == "1")
                         {
-                            str = "P21" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI1" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P21" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI1" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else if (base.Channel == "2")
                         {
-                            str = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI2" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI2" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else if (base.Channel == "3")
                         {
-                            str = "P23" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI3" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P23" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI3" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else
                         {
-                            str = "P2" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P2" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                     }
                     else if (base.TopMacro.Channel == "12")
                     {
                         if (base.Channel == "0")
                         {
-                            str = "P120" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI19" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P120" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI19" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                     }
                     else if (base.TopMacro.Channel == "14")
                     {
                         if (base.Channel == "7")
                         {
-                            str = "P147" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI18" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P147" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI18" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                     }
                     // The ADPC error text is reused with "ADPC" replaced by "PMC", then a new
                     // indented line naming the pin and its analog function.
-                    SendMessage(ErrorMessageService.GetErrorMessage("AnalogADPC", true).Replace("ADPC","PMC") + System.Environment.NewLine + GetSpaceStringFormErrorId() + str, messageAttachData);
+                    SendMessage(ErrorMessageService.GetErrorMessage("AnalogADPC", true).Replace("ADPC","PMC") + System.Environment.NewLine + GetSpaceStringFormErrorId() + pinUseText, messageAttachData);
                     return;
                 }
                 else if (errorProviderType == ErrorProviderType.WarningCAInfo)
@@ -273,30 +273,30 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                     {
                         if (base.Channel == "2")
                         {
-                            str = "P02" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP10" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P02" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP10" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else if (base.Channel == "3")
                         {
-                            str = "P03" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP11" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P03" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP11" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else if (base.Channel == "0")
                         {
-                            str = "P00" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP10" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P00" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP10" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else if (base.Channel == "1")
                         {
-                            str = "P01" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP11" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P01" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP11" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                     }
                     else if (base.TopMacro.Channel == "2")
                     {
                         if (base.Channel == "0")
                         {
-                            str = "P20" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP12" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P20" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP12" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else if (base.Channel == "1")
                         {
-                            str = "P21" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP13" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P21" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP13" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                         else if (base.Channel == "2")
                         {
@@ -304,26 +304,26 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                             // precedence SetExtendInfo uses. Every other case names IVCMP0.
                             if (PinService.GetMutexPin("P22", base.RelatedProject).ToString().Contains("PGAI") && PinService.GetMutexPin("P22", base.RelatedProject).ToString().Contains("ANI2"))
                             {
-                                str = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "PGAI" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                                pinUseText = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "PGAI" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                             }
                             else
                             {
-                                str = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                                pinUseText = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                             }
                         }
                         else if (base.Channel == "3")
                         {
-                            str = "P23" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "PGAGND" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P23" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "PGAGND" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                     }
                     else if (base.TopMacro.Channel == "14")
                     {
                         if (base.Channel == "7")
                         {
-                            str = "P147" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVREF0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            pinUseText = "P147" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVREF0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
                         }
                     }
-                    SendMessage(ErrorMessageService.GetErrorMessage("PinConflictDetected", true) + System.Environment.NewLine + GetSpaceStringFormErrorId() + str, messageAttachData);
+                    SendMessage(ErrorMessageService.GetErrorMessage("PinConflictDetected", true) + System.Environment.NewLine + GetSpaceStringFormErrorId() + pinUseText, messageAttachData);
                     return;
                 }
 
@@ -348,8 +348,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
         {
             base.SetExtendInfo(globalvars);
             SerializableData options = OptionsService.GetOptions(base.RelatedProject);
-            string isRemainder = ErrorMessageService.GetErrorMessage("AnalogADPC").Replace("ADPC", "PMC");
-            string str;
+            string analogModeMessage = ErrorMessageService.GetErrorMessage("AnalogADPC").Replace("ADPC", "PMC");
+            string pinUseText;
             string error = ErrorMessageService.GetErrorMessage("PinConflictDetected");
             // If there is no ADC_ADS option, usedpinbyadcads is null and every ADPExceptionError
             // test below is false. In that case only the comparator/PGA/reference warnings can be
@@ -374,114 +374,114 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                     // error is cleared.
                     if (PinService.GetMutexPin("P02", base.RelatedProject).ToString().Contains("ANI17") && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI17") && !PinService.GetMutexPin("P02", base.RelatedProject).ToString().Contains("IVCMP10"))
                     {
-                        str = "P02" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI17" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                        pinUseText = "P02" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI17" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                     }
                     else
                     {
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                     }
                     // This test and the one above use the same ANI17/IVCMP10 pair. When both are
                     // listed the ADP test fails, so only this warning ends up set.
                     if (PinService.GetMutexPin("P02", base.RelatedProject).ToString().Contains("IVCMP10") && PinService.GetMutexPin("P02", base.RelatedProject).ToString().Contains("ANI17"))
                     {
-                        str = "P02" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP10" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
+                        pinUseText = "P02" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP10" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoIn, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoOut, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
                         return;
                     }
-                    this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.WarningCAInfo);
-                    this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.WarningCAInfo);
+                    this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.WarningCAInfo);
+                    this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.WarningCAInfo);
                     return;
                 }
                 else if (base.Channel == "3")
                 {
                     if (PinService.GetMutexPin("P03", base.RelatedProject).ToString().Contains("ANI16") && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI16") && !PinService.GetMutexPin("P03", base.RelatedProject).ToString().Contains("IVCMP11"))
                     {
-                        str = "P03" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI16" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                        pinUseText = "P03" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI16" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                     }
                     else
                     {
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                     }
                     if (PinService.GetMutexPin("P03", base.RelatedProject).ToString().Contains("IVCMP11") && PinService.GetMutexPin("P03", base.RelatedProject).ToString().Contains("ANI16"))
                     {
-                        str = "P03" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP11" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
+                        pinUseText = "P03" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP11" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoIn, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoOut, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
                         return;
                     }
-                    this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.WarningCAInfo);
-                    this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.WarningCAInfo);
+                    this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.WarningCAInfo);
+                    this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.WarningCAInfo);
                     return;
                 }
                 else if (base.Channel == "0")
                 {
                     if (PinService.GetMutexPin("P00", base.RelatedProject).ToString().Contains("ANI17") && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI17") && !PinService.GetMutexPin("P00", base.RelatedProject).ToString().Contains("IVCMP10"))
                     {
-                        str = "P00" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI17" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                        pinUseText = "P00" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI17" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                     }
                     else
                     {
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                     }
                     if (PinService.GetMutexPin("P00", base.RelatedProject).ToString().Contains("IVCMP10") && PinService.GetMutexPin("P00", base.RelatedProject).ToString().Contains("ANI17"))
                     {
-                        str = "P00" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP10" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
+                        pinUseText = "P00" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP10" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoIn, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoOut, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
                         return;
                     }
-                    this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.WarningCAInfo);
-                    this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.WarningCAInfo);
+                    this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.WarningCAInfo);
+                    this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.WarningCAInfo);
                     return;
                 }
                 else if (base.Channel == "1")
                 {
                     if (PinService.GetMutexPin("P01", base.RelatedProject).ToString().Contains("ANI16") && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI16") && !PinService.GetMutexPin("P01", base.RelatedProject).ToString().Contains("IVCMP11"))
                     {
-                        str = "P01" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI16" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                        pinUseText = "P01" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI16" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                     }
                     else
                     {
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                     }
                     if (PinService.GetMutexPin("P01", base.RelatedProject).ToString().Contains("IVCMP11") && PinService.GetMutexPin("P01", base.RelatedProject).ToString().Contains("ANI16"))
                     {
-                        str = "P01" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP11" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
+                        pinUseText = "P01" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP11" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoIn, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoOut, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
                         return;
                     }
-                    this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.WarningCAInfo);
-                    this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.WarningCAInfo);
+                    this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.WarningCAInfo);
+                    this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.WarningCAInfo);
                     return;
                 }
             }
@@ -494,15 +494,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                     // WarningCAInfo is not touched for port 1.
                     if (PinService.GetMutexPin("P1" + base.Channel, base.RelatedProject).ToString().Contains("ANI2" + base.Channel) && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI2" + base.Channel))
                     {
-                        str = "P1" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI2" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                        pinUseText = "P1" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI2" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                         return;
                     }
-                    this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                    this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                    this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                    this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                 }
                 else if (base.TopMacro.Channel == "2")
                 {
@@ -510,28 +510,28 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                     {
                         if (PinService.GetMutexPin("P20", base.RelatedProject).ToString().Contains("ANI0") && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI0") && !PinService.GetMutexPin("P20", base.RelatedProject).ToString().Contains("IVCMP12"))
                         {
-                            str = "P20" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                            pinUseText = "P20" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                         }
                         else
                         {
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                         }
                         if (PinService.GetMutexPin("P20", base.RelatedProject).ToString().Contains("IVCMP12") && PinService.GetMutexPin("P20", base.RelatedProject).ToString().Contains("ANI0"))
                         {
-                            str = "P20" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP12" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
+                            pinUseText = "P20" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP12" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoIn, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
+                            this.ErrorProviderManager.SetError(this.rdoOut, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
                             return;
                         }
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.WarningCAInfo);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.WarningCAInfo);
                         return;
                     }
                     else if (base.Channel == "1")
@@ -540,28 +540,28 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                         // from counting as ANI1. Only "ANI1" followed by a comma matches.
                         if (PinService.GetMutexPin("P21", base.RelatedProject).ToString().Contains("ANI1") && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI1,") && !PinService.GetMutexPin("P21", base.RelatedProject).ToString().Contains("IVCMP13"))
                         {
-                            str = "P21" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI1" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                            pinUseText = "P21" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI1" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                         }
                         else
                         {
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                         }
                         if (PinService.GetMutexPin("P21", base.RelatedProject).ToString().Contains("IVCMP13") && PinService.GetMutexPin("P21", base.RelatedProject).ToString().Contains("ANI1"))
                         {
-                            str = "P21" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP13" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
+                            pinUseText = "P21" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP13" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoIn, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
+                            this.ErrorProviderManager.SetError(this.rdoOut, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
                             return;
                         }
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.WarningCAInfo);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.WarningCAInfo);
                         return;
                     }
                     else if (base.Channel == "2")
@@ -571,81 +571,81 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                         // error.
                         if (PinService.GetMutexPin("P22", base.RelatedProject).ToString().Contains("ANI2") && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI2,") && !PinService.GetMutexPin("P22", base.RelatedProject).ToString().Contains("IVCMP0") && !PinService.GetMutexPin("P22", base.RelatedProject).ToString().Contains("PGAI"))
                         {
-                            str = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI2" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                            pinUseText = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI2" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                         }
                         else
                         {
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                         }
                         // PGAI is tested before IVCMP0. A pin listing ANI2, PGAI and IVCMP0
                         // therefore gets the PGAI warning, which is the same order the click
                         // handler uses.
                         if (PinService.GetMutexPin("P22", base.RelatedProject).ToString().Contains("PGAI") && PinService.GetMutexPin("P22", base.RelatedProject).ToString().Contains("ANI2"))
                         {
-                            str = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "PGAI" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
+                            pinUseText = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "PGAI" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoIn, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
+                            this.ErrorProviderManager.SetError(this.rdoOut, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
                             return;
                         }
                         else if (PinService.GetMutexPin("P22", base.RelatedProject).ToString().Contains("IVCMP0") && PinService.GetMutexPin("P22", base.RelatedProject).ToString().Contains("ANI2"))
                         {
-                            str = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
+                            pinUseText = "P22" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVCMP0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoIn, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
+                            this.ErrorProviderManager.SetError(this.rdoOut, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
                             return;
                         }
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.WarningCAInfo);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.WarningCAInfo);
                         return;
                     }
                     else if (base.Channel == "3")
                     {
                         if (PinService.GetMutexPin("P23", base.RelatedProject).ToString().Contains("ANI3") && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI3") && !PinService.GetMutexPin("P23", base.RelatedProject).ToString().Contains("PGAGND"))
                         {
-                            str = "P23" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI3" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                            pinUseText = "P23" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI3" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                         }
                         else
                         {
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                         }
                         if (PinService.GetMutexPin("P23", base.RelatedProject).ToString().Contains("PGAGND") && PinService.GetMutexPin("P23", base.RelatedProject).ToString().Contains("ANI3"))
                         {
-                            str = "P23" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "PGAGND" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
+                            pinUseText = "P23" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "PGAGND" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                            this.ErrorProviderManager.SetError(this.rdoIn, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
+                            this.ErrorProviderManager.SetError(this.rdoOut, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
                             return;
                         }
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.WarningCAInfo);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.WarningCAInfo);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.WarningCAInfo);
                         return;
                     }
                     else if (PinService.GetMutexPin("P2" + base.Channel, base.RelatedProject).ToString().Contains("ANI" + base.Channel) && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI" + base.Channel))
                     {
-                        str = "P2" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                        this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                        this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                        pinUseText = "P2" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI" + base.Channel + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                        this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                        this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                        this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                         return;
                     }
-                    this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                    this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                    this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                    this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                 }
                 else
                 {
@@ -658,15 +658,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                         {
                             if (PinService.GetMutexPin("P120", base.RelatedProject).ToString().Contains("ANI19") && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI19"))
                             {
-                                str = "P120" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI19" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                                this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                                this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                                this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                                this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                                pinUseText = "P120" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI19" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                                this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                                this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                                this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                                this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                                 return;
                             }
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                             return;
                         }
                     }
@@ -678,28 +678,28 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                             // plays on the other pins.
                             if (PinService.GetMutexPin("P147", base.RelatedProject).ToString().Contains("ANI18") && usedpinbyadcads != null && !usedpinbyadcads.Contains("ANI18") && !PinService.GetMutexPin("P147", base.RelatedProject).ToString().Contains("IVREF0"))
                             {
-                                str = "P147" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI18" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                                this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                                this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                                this.ErrorProviderManager.SetError((Control)this.rdoIn, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
-                                this.ErrorProviderManager.SetError((Control)this.rdoOut, isRemainder + System.Environment.NewLine + str, ErrorProviderType.ADPExceptionError);
+                                pinUseText = "P147" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "ANI18" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                                this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                                this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                                this.ErrorProviderManager.SetError(this.rdoIn, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
+                                this.ErrorProviderManager.SetError(this.rdoOut, analogModeMessage + System.Environment.NewLine + pinUseText, ErrorProviderType.ADPExceptionError);
                             }
                             else
                             {
-                                this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.ADPExceptionError);
-                                this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.ADPExceptionError);
+                                this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.ADPExceptionError);
+                                this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.ADPExceptionError);
                             }
                             if (PinService.GetMutexPin("P147", base.RelatedProject).ToString().Contains("ANI18") && PinService.GetMutexPin("P147", base.RelatedProject).ToString().Contains("IVREF0"))
                             {
-                                str = "P147" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVREF0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
-                                this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.PinConflictDetected);
-                                this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.PinConflictDetected);
-                                this.ErrorProviderManager.SetError((Control)this.rdoIn, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
-                                this.ErrorProviderManager.SetError((Control)this.rdoOut, error + System.Environment.NewLine + str, ErrorProviderType.WarningCAInfo);
+                                pinUseText = "P147" + GeneralMessageService.GetGeneralMessage("PinConflictUsed1") + "IVREF0" + GeneralMessageService.GetGeneralMessage("PinConflictUsed2");
+                                this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.PinConflictDetected);
+                                this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.PinConflictDetected);
+                                this.ErrorProviderManager.SetError(this.rdoIn, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
+                                this.ErrorProviderManager.SetError(this.rdoOut, error + System.Environment.NewLine + pinUseText, ErrorProviderType.WarningCAInfo);
                                 return;
                             }
-                            this.ErrorProviderManager.SetError((Control)this.rdoIn, "", ErrorProviderType.WarningCAInfo);
-                            this.ErrorProviderManager.SetError((Control)this.rdoOut, "", ErrorProviderType.WarningCAInfo);
+                            this.ErrorProviderManager.SetError(this.rdoIn, "", ErrorProviderType.WarningCAInfo);
+                            this.ErrorProviderManager.SetError(this.rdoOut, "", ErrorProviderType.WarningCAInfo);
                             return;
                         }
 
