@@ -794,12 +794,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             if (string.IsNullOrEmpty(this.ErrorProviderManager.GetError(this.cmbRange)))
             {
                 string nows = this.cmbRange.SelectedAttach.ToString().Substring(7);
-                // This is the label's lower bound, computed as 2000 divided by (Fclk / 2^m). For
-                // example, Fclk = 32 and m = 5 give 2000 / 1 = 2. The result is printed with at
-                // most three decimals and replaces "xxx".
+                // This is the label's lower bound, computed as 2000 divided by (Fclk / 2^m), Fclk
+                // in kHz. For example, Fclk = 32000 and m = 5 give 2000 / 1000 = 2. The result is
+                // printed with at most three decimals and replaces "xxx".
                 string rangfor03 = (2000 / (this.Fclk / (Math.Pow(2, double.Parse(nows, CultureService.Service.InvariantCulture))))).ToString("0.###", CultureService.Service.InvariantCulture);
                 // This is the upper bound, 0x20000 (131072) counts of the divided clock. For
-                // example, Fclk = 32 and m = 5 give 131072 / 1 = 131072. The result replaces
+                // example, Fclk = 32000 and m = 5 give 131072 / 1000 = 131.072. The result replaces
                 // "yyy".
                 string rangfor10k = (0x20000 / (this.Fclk / (Math.Pow(2, double.Parse(nows, CultureService.Service.InvariantCulture))))).ToString("0.###", CultureService.Service.InvariantCulture);
 

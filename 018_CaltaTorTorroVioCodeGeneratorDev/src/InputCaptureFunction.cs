@@ -1032,8 +1032,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             }
             else if (pincount != "24" && PiorService.GetPiorValue(base.RelatedProject, "PIOR26") == "1")
             {
-                // On channel 1, the external clock is reported as an error while TMCLK shares a
-                // pin with channel 0's TRDIOA, or with TRDIOD in the PIOR26 layout.
+                // On channel 1, the external clock's error is cleared while TMCLK shares a pin
+                // with channel 0's TRDIOA, or with TRDIOD in the PIOR26 layout; channel 0 reports
+                // that clash.
                 if (PinService.GetMutexPin("TMCLK", base.RelatedProject).ToString().Contains("TMIOA0") || PinService.GetMutexPin("TMCLK", base.RelatedProject).ToString().Contains("TMIOD0"))
                 {
                     base.ErrorProviderManager.SetError(rdoExtClock, string.Empty, ErrorProviderType.Error);

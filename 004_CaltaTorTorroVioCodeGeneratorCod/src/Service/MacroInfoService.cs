@@ -36,8 +36,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
         static Dictionary<IProject, Dictionary<Type, MacroInfoCollection<MacroRequestDataInfo>>> projectmacrorequestdatamap = new Dictionary<IProject, Dictionary<Type, MacroInfoCollection<MacroRequestDataInfo>>>();
         static Dictionary<IProject, Dictionary<Type, MacroInfoCollection<MacroProviderDataInfo>>> projectmacroproviderdatamap = new Dictionary<IProject, Dictionary<Type, MacroInfoCollection<MacroProviderDataInfo>>>();
         /// <summary>
-        /// Saved values per macro name and then per data key, as read from the project when it was
-        /// initialized. GetLastData answers from this map rather than from the current values.
+        /// Saved values per macro name and then per data key, read from the project when it was
+        /// initialized. The saver's values share their dictionaries, so GetLastData answers with
+        /// the values last recorded.
         /// </summary>
         static Dictionary<IProject, Dictionary<string, Dictionary<string, string>>> projectmacroproviderolddatamap = new Dictionary<IProject, Dictionary<string, Dictionary<string, string>>>();
 
@@ -441,8 +442,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
         #region 前回のマクロの設定データを取得
         /// <summary>
-        /// Returns the value saved at load time, or null. It does not reflect changes made since
-        /// then.
+        /// Returns the value last recorded for the macro, or null.
         /// </summary>
         internal static string GetLastData(string macroname, string key, IProject project)
         {
