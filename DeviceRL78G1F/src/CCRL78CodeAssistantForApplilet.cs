@@ -95,8 +95,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
                 StringBuilder buffer = new StringBuilder();
                 // The file was generated in the project's code encoding, as CodeService writes it.
-                IEncodingProvider encodingProvider = AddinTree.BuildItem<IEncodingProvider>("/CaltaTor/TorroVio/CodeGenerator/Service/CodeService/EncodingProviders", project, false);
-                Encoding fileEncoding = encodingProvider != null ? encodingProvider.GetEncoding(project) : Encoding.Default;
+                Encoding fileEncoding = CodeService.GetEncoding(project);
                 // Read fully and closed before the file is truncated and rewritten. Opening it for
                 // reading and writing at the same time would lose the contents.
                 using (FileStream stream = new FileStream(projectFile, FileMode.Open))

@@ -423,7 +423,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             return AddinTree.BuildItems<ICodeAssistant>(assistantPath, project, false);
         }
 
-        private static Encoding GetEncoding(IProject project)
+        public static Encoding GetEncoding(IProject project)
         {
             IEncodingProvider encodingProvider = AddinTree.BuildItem<IEncodingProvider>(encodingPath, project, false);
             if (encodingProvider != null)
