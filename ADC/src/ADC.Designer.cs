@@ -1300,7 +1300,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 			this.contentItem22.Attach = "ANI2-ANI5";
 			this.contentItem22.AttachData = null;
 			this.contentItem22.OnwerContentCombox = this.cmbADChannel;
-			this.contentItem22.RegisterBitsString = "Name=ADS,bit7=0,bit3=0,bit2=0,bit1=2,bit0=0| Name=ADTES,bit0=0,bit1=0,bit2=0";
+			this.contentItem22.RegisterBitsString = "Name=ADS,bit7=0,bit3=0,bit2=0,bit1=1,bit0=0| Name=ADTES,bit0=0,bit1=0,bit2=0";
 			this.contentItem22.Tag = "Channel_Select=_02_AD_INPUT_CHANNEL_2_5";
 			resources.ApplyResources(this.contentItem22, "contentItem22");
 			// 
@@ -1346,7 +1346,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 			this.contentItem191.AttachData = null;
 			this.contentItem191.OnwerContentCombox = this.cmbADChannel;
 			this.contentItem191.RegisterBitsString = "Name=ADS,bit7=0,bit3=0,bit2=1,bit1=1,bit0=1| Name=ADTES,bit0=0,bit1=0,bit2=0";
-			this.contentItem191.Tag = "Channel_Select=_05_AD_INPUT_CHANNEL_7_10";
+			this.contentItem191.Tag = "Channel_Select=_07_AD_INPUT_CHANNEL_7_10";
 			resources.ApplyResources(this.contentItem191, "contentItem191");
 			// 
 			// contentItem192

@@ -81,5 +81,36 @@ namespace CodeGenerator.Tests
                 Assert.Equal("tempersensor|True|False", ((ContentCombox)find("cmbADChannel")).SelectedAttach + "|" + pin + "|" + adc.CheckInput(false));
             });
         }
+
+        /// <summary>
+        /// Each scan range ANIn-ANIn+3 writes its first channel n to ADS and names it in its channel tag.
+        /// </summary>
+        [Fact]
+        public void EachScanRangeWritesItsFirstChannelToAdsAndItsTag()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("adcscan");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("ADC").ModuleControl;
+                Form form = new Form();
+                form.Controls.Add(module);
+                form.Show();
+                MacroControl adc = module.AllMacroControls[0];
+                Func<string, Control> find = name => adc.Controls.Find(name, true).Single();
+                ((RadioButton)find("rdoUse")).Checked = true;
+                ((RadioButton)find("rdoOneScan")).Checked = true;
+                string expected = "", got = "";
+                for (int n = 0; n <= 12; n++)
+                {
+                    ((ContentCombox)find("cmbADChannel")).SelectedAttach = "ANI" + n + "-ANI" + (n + 3);
+                    module.SaveModule();
+                    string code = PortTests.Generate(project, "ADC", "r_cg_adc_c", "adc.c");
+                    expected += string.Format("|ADS = 0x{0:X2}U;_{0:X2}_", n);
+                    got += "|" + code.Split('\n').Select(l => l.Trim()).Single(l => l.StartsWith("ADS "))
+                        + adc.GetInuseTagCollection()["Channel_Select"].Substring(0, 4);
+                }
+                Assert.Equal(expected, got);
+            });
+        }
     }
 }
