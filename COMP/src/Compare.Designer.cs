@@ -753,7 +753,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.rdoBothEdges0.Name = "rdoBothEdges0";
             this.CGResource.SetRegisterBitsString(this.rdoBothEdges0, "Name=C0EDG,bitvalue=1");
             this.CGResource.SetSettingName(this.rdoBothEdges0, "");
-            this.CGResource.SetTag(this.rdoBothEdges0, "EdgeCondition1=_80_COMP1_BOTH_EDGES_INTERRUPT");
+            this.CGResource.SetTag(this.rdoBothEdges0, "EdgeCondition0=_08_COMP0_BOTH_EDGES_INTERRUPT");
             this.CGResource.SetUnCheckedRegisterBitsString(this.rdoBothEdges0, "");
             this.rdoBothEdges0.UseVisualStyleBackColor = true;
             // 
@@ -763,7 +763,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.rdoFalling0.Name = "rdoFalling0";
             this.CGResource.SetRegisterBitsString(this.rdoFalling0, "Name=C0EDG,bitvalue=0 | Name=C0EPO,bitvalue=1");
             this.CGResource.SetSettingName(this.rdoFalling0, "");
-            this.CGResource.SetTag(this.rdoFalling0, "EdgeCondition1=_00_COMP1_ONE_EDGE_INTERRUPT,EdgeDetected1=_40_COMP1_FALLING_INTERRUPT");
+            this.CGResource.SetTag(this.rdoFalling0, "EdgeCondition0=_00_COMP0_ONE_EDGE_INTERRUPT,EdgeDetected0=_04_COMP0_FALLING_INTERRUPT");
             this.CGResource.SetUnCheckedRegisterBitsString(this.rdoFalling0, "");
             this.rdoFalling0.UseVisualStyleBackColor = true;
             // 
@@ -1240,7 +1240,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
             this.CGResource.SetRegisterBitsString(this.rdoRaising1, "Name=C1EDG,bitvalue=0 | Name=C1EPO,bitvalue=0");
             this.CGResource.SetSettingName(this.rdoRaising1, "");
             this.rdoRaising1.TabStop = true;
-            this.CGResource.SetTag(this.rdoRaising1, "EdgeCondition1 = _00_COMP0_ONE_EDGE_INTERRUPT,EdgeDetected0 = _00_COMP1_ONE_EDGE_INTERRUPT,EdgeDetected1=_00_COMP1_RISING_INTERRUPT");
+            this.CGResource.SetTag(this.rdoRaising1, "EdgeCondition1=_00_COMP1_ONE_EDGE_INTERRUPT,EdgeDetected1=_00_COMP1_RISING_INTERRUPT");
             this.CGResource.SetUnCheckedRegisterBitsString(this.rdoRaising1, "");
             this.rdoRaising1.UseVisualStyleBackColor = true;
             // 

@@ -87,5 +87,36 @@ namespace CodeGenerator.Tests
                 Assert.Equal("COMPOCR = 0x05U;", string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("COMPOCR"))));
             });
         }
+
+        /// <summary>
+        /// Each comparator's edge choice gives the edge tags of that comparator alone (C0EDG/C0EPO bits 3/2, C1EDG/C1EPO bits 7/6).
+        /// </summary>
+        [Fact]
+        public void EdgeChoiceOfEachComparatorGivesItsOwnEdgeTags()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("compedge");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("RL78G1F_COMPPGA").ModuleControl;
+                Form form = new Form();
+                form.Controls.Add(module);
+                form.Show();
+                MacroControl comp = module.AllMacroControls.Single();
+                Func<string, Control> find = name => comp.Controls.Find(name, true).Single();
+                ((RadioButton)find("rdoUsed")).Checked = true;
+                ((CheckBox)find("chkComparator0")).Checked = true;
+                ((CheckBox)find("chkComparator1")).Checked = true;
+                Func<string, string, string> tags = (edge0, edge1) =>
+                {
+                    ((RadioButton)find(edge0)).Checked = true;
+                    ((RadioButton)find(edge1)).Checked = true;
+                    TagCollection t = comp.GetInuseTagCollection();
+                    return string.Join(" ", t.Keys.Cast<string>().Where(k => k.StartsWith("edge")).OrderBy(k => k).Select(k => k + "=" + t[k]));
+                };
+                Assert.Equal("edgecondition0=_00_COMP0_ONE_EDGE_INTERRUPT edgecondition1=_80_COMP1_BOTH_EDGES_INTERRUPT edgedetected0=_04_COMP0_FALLING_INTERRUPT"
+                    + "|edgecondition0=_08_COMP0_BOTH_EDGES_INTERRUPT edgecondition1=_00_COMP1_ONE_EDGE_INTERRUPT edgedetected1=_00_COMP1_RISING_INTERRUPT",
+                    tags("rdoFalling0", "rdoBothEdges1") + "|" + tags("rdoBothEdges0", "rdoRaising1"));
+            });
+        }
     }
 }
