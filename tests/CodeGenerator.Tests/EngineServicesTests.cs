@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using Xunit;
@@ -26,6 +28,25 @@ namespace CodeGenerator.Tests
                     provider.GetErrorMessage("ClockSourceandValue", new[] { "fIH", "48/64", "HOCO" }, true));
                 Assert.Null(provider.GetErrorId("NoSuchKey"));
             });
+        }
+
+        [Fact]
+        public void ListAndDatePickerAreRestoredFromSavedDataOfAShorterListOrWithoutTheirEntry()
+        {
+            CheckedListBox saved = new CheckedListBox();
+            saved.Items.AddRange(new object[] { "a", "b" });
+            saved.SetItemChecked(0, true);
+            SerializableData data = GuiSerializeService.GetSettingData(saved);
+
+            CheckedListBox list = new CheckedListBox();
+            list.Items.AddRange(new object[] { "a", "b", "c" });
+            GuiSerializeService.SetSettingData(list, data);
+            GuiSerializeService.SetSettingData(list, new SerializableData());
+            Assert.Equal(new[] { true, false, false }, Enumerable.Range(0, 3).Select(list.GetItemChecked));
+
+            DateTimePicker picker = new DateTimePicker { Value = new DateTime(2020, 1, 2) };
+            GuiSerializeService.SetSettingData(picker, new SerializableData());
+            Assert.Equal(new DateTime(2020, 1, 2), picker.Value);
         }
     }
 }

@@ -310,8 +310,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             if (macro != null)
             {
                 string str = data.GetData<string>(text);
-                // A missing key gives a null string here, and DateTime.Parse throws on null.
-                macro.Value = DateTime.Parse(str, CultureService.Service.InvariantCulture);
+                // A missing key leaves the current value unchanged.
+                if (str != null)
+                {
+                    macro.Value = DateTime.Parse(str, CultureService.Service.InvariantCulture);
+                }
             }
         }
         #endregion
@@ -365,13 +368,17 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             if (macro != null)
             {
                 string value = data.GetData<string>(text);
-                // A missing key gives a null string here, and Split would then throw.
-                string[] checkstates = value.Split('_');
-                // Only the shorter of the item count and the saved part count is applied, so extra
-                // items or parts are ignored.
-                for (int i = 0; i < macro.Items.Count && i < checkstates.Length; i++)
+                // A missing key leaves the current check states unchanged.
+                if (value != null)
                 {
-                    macro.SetItemCheckState(i, (CheckState)Enum.Parse(typeof(CheckState), checkstates[i]));
+                    // The empty part after the trailing separator is dropped.
+                    string[] checkstates = value.Split(new char[] { '_' }, StringSplitOptions.RemoveEmptyEntries);
+                    // Only the shorter of the item count and the saved part count is applied, so extra
+                    // items or parts are ignored.
+                    for (int i = 0; i < macro.Items.Count && i < checkstates.Length; i++)
+                    {
+                        macro.SetItemCheckState(i, (CheckState)Enum.Parse(typeof(CheckState), checkstates[i]));
+                    }
                 }
             }
         }
