@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using Xunit;
 
@@ -47,6 +49,36 @@ namespace CodeGenerator.Tests
             DateTimePicker picker = new DateTimePicker { Value = new DateTime(2020, 1, 2) };
             GuiSerializeService.SetSettingData(picker, new SerializableData());
             Assert.Equal(new DateTime(2020, 1, 2), picker.Value);
+        }
+
+        /// <summary>
+        /// A module whose control adds a row of its own to the macro report.
+        /// </summary>
+        public class ModuleWithReportRow : ModuleControl, ICustomMacroReport
+        {
+            public void CustomReport(MacroReportInfoItemCollection reportitems, ReportType reporttype)
+            {
+                reportitems.Add(new MacroReportInfoItem { ReportKey = "Extra", ReportValue = "row" });
+            }
+        }
+
+        [Fact]
+        public void CsvMacroReportWritesTheSettingTextAsItIsAndAModuleRowOnce()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("csvreport");
+                ModuleDescriptor des = ModuleDescriptorService.GetModules(project).GetModule("DTC");
+                ModuleWithReportRow module = new ModuleWithReportRow();
+                module.InitilizeModule(des.ProjectItem);
+                typeof(ModuleDescriptor).GetField("moduleControl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(des, module);
+
+                string csv = Path.Combine(project.Path, "Macro.csv");
+                ReportService.OutputMacroReport(csv, ReportType.Csv, project);
+                string[] lines = File.ReadAllLines(csv);
+                Assert.Contains(",,,(PIOR) PIOR03 - (Function) PCLBUZ0 -> P31,(Setting) 0", lines);
+                Assert.Single(lines, l => l == ",,,Extra,row");
+            });
         }
     }
 }

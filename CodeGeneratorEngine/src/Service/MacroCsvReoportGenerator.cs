@@ -48,18 +48,14 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
 
             foreach (ModuleReports modulereport in reportinfos)
             {
-               // The module hook already ran inside GetAllReportInfoItem. This second call passes
-               // the whole list gathered so far, so earlier modules' rows reach later modules'
-               // hooks too.
+               // The module hook runs inside GetAllReportInfoItem, on this module's rows alone.
                emptyreportinfoitems.AddRange(GetAllReportInfoItem(modulereport, ReportType.Csv));
-
-               CustomReportItems(modulereport.ModuleDescriptor.ModuleControl, emptyreportinfoitems, ReportContent.Macro, ReportType.Csv);
             }
 
-            // WriteString escapes XML special characters in the CSV text, and the file uses the
+            // WriteRaw keeps '&', '<' and '>' in the CSV text as they are, and the file uses the
             // system ANSI code page.
             XmlTextWriter xmlwrite = new XmlTextWriter(file, System.Text.Encoding.Default);
-            xmlwrite.WriteString(WriteCSVMacroData(headers, emptyreportinfoitems));
+            xmlwrite.WriteRaw(WriteCSVMacroData(headers, emptyreportinfoitems));
             xmlwrite.Close();
         }
 
