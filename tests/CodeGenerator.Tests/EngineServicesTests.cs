@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
@@ -78,6 +79,24 @@ namespace CodeGenerator.Tests
                 string[] lines = File.ReadAllLines(csv);
                 Assert.Contains(",,,(PIOR) PIOR03 - (Function) PCLBUZ0 -> P31,(Setting) 0", lines);
                 Assert.Single(lines, l => l == ",,,Extra,row");
+            });
+        }
+
+        [Fact]
+        public void SelfClosingBitOfARegisterIsReadWithoutTakingItsSiblings()
+        {
+            Isolated.Run(() =>
+            {
+                AddinTree.LoadAddins(new List<string> { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns", "Applilet.addin") }, new List<string>());
+                XmlTextReader reader = new XmlTextReader(new StringReader("<RegisterInformation><Register name=\"R\">"
+                    + "<Bit name=\"A\" BitNumbers=\"0\"/><Bit name=\"B\" BitNumbers=\"1\"></Bit></Register>"
+                    + "<Register name=\"S\"><Bit name=\"C\" BitNumbers=\"0\"></Bit></Register></RegisterInformation>"));
+                reader.ReadToFollowing("Register");
+                RegisterInformation register = RegisterInformation.ReadRegisterInformation(reader);
+                reader.ReadToFollowing("Register");
+                RegisterInformation next = RegisterInformation.ReadRegisterInformation(reader);
+                Assert.Equal("A,B|S:C", string.Join(",", register.OperationUnits.Select(u => u.Name)) + "|" + next.Name + ":"
+                    + string.Join(",", next.OperationUnits.Select(u => u.Name)));
             });
         }
     }

@@ -654,7 +654,12 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             {
                 unit = new RegisterBitInformation(reginfo);
                 unit.AllProperty = PropertyDictionary.ReadProperty(xmlReader);
-                
+                // A self-closing bit has no end tag and no detail descriptions.
+                if (xmlReader.IsEmptyElement)
+                {
+                    return unit;
+                }
+
                 while (xmlReader.Read())
                 {
                     switch (xmlReader.NodeType)
