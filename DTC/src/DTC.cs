@@ -497,9 +497,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                         {
                             if (ctrl is DTCItem)
                             {
-                                ret = ((DTCItem)ctrl).CheckInput(false);
-                                if (!ret)
+                                if (!((DTCItem)ctrl).CheckInput(false))
                                 {
+                                    ret = false;
                                     tab.Selected = true;
                                     checkflag = true;
                                     break;

@@ -99,5 +99,38 @@ namespace CodeGenerator.Tests
                     + string.Join("|", new[] { "txtSrcAddr", "txtDstAddr", "txtTransferBlockSize" }.Select(n => item.ErrorProviderManager.GetError(Probe.Find<TextBox>(item, n)))));
             });
         }
+
+        /// <summary>
+        /// A channel whose source another channel took shows the source as invalid, and the screen's check then fails,
+        /// though the base address and the data blocks on the tabs pass.
+        /// </summary>
+        [Fact]
+        public void ChannelOnASourceAnotherChannelTookFailsTheCheck()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = ElcTests.Probe.NewProject("dtc");
+                ModuleControl module = (ModuleControl)ModuleDescriptorService.GetModules(project).GetModule("DTC").ModuleControl;
+                module.CreateAllMacroControls();
+                MacroAdvance dtc = (MacroAdvance)module.AllMacroControls[0];
+                Form form = new Form();
+                form.Controls.Add(dtc);
+                form.Show();
+                Func<string, MacroControl> macro = n => dtc.MacroControls.Single(m => m.MacroName == n);
+                Probe.Find<TextBox>(macro("BaseAddress"), "txtBaseAddress").Text = "0xFEC00";
+                // channel 2 takes the source that channel 3 selects by default
+                Probe.Find<ContentCombox>(macro("DTCDSource2"), "CmbSource").SelectedAttach = "source4";
+                foreach (string n in new[] { "2", "3" })
+                {
+                    Probe.Find<CheckBox>(macro("DTCDSource" + n), "chkDTCChannel").Checked = true;
+                    Probe.Find<UltraTabControl>(dtc, "UltraTabDTC").Tabs["DTCD" + n].Selected = true;
+                    Probe.Find<TextBox>(macro("DTCD" + n), "txtSrcAddr").Text = "0xFF10";
+                    Probe.Find<TextBox>(macro("DTCD" + n), "txtDstAddr").Text = "0xFF20";
+                }
+
+                Assert.Equal("True|True|False|False", string.Join("|", macro("DTCD2").CheckInput(false), macro("DTCD3").CheckInput(false),
+                    macro("DTCDSource3").CheckInput(false), dtc.CheckInput(false)));
+            });
+        }
     }
 }
