@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using CaltaTor.TorroVio.CodeGenerator.Applilet;
 using CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui;
 using CaltaTor.TorroVio.CodeGenerator.Applilet.Command;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using Xunit;
@@ -237,6 +238,31 @@ namespace CodeGenerator.Tests
                 Assert.True(File.Exists(Path.Combine(src, "r_timer.h")));
                 Assert.Contains("#include \"r_timer.h\"", File.ReadAllText(Path.Combine(src, "r_cg_tau.c")));
                 Assert.Contains("#include \"r_timer.h\"", File.ReadAllText(Path.Combine(src, "r_cg_tau_user.c")));
+            });
+        }
+
+        /// <summary>
+        /// The add-in condition on registers holds for a project whose chip has any listed register or bit, as the one on
+        /// pins does for pins, and fails when it has none of them.
+        /// </summary>
+        [Fact]
+        public void UsingResourceRegisterHoldsWhenTheChipHasAListedRegister()
+        {
+            Isolated.Run(() =>
+            {
+                IProject project = NewProject();
+                Func<string, string, string, bool> holds = (condition, key, names) =>
+                {
+                    PropertyDictionary property = new PropertyDictionary();
+                    property.Add("condition", condition);
+                    property.Add(key, names);
+                    return new ConditionExtension(null, property).IsValid(project);
+                };
+
+                Assert.Equal("True|True|False|True|False|True", string.Join("|", holds("UsingResourceRegister", "regname", "ADM0"),
+                    holds("UsingResourceRegister", "regname", "NOREG|ADM0"), holds("UsingResourceRegister", "regname", "NOREG"),
+                    holds("UsingResourceRegister", "regbitname", "ADCS"), holds("UsingResourceRegister", "regbitname", "NOBIT"),
+                    holds("UsingResourcePin", "pinname", "NOPIN|P77")));
             });
         }
     }

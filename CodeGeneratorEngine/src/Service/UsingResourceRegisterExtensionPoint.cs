@@ -35,9 +35,9 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     {
                         foreach (string regname in regarray)
                         {
-                            // The condition holds as soon as one listed register is absent from
-                            // the project. It is false only when all are present.
-                            if (!RegisterService.ContainRegister(regname, project))
+                            // The condition holds as soon as one listed register is in the
+                            // project, as for pins. It is false only when all are absent.
+                            if (RegisterService.ContainRegister(regname, project))
                             {
                                 return true;
                             }
@@ -53,8 +53,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                     {
                         foreach (string bitname in regarray)
                         {
-                            // Same rule for bit names: true if any listed bit is absent.
-                            if (!RegisterService.ContainRegisterBit(bitname, project))
+                            // Same rule for bit names: true if any listed bit is present.
+                            if (RegisterService.ContainRegisterBit(bitname, project))
                             {
                                 return true;
                             }
