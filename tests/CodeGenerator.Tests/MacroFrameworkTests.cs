@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AddinTreeCore;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerComponents;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using Xunit;
 
@@ -69,6 +70,16 @@ namespace CodeGenerator.Tests
                 IntMacro macro = new IntMacro(project);
                 macro.Choose(1);
                 return macro.Combo.SelectedContentItem.Text + "," + (macro.Sent != null);
+            }
+
+            /// <summary>
+            /// A provider built on a 1 to 100 range reads 250.
+            /// </summary>
+            public static string ProviderRange(string data)
+            {
+                AddinTree.LoadAddins(new List<string> { Path.Combine(data, "MacroFrameworkTest.addin") }, new List<string>());
+                TextBoxInputProvider provider = new TextBoxInputProvider(new TextBox { Text = "250" }, new TextBoxRangeInfo(1, 100));
+                return provider.HasError + "," + provider.RangeInfo.Max;
             }
         }
 
@@ -165,6 +176,12 @@ namespace CodeGenerator.Tests
         public void ComboItemWhoseInterruptIsHeldElsewhereIsLeft()
         {
             Isolated.Run(Data(), data => Assert.Equal("Free,True", Probe.IntConflict(data)));
+        }
+
+        [Fact]
+        public void InputProviderChecksAgainstTheRangeItIsGiven()
+        {
+            Isolated.Run(Data(), data => Assert.Equal("True,100", Probe.ProviderRange(data)));
         }
     }
 }

@@ -22,10 +22,6 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro.TimerCompone
         {
             this.tb = tb;
             this.info = info;
-            // The Min and Max of the supplied info are overwritten here, so a range passed in by
-            // the caller is discarded.
-            info.Min = 0;
-            info.Max = double.MaxValue;
         }
         /// <summary>
         /// 范围信息
