@@ -81,6 +81,20 @@ namespace CodeGenerator.Tests
                 TextBoxInputProvider provider = new TextBoxInputProvider(new TextBox { Text = "250" }, new TextBoxRangeInfo(1, 100));
                 return provider.HasError + "," + provider.RangeInfo.Max;
             }
+
+            /// <summary>
+            /// Two boxes of one component take the Range type, the first after it got 5 to 10 while it had no type yet.
+            /// </summary>
+            public static string BoxRanges()
+            {
+                TextBoxComponent boxes = new TextBoxComponent();
+                TextBox early = new TextBox(), later = new TextBox();
+                boxes.SetTextBoxInfo(early, 5, 10);
+                boxes.SetTextBoxType(early, TextBoxType.Range);
+                boxes.SetTextBoxType(later, TextBoxType.Range);
+                return boxes.GetTextBoxInfo(early).Min + "-" + boxes.GetTextBoxInfo(early).Max + ","
+                    + boxes.GetTextBoxInfo(later).Min + "-" + boxes.GetTextBoxInfo(later).Max;
+            }
         }
 
         private static string Data([CallerFilePath] string file = "")
@@ -182,6 +196,12 @@ namespace CodeGenerator.Tests
         public void InputProviderChecksAgainstTheRangeItIsGiven()
         {
             Isolated.Run(Data(), data => Assert.Equal("True,100", Probe.ProviderRange(data)));
+        }
+
+        [Fact]
+        public void NewRangeBoxKeepsTheDefaultsAfterAnotherBoxTookEarlierBounds()
+        {
+            Isolated.Run(() => Assert.Equal("5-10,0-100", Probe.BoxRanges()));
         }
     }
 }

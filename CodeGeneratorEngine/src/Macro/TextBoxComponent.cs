@@ -252,10 +252,11 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Macro
                     TextBoxRangeInfo info = RangeChecker.GetTextBoxInfo(ctrl);
                     // 0 and 100 are the designer defaults of Min and Max. Only a freshly created
                     // range keeps those defaults, and then earlier non-default values are copied
-                    // back in.
+                    // back in; the shared fallback goes back to -1, -1 so no later box takes them.
                     if (info.Min == 0 && info.Max == 100 && ( oldinfo.Min != -1 || oldinfo.Max != -1))
                     {
                         this.SetTextBoxInfo(ctrl, oldinfo);
+                        oldinfo.SetInfo(-1, -1);
                     }
                 }
             }
