@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -6,6 +7,7 @@ using CaltaTor.TorroVio.CodeGenerator.Applilet;
 using CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui;
 using CaltaTor.TorroVio.CodeGenerator.Applilet.Command;
 using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.AbstractGui;
+using CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service;
 using Xunit;
 
 namespace CodeGenerator.Tests
@@ -37,6 +39,25 @@ namespace CodeGenerator.Tests
                 Assert.NotNull(ProjectBrowserPad.Instance);
                 Assert.Equal(typeof(StartPageView).FullName, workBench.WorkBenchLayout.ActiveView.TypeClass);
                 form.Close();
+            });
+        }
+
+        /// <summary>
+        /// Each error status shown in the property grid turns back into the same status.
+        /// </summary>
+        [Fact]
+        public void MacroErrorTextTurnsBackIntoItsStatus()
+        {
+            Isolated.Run(() =>
+            {
+                Program.StartWorkBench(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns"),
+                    Path.Combine(Path.GetTempPath(), "cg-errortext-" + Guid.NewGuid().ToString("N")));
+                TypeConverter converter = (TypeConverter)Activator.CreateInstance(
+                    typeof(Program).Assembly.GetType("CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui.MacroErrorConverter"), typeof(MacroErrorStatus));
+                foreach (MacroErrorStatus status in Enum.GetValues(typeof(MacroErrorStatus)))
+                {
+                    Assert.Equal(status, converter.ConvertFrom(converter.ConvertTo(status, typeof(string))));
+                }
             });
         }
     }

@@ -63,10 +63,13 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.AppliletGui
             {
                 return MacroErrorStatus.InputError;
             }
+            else if (strValue == ResourceService.GetString("Applilet_ItemProperty_Macro_Error_Value_PinViewConflictError"))
+            {
+                return MacroErrorStatus.PinViewConflictError;
+            }
             else
             {
-                // Unmatched text, null or a non-string value falls back to Need_Update, and the
-                // PinView_Conflict_Error text also lands here because it has no branch of its own.
+                // Unmatched text, null or a non-string value falls back to NeedUpdate.
                 return MacroErrorStatus.NeedUpdate;
             }
         }
