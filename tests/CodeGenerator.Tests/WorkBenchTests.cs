@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -58,6 +59,29 @@ namespace CodeGenerator.Tests
                 {
                     Assert.Equal(status, converter.ConvertFrom(converter.ConvertTo(status, typeof(string))));
                 }
+            });
+        }
+
+        /// <summary>
+        /// Two projects hold one key at different priorities: each runs its own item, and running
+        /// one leaves the other's.
+        /// </summary>
+        [Fact]
+        public void AcceleratorKeyRunsTheItemOfTheGivenProject()
+        {
+            Isolated.Run(() =>
+            {
+                Type type = typeof(Program).Assembly.GetType("CaltaTor.TorroVio.CodeGenerator.Applilet.Service.AppliletAccelerator");
+                IAccelerator accelerator = (IAccelerator)Activator.CreateInstance(type, true);
+                IProject first = new UnknownProject(), second = new UnknownProject();
+                List<object> ran = new List<object>();
+                EventHandler<AcceleratorEventArgs> handler = (sender, e) => ran.Add(e.TargetArgs);
+                accelerator.AddItem(new AccelerateItem("F2", ItemPriority.High, first, handler, new AcceleratorEventArgs("first")));
+                accelerator.AddItem(new AccelerateItem("F2", ItemPriority.Normal, second, handler, new AcceleratorEventArgs("second")));
+
+                type.GetMethod("RunItem").Invoke(accelerator, new object[] { "F2", second });
+                Assert.Equal(new object[] { "second" }, ran);
+                Assert.Equal("first", accelerator.GetEffectiveItem().Args.TargetArgs);
             });
         }
     }

@@ -106,24 +106,24 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
         /// <param name="itemKey">快捷键</param>
         public void RemoveItem(string itemKey, IProject project)
         {
-            // The key is removed from every priority list, whichever project owns it. Missing keys
-            // are skipped, so calling this twice is harmless.
-            if (this.superItemList.ContainsKey(itemKey))
+            // The key is removed from every priority list where this project owns it. Missing keys
+            // and other projects' items are skipped, so calling this twice is harmless.
+            if (this.superItemList.ContainsKey(itemKey) && this.superItemList[itemKey].Project.Equals(project))
             {
                 this.superItemList.Remove(itemKey);
             }
 
-            if (this.highItemList.ContainsKey(itemKey))
+            if (this.highItemList.ContainsKey(itemKey) && this.highItemList[itemKey].Project.Equals(project))
             {
                 this.highItemList.Remove(itemKey);
             }
 
-            if (this.normalItemList.ContainsKey(itemKey))
+            if (this.normalItemList.ContainsKey(itemKey) && this.normalItemList[itemKey].Project.Equals(project))
             {
                 this.normalItemList.Remove(itemKey);
             }
 
-            if (this.lowItemList.ContainsKey(itemKey))
+            if (this.lowItemList.ContainsKey(itemKey) && this.lowItemList[itemKey].Project.Equals(project))
             {
                 this.lowItemList.Remove(itemKey);
             }
@@ -224,14 +224,15 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
         ///     获得快捷键按键项目
         /// </summary>
         /// <param name="key">快捷键</param>
+        /// <param name="project">项目</param>
         /// <returns>快捷按键接口项</returns>
-        private AccelerateItem GetItem(string key)
+        private AccelerateItem GetItem(string key, IProject project)
         {
-            // The first match in priority order wins, so a key registered at super hides the same
-            // key at lower priorities, even if that one belongs to another project.
+            // The first match of this project in priority order wins; the same key registered by
+            // another project is passed over.
             foreach (AccelerateItem item in this.superItemList.Values)
             {
-                if (item.Key == key)
+                if (item.Key == key && item.Project.Equals(project))
                 {
                     return item;
                 }
@@ -239,7 +240,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
 
             foreach (AccelerateItem item in this.highItemList.Values)
             {
-                if (item.Key == key)
+                if (item.Key == key && item.Project.Equals(project))
                 {
                     return item;
                 }
@@ -247,7 +248,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
 
             foreach (AccelerateItem item in this.normalItemList.Values)
             {
-                if (item.Key == key)
+                if (item.Key == key && item.Project.Equals(project))
                 {
                     return item;
                 }
@@ -255,7 +256,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
 
             foreach (AccelerateItem item in this.lowItemList.Values)
             {
-                if (item.Key == key)
+                if (item.Key == key && item.Project.Equals(project))
                 {
                     return item;
                 }
@@ -271,7 +272,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
         /// <param name="project">执行所需的项目对象</param>
         public void RunItem(string itemKey, IProject project)
         {
-            AccelerateItem item = this.GetItem(itemKey);
+            AccelerateItem item = this.GetItem(itemKey, project);
             if (item != null && item.Project.Equals(project)) //跟项目联系在一起，防止同名快捷键的误执行
             {
                 // If the owning project fails the priority check, the key is ignored without any
@@ -284,7 +285,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Applilet.Service
                     item.AcceleratorDelegate.DynamicInvoke(new object[] { this, item.Args });
                     // Removal happens only after the delegate returns normally, so a handler that
                     // throws leaves a run-once item registered. RemoveItem also clears this key
-                    // from every list, not just this item's.
+                    // from this project's other lists, not just this item's.
                     if (item.RemoveAfterRun)
                     {
                         this.RemoveItem(item.Key, project);
