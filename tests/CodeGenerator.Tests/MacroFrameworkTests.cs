@@ -72,6 +72,19 @@ namespace CodeGenerator.Tests
                 return macro.Combo.SelectedContentItem.Text + "," + (macro.Sent != null);
             }
 
+            public static string AllItemsIntConflict(string data)
+            {
+                IProject project = NewProject(data);
+                // Both items want INTAD, whose vector INTCMP0 holds for another setting.
+                InterruptService.SetInterruptInuse("INTCMP0", true, project);
+                IntMacro macro = new IntMacro(project);
+                ((ContentItem)macro.Combo.Items[0]).Int = "INTAD";
+                macro.Combo.EndInit();
+                macro.Combo.SelectedIndex = 0;
+                new ContentComboxOperator().SetIntConflictError(macro.Combo, string.Empty, macro);
+                return macro.Combo.SelectedIndex + "," + (macro.ErrorProviderManager.GetError(macro.Combo, ErrorProviderType.Interrupt) != string.Empty);
+            }
+
             /// <summary>
             /// A provider built on a 1 to 100 range reads 250.
             /// </summary>
@@ -190,6 +203,12 @@ namespace CodeGenerator.Tests
         public void ComboItemWhoseInterruptIsHeldElsewhereIsLeft()
         {
             Isolated.Run(Data(), data => Assert.Equal("Free,True", Probe.IntConflict(data)));
+        }
+
+        [Fact]
+        public void ComboWhoseEveryItemsInterruptIsHeldElsewhereShowsTheError()
+        {
+            Isolated.Run(Data(), data => Assert.Equal("-1,True", Probe.AllItemsIntConflict(data)));
         }
 
         [Fact]
