@@ -211,6 +211,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
                         // The DTCItem is taken off the tab page first. It stays in MacroControls
                         // for later reuse.
                         this.UltraTabDTC.Tabs.Remove(tab);
+                        break;
                         
                         
                     }
