@@ -197,9 +197,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.Devices.DeviceRL78G1F
 
             if (unitType == UnitType.Clock)
             {
-                // Clock display is one more than the register, the inverse of the delay minimum
-                // above.
-                return (register + 1);
+                // The register holds the count entered, as it does for time units.
+                return register;
             }
             else if (unitType == UnitType.Ratio)
             {

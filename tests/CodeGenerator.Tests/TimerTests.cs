@@ -167,6 +167,13 @@ namespace CodeGenerator.Tests
                     lines += string.Join("|", code.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("TRDGRB")).Distinct()) + "|";
                 }
                 Assert.Equal("TRDGRB0 = 0x18FFU;|TRDGRB1 = 0x0C7FU;|TRDGRB0 = 0x3E7FU;|TRDGRB1 = 0x31FFU;|", lines);
+                // a delay in counts shows the count entered and writes it less one
+                unit.ActiveMacro.Controls.Find("txtDelay", true).Single().Text = "100";
+                ((ContentCombox)unit.ActiveMacro.Controls.Find("cmbDelayUnit", true).Single()).SelectedAttach = "count";
+                module.SaveModule();
+                string preview = CodeService.PreivewFile((FileItem)project.GetItemByType(ItemType.ModuleFile, "itemid", "cg_tmm_c", true)).ToString();
+                Assert.Contains("TRDGRB1 = 0x0063U;", preview);
+                Assert.EndsWith(": 100", unit.ActiveMacro.Controls.Find("lblDelayActualValue", true).Single().Text);
             });
         }
 
