@@ -99,5 +99,19 @@ namespace CodeGenerator.Tests
                     + string.Join(",", next.OperationUnits.Select(u => u.Name)));
             });
         }
+
+        [Fact]
+        public void StyleWithoutDigitalRuleShowsNumbersAsOtherText()
+        {
+            Isolated.Run(() =>
+            {
+                AddinTree.LoadAddins(new List<string> { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AddIns", "Applilet.addin") }, new List<string>());
+                XmlDocument style = new XmlDocument();
+                style.LoadXml("<TextStyle><Default color=\"Black\"/><RuleSet ignorecase=\"false\"><Delimiters> =;</Delimiters></RuleSet></TextStyle>");
+                Document document = new Document { StyleStartegy = TextStyleStrategy.LoadFromXmlDocument(style) };
+                document.SetContent("a = 10;");
+                Assert.Contains("10;", document.GetRtfContent().ToString());
+            });
+        }
     }
 }

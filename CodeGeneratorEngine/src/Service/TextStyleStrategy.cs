@@ -102,8 +102,8 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
             {
                 TextStyleStrategy textStyeleStrategy = new TextStyleStrategy();
 
-                // Digital is needed whenever a digit begins a token outside a segment. Default
-                // supplies the style for text that is not a keyword.
+                // Digital styles numbers outside segments; without it they are read as other
+                // text. Default supplies the style for text that is not a keyword.
                 if (xmlDocument.DocumentElement["Digital"] != null)
                 {
                     textStyeleStrategy.digitalRule = new DigitalRule(xmlDocument.DocumentElement["Digital"]);
@@ -243,7 +243,7 @@ namespace CaltaTor.TorroVio.CodeGenerator.CodeGeneratorEngine.Service
                         }
 
                         //0. parse digital
-                        if (length == 0 && Char.IsDigit(c) && this.segmentStack.Count == 0)
+                        if (length == 0 && Char.IsDigit(c) && this.segmentStack.Count == 0 && this.digitalRule != null)
                         {
                             // A 0x or 0X prefix adds two characters and leaves index on the x.
                             if (c == '0' && index + 1 < buffer.Length &&
